@@ -1,0 +1,871 @@
+namespace BelnoTo {
+    partial class MainForm {
+        /// <summary>
+        /// 必要なデザイナ変数です。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        #region Windows Form デザイナで生成されたコード
+        /// <summary>
+        /// デザイナ サポートに必要なメソッドです。このメソッドの内容を
+        /// コード エディタで変更しないでください。
+        /// </summary>
+        private void InitializeComponent() {
+            this.components = new System.ComponentModel.Container();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
+            this.toolStripContainer1 = new System.Windows.Forms.ToolStripContainer();
+            this.toolMain = new System.Windows.Forms.ToolStrip();
+            this.tsbNewFile = new System.Windows.Forms.ToolStripButton();
+            this.tsbOpen = new System.Windows.Forms.ToolStripButton();
+            this.tsbImport = new System.Windows.Forms.ToolStripButton();
+            this.tsbSave = new System.Windows.Forms.ToolStripButton();
+            this.tsbSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+            this.tsbGroup = new System.Windows.Forms.ToolStripButton();
+            this.tsbNewAddress = new System.Windows.Forms.ToolStripButton();
+            this.tsbDelete = new System.Windows.Forms.ToolStripButton();
+            this.tsbSeparator2 = new System.Windows.Forms.ToolStripSeparator();
+            this.tsbDetail = new System.Windows.Forms.ToolStripButton();
+            this.mnuMain = new System.Windows.Forms.MenuStrip();
+            this.mnuItemFile = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuItemNew = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuItemOpen = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuItemClose = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuItemSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+            this.mnuItemImport = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuItemSeparator2 = new System.Windows.Forms.ToolStripSeparator();
+            this.mnuItemSave = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuItemSaveAs = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuItemCsvExport = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuItemSeparator3 = new System.Windows.Forms.ToolStripSeparator();
+            this.mnuItemFile1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuItemFile2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuItemFile3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuItemFile4 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuItemSeparator4 = new System.Windows.Forms.ToolStripSeparator();
+            this.mnuItemExit = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuItemEdit = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuItemBack = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuItemSeparator5 = new System.Windows.Forms.ToolStripSeparator();
+            this.mnuItemCut = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuItemCopy = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuItemPaste = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuItemSeparator6 = new System.Windows.Forms.ToolStripSeparator();
+            this.mnuItemSearch = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuItemReplace = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuItemTool = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuItemMainToolBar = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuItemAddressToolBar = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuItemSeparator7 = new System.Windows.Forms.ToolStripSeparator();
+            this.mnuItemGroup = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuItemAddress = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuItemSeparator8 = new System.Windows.Forms.ToolStripSeparator();
+            this.mnuItemCheck = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuItemSetting = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuItemHelp = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuItemHelp2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuItemVersion = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolAddress = new System.Windows.Forms.ToolStrip();
+            this.tslAddressNo = new System.Windows.Forms.ToolStripLabel();
+            this.tscAddressNo = new System.Windows.Forms.ToolStripComboBox();
+            this.tslKind = new System.Windows.Forms.ToolStripLabel();
+            this.tscKind = new System.Windows.Forms.ToolStripComboBox();
+            this.stsMain = new System.Windows.Forms.StatusStrip();
+            this.tssLabel = new System.Windows.Forms.ToolStripStatusLabel();
+            this.tsslBlank = new System.Windows.Forms.ToolStripStatusLabel();
+            this.tsslOther = new System.Windows.Forms.ToolStripStatusLabel();
+            this.tsslCapsLock = new System.Windows.Forms.ToolStripStatusLabel();
+            this.tsslNumLock = new System.Windows.Forms.ToolStripStatusLabel();
+            this.tsslScrollLock = new System.Windows.Forms.ToolStripStatusLabel();
+            this.dgvMain = new BelnoTo.DataGridViewEx();
+            this.contextMenuDGV = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.tsUndo = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+            this.tsCut = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsCopy = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsPaste = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
+            this.tsNewGroup = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsAddressAdd = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
+            this.tsAddressDel = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
+            this.tsDetails = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsEmail = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsIFax = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsFax = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsFile = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripButton1 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripContainer1.TopToolStripPanel.SuspendLayout();
+            this.toolStripContainer1.SuspendLayout();
+            this.toolMain.SuspendLayout();
+            this.mnuMain.SuspendLayout();
+            this.toolAddress.SuspendLayout();
+            this.stsMain.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvMain)).BeginInit();
+            this.contextMenuDGV.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // toolStripContainer1
+            // 
+            // 
+            // toolStripContainer1.ContentPanel
+            // 
+            this.toolStripContainer1.ContentPanel.Controls.Add(this.dgvMain);
+            resources.ApplyResources(this.toolStripContainer1.ContentPanel, "toolStripContainer1.ContentPanel");
+            resources.ApplyResources(this.toolStripContainer1, "toolStripContainer1");
+            // 
+            // toolStripContainer1.TopToolStripPanel
+            // 
+            this.toolStripContainer1.TopToolStripPanel.Controls.Add(this.toolMain);
+            this.toolStripContainer1.TopToolStripPanel.Controls.Add(this.mnuMain);
+            this.toolStripContainer1.TopToolStripPanel.Controls.Add(this.toolAddress);
+            // 
+            // toolMain
+            // 
+            this.toolMain.ImageScalingSize = new System.Drawing.Size(32, 32);
+            this.toolMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tsbNewFile,
+            this.tsbOpen,
+            this.tsbImport,
+            this.tsbSave,
+            this.tsbSeparator1,
+            this.tsbGroup,
+            this.tsbNewAddress,
+            this.tsbDelete,
+            this.tsbSeparator2,
+            this.tsbDetail});
+            resources.ApplyResources(this.toolMain, "toolMain");
+            this.toolMain.Name = "toolMain";
+            // 
+            // tsbNewFile
+            // 
+            this.tsbNewFile.AutoToolTip = false;
+            this.tsbNewFile.BackColor = System.Drawing.SystemColors.Control;
+            this.tsbNewFile.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsbNewFile.Image = global::TelteRio.Properties.Resources.ToolBarNewFile;
+            this.tsbNewFile.ImageTransparentColor = System.Drawing.Color.Magenta;
+            resources.ApplyResources(this.tsbNewFile, "tsbNewFile");
+            this.tsbNewFile.Margin = new System.Windows.Forms.Padding(1);
+            this.tsbNewFile.Name = "tsbNewFile";
+            this.tsbNewFile.Padding = new System.Windows.Forms.Padding(1);
+            this.tsbNewFile.Click += new System.EventHandler(this.mnuItemNew_Click);
+            // 
+            // tsbOpen
+            // 
+            this.tsbOpen.AutoToolTip = false;
+            this.tsbOpen.BackColor = System.Drawing.SystemColors.Control;
+            this.tsbOpen.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsbOpen.Image = global::TelteRio.Properties.Resources.ToolBarOpen;
+            this.tsbOpen.ImageTransparentColor = System.Drawing.Color.Magenta;
+            resources.ApplyResources(this.tsbOpen, "tsbOpen");
+            this.tsbOpen.Margin = new System.Windows.Forms.Padding(1);
+            this.tsbOpen.Name = "tsbOpen";
+            this.tsbOpen.Padding = new System.Windows.Forms.Padding(1);
+            this.tsbOpen.Click += new System.EventHandler(this.mnuItemOpen_Click);
+            // 
+            // tsbImport
+            // 
+            this.tsbImport.AutoToolTip = false;
+            this.tsbImport.BackColor = System.Drawing.SystemColors.Control;
+            this.tsbImport.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsbImport.Image = global::TelteRio.Properties.Resources.ToolBarImport;
+            this.tsbImport.ImageTransparentColor = System.Drawing.Color.Magenta;
+            resources.ApplyResources(this.tsbImport, "tsbImport");
+            this.tsbImport.Margin = new System.Windows.Forms.Padding(1);
+            this.tsbImport.Name = "tsbImport";
+            this.tsbImport.Padding = new System.Windows.Forms.Padding(1);
+            this.tsbImport.Click += new System.EventHandler(this.mnuItemImport_Click);
+            // 
+            // tsbSave
+            // 
+            this.tsbSave.AutoToolTip = false;
+            this.tsbSave.BackColor = System.Drawing.SystemColors.Control;
+            this.tsbSave.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsbSave.Image = global::TelteRio.Properties.Resources.ToolBarSave;
+            this.tsbSave.ImageTransparentColor = System.Drawing.Color.Magenta;
+            resources.ApplyResources(this.tsbSave, "tsbSave");
+            this.tsbSave.Margin = new System.Windows.Forms.Padding(1);
+            this.tsbSave.Name = "tsbSave";
+            this.tsbSave.Padding = new System.Windows.Forms.Padding(1);
+            this.tsbSave.Click += new System.EventHandler(this.mnuItemSave_Click);
+            // 
+            // tsbSeparator1
+            // 
+            resources.ApplyResources(this.tsbSeparator1, "tsbSeparator1");
+            this.tsbSeparator1.Margin = new System.Windows.Forms.Padding(0);
+            this.tsbSeparator1.Name = "tsbSeparator1";
+            // 
+            // tsbGroup
+            // 
+            this.tsbGroup.AutoToolTip = false;
+            this.tsbGroup.BackColor = System.Drawing.SystemColors.Control;
+            this.tsbGroup.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsbGroup.Image = global::TelteRio.Properties.Resources.ToolBarGroup;
+            this.tsbGroup.ImageTransparentColor = System.Drawing.Color.Magenta;
+            resources.ApplyResources(this.tsbGroup, "tsbGroup");
+            this.tsbGroup.Margin = new System.Windows.Forms.Padding(1);
+            this.tsbGroup.Name = "tsbGroup";
+            this.tsbGroup.Padding = new System.Windows.Forms.Padding(1);
+            this.tsbGroup.Click += new System.EventHandler(this.tsNewGroup_Click);
+            // 
+            // tsbNewAddress
+            // 
+            this.tsbNewAddress.AutoToolTip = false;
+            this.tsbNewAddress.BackColor = System.Drawing.SystemColors.Control;
+            this.tsbNewAddress.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsbNewAddress.Image = global::TelteRio.Properties.Resources.ToolBarNew;
+            this.tsbNewAddress.ImageTransparentColor = System.Drawing.Color.Magenta;
+            resources.ApplyResources(this.tsbNewAddress, "tsbNewAddress");
+            this.tsbNewAddress.Margin = new System.Windows.Forms.Padding(1);
+            this.tsbNewAddress.Name = "tsbNewAddress";
+            this.tsbNewAddress.Padding = new System.Windows.Forms.Padding(1);
+            this.tsbNewAddress.Click += new System.EventHandler(this.tsAddressAdd_Click);
+            // 
+            // tsbDelete
+            // 
+            this.tsbDelete.AutoToolTip = false;
+            this.tsbDelete.BackColor = System.Drawing.SystemColors.Control;
+            this.tsbDelete.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsbDelete.Image = global::TelteRio.Properties.Resources.ToolBarDelete;
+            this.tsbDelete.ImageTransparentColor = System.Drawing.Color.Magenta;
+            resources.ApplyResources(this.tsbDelete, "tsbDelete");
+            this.tsbDelete.Margin = new System.Windows.Forms.Padding(1);
+            this.tsbDelete.Name = "tsbDelete";
+            this.tsbDelete.Padding = new System.Windows.Forms.Padding(1);
+            this.tsbDelete.Click += new System.EventHandler(this.tsAddressDel_Click);
+            // 
+            // tsbSeparator2
+            // 
+            resources.ApplyResources(this.tsbSeparator2, "tsbSeparator2");
+            this.tsbSeparator2.Margin = new System.Windows.Forms.Padding(0);
+            this.tsbSeparator2.Name = "tsbSeparator2";
+            // 
+            // tsbDetail
+            // 
+            this.tsbDetail.AutoToolTip = false;
+            this.tsbDetail.BackColor = System.Drawing.SystemColors.Control;
+            this.tsbDetail.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsbDetail.Image = global::TelteRio.Properties.Resources.ToolBarDetails;
+            this.tsbDetail.ImageTransparentColor = System.Drawing.Color.Magenta;
+            resources.ApplyResources(this.tsbDetail, "tsbDetail");
+            this.tsbDetail.Margin = new System.Windows.Forms.Padding(1);
+            this.tsbDetail.Name = "tsbDetail";
+            this.tsbDetail.Padding = new System.Windows.Forms.Padding(1);
+            this.tsbDetail.Click += new System.EventHandler(this.tsDetails_Click);
+            // 
+            // mnuMain
+            // 
+            this.mnuMain.ImageScalingSize = new System.Drawing.Size(20, 20);
+            this.mnuMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuItemFile,
+            this.mnuItemEdit,
+            this.mnuItemTool,
+            this.mnuItemHelp});
+            resources.ApplyResources(this.mnuMain, "mnuMain");
+            this.mnuMain.Name = "mnuMain";
+            // 
+            // mnuItemFile
+            // 
+            this.mnuItemFile.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuItemNew,
+            this.mnuItemOpen,
+            this.mnuItemClose,
+            this.mnuItemSeparator1,
+            this.mnuItemImport,
+            this.mnuItemSeparator2,
+            this.mnuItemSave,
+            this.mnuItemSaveAs,
+            this.mnuItemCsvExport,
+            this.mnuItemSeparator3,
+            this.mnuItemFile1,
+            this.mnuItemFile2,
+            this.mnuItemFile3,
+            this.mnuItemFile4,
+            this.mnuItemSeparator4,
+            this.mnuItemExit});
+            this.mnuItemFile.Name = "mnuItemFile";
+            resources.ApplyResources(this.mnuItemFile, "mnuItemFile");
+            // 
+            // mnuItemNew
+            // 
+            this.mnuItemNew.Name = "mnuItemNew";
+            resources.ApplyResources(this.mnuItemNew, "mnuItemNew");
+            this.mnuItemNew.Click += new System.EventHandler(this.mnuItemNew_Click);
+            // 
+            // mnuItemOpen
+            // 
+            this.mnuItemOpen.Name = "mnuItemOpen";
+            resources.ApplyResources(this.mnuItemOpen, "mnuItemOpen");
+            this.mnuItemOpen.Click += new System.EventHandler(this.mnuItemOpen_Click);
+            // 
+            // mnuItemClose
+            // 
+            this.mnuItemClose.Name = "mnuItemClose";
+            resources.ApplyResources(this.mnuItemClose, "mnuItemClose");
+            this.mnuItemClose.Click += new System.EventHandler(this.mnuItemClose_Click);
+            // 
+            // mnuItemSeparator1
+            // 
+            this.mnuItemSeparator1.Name = "mnuItemSeparator1";
+            resources.ApplyResources(this.mnuItemSeparator1, "mnuItemSeparator1");
+            // 
+            // mnuItemImport
+            // 
+            this.mnuItemImport.Name = "mnuItemImport";
+            resources.ApplyResources(this.mnuItemImport, "mnuItemImport");
+            this.mnuItemImport.Click += new System.EventHandler(this.mnuItemImport_Click);
+            // 
+            // mnuItemSeparator2
+            // 
+            this.mnuItemSeparator2.Name = "mnuItemSeparator2";
+            resources.ApplyResources(this.mnuItemSeparator2, "mnuItemSeparator2");
+            // 
+            // mnuItemSave
+            // 
+            this.mnuItemSave.Name = "mnuItemSave";
+            resources.ApplyResources(this.mnuItemSave, "mnuItemSave");
+            this.mnuItemSave.Click += new System.EventHandler(this.mnuItemSave_Click);
+            // 
+            // mnuItemSaveAs
+            // 
+            this.mnuItemSaveAs.Name = "mnuItemSaveAs";
+            resources.ApplyResources(this.mnuItemSaveAs, "mnuItemSaveAs");
+            this.mnuItemSaveAs.Click += new System.EventHandler(this.mnuItemSaveAs_Click);
+            // 
+            // mnuItemCsvExport
+            // 
+            this.mnuItemCsvExport.Name = "mnuItemCsvExport";
+            resources.ApplyResources(this.mnuItemCsvExport, "mnuItemCsvExport");
+            this.mnuItemCsvExport.Click += new System.EventHandler(this.mnuItemCsvExport_Click);
+            // 
+            // mnuItemSeparator3
+            // 
+            this.mnuItemSeparator3.Name = "mnuItemSeparator3";
+            resources.ApplyResources(this.mnuItemSeparator3, "mnuItemSeparator3");
+            // 
+            // mnuItemFile1
+            // 
+            this.mnuItemFile1.Name = "mnuItemFile1";
+            resources.ApplyResources(this.mnuItemFile1, "mnuItemFile1");
+            this.mnuItemFile1.Click += new System.EventHandler(this.mnuItemFile1_Click);
+            // 
+            // mnuItemFile2
+            // 
+            this.mnuItemFile2.Name = "mnuItemFile2";
+            resources.ApplyResources(this.mnuItemFile2, "mnuItemFile2");
+            this.mnuItemFile2.Click += new System.EventHandler(this.mnuItemFile2_Click);
+            // 
+            // mnuItemFile3
+            // 
+            this.mnuItemFile3.Name = "mnuItemFile3";
+            resources.ApplyResources(this.mnuItemFile3, "mnuItemFile3");
+            this.mnuItemFile3.Click += new System.EventHandler(this.mnuItemFile3_Click);
+            // 
+            // mnuItemFile4
+            // 
+            this.mnuItemFile4.Name = "mnuItemFile4";
+            resources.ApplyResources(this.mnuItemFile4, "mnuItemFile4");
+            this.mnuItemFile4.Click += new System.EventHandler(this.mnuItemFile4_Click);
+            // 
+            // mnuItemSeparator4
+            // 
+            this.mnuItemSeparator4.Name = "mnuItemSeparator4";
+            resources.ApplyResources(this.mnuItemSeparator4, "mnuItemSeparator4");
+            // 
+            // mnuItemExit
+            // 
+            this.mnuItemExit.Name = "mnuItemExit";
+            resources.ApplyResources(this.mnuItemExit, "mnuItemExit");
+            // 
+            // mnuItemEdit
+            // 
+            this.mnuItemEdit.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuItemBack,
+            this.mnuItemSeparator5,
+            this.mnuItemCut,
+            this.mnuItemCopy,
+            this.mnuItemPaste,
+            this.mnuItemSeparator6,
+            this.mnuItemSearch,
+            this.mnuItemReplace});
+            this.mnuItemEdit.Name = "mnuItemEdit";
+            resources.ApplyResources(this.mnuItemEdit, "mnuItemEdit");
+            // 
+            // mnuItemBack
+            // 
+            this.mnuItemBack.Name = "mnuItemBack";
+            resources.ApplyResources(this.mnuItemBack, "mnuItemBack");
+            // 
+            // mnuItemSeparator5
+            // 
+            this.mnuItemSeparator5.Name = "mnuItemSeparator5";
+            resources.ApplyResources(this.mnuItemSeparator5, "mnuItemSeparator5");
+            // 
+            // mnuItemCut
+            // 
+            this.mnuItemCut.Name = "mnuItemCut";
+            resources.ApplyResources(this.mnuItemCut, "mnuItemCut");
+            // 
+            // mnuItemCopy
+            // 
+            this.mnuItemCopy.Name = "mnuItemCopy";
+            resources.ApplyResources(this.mnuItemCopy, "mnuItemCopy");
+            // 
+            // mnuItemPaste
+            // 
+            this.mnuItemPaste.Name = "mnuItemPaste";
+            resources.ApplyResources(this.mnuItemPaste, "mnuItemPaste");
+            // 
+            // mnuItemSeparator6
+            // 
+            this.mnuItemSeparator6.Name = "mnuItemSeparator6";
+            resources.ApplyResources(this.mnuItemSeparator6, "mnuItemSeparator6");
+            // 
+            // mnuItemSearch
+            // 
+            this.mnuItemSearch.Name = "mnuItemSearch";
+            resources.ApplyResources(this.mnuItemSearch, "mnuItemSearch");
+            // 
+            // mnuItemReplace
+            // 
+            this.mnuItemReplace.Name = "mnuItemReplace";
+            resources.ApplyResources(this.mnuItemReplace, "mnuItemReplace");
+            // 
+            // mnuItemTool
+            // 
+            this.mnuItemTool.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuItemMainToolBar,
+            this.mnuItemAddressToolBar,
+            this.mnuItemSeparator7,
+            this.mnuItemGroup,
+            this.mnuItemAddress,
+            this.mnuItemSeparator8,
+            this.mnuItemCheck,
+            this.mnuItemSetting});
+            this.mnuItemTool.Name = "mnuItemTool";
+            resources.ApplyResources(this.mnuItemTool, "mnuItemTool");
+            // 
+            // mnuItemMainToolBar
+            // 
+            this.mnuItemMainToolBar.Name = "mnuItemMainToolBar";
+            resources.ApplyResources(this.mnuItemMainToolBar, "mnuItemMainToolBar");
+            // 
+            // mnuItemAddressToolBar
+            // 
+            this.mnuItemAddressToolBar.Name = "mnuItemAddressToolBar";
+            resources.ApplyResources(this.mnuItemAddressToolBar, "mnuItemAddressToolBar");
+            // 
+            // mnuItemSeparator7
+            // 
+            this.mnuItemSeparator7.Name = "mnuItemSeparator7";
+            resources.ApplyResources(this.mnuItemSeparator7, "mnuItemSeparator7");
+            // 
+            // mnuItemGroup
+            // 
+            this.mnuItemGroup.Name = "mnuItemGroup";
+            resources.ApplyResources(this.mnuItemGroup, "mnuItemGroup");
+            // 
+            // mnuItemAddress
+            // 
+            this.mnuItemAddress.Name = "mnuItemAddress";
+            resources.ApplyResources(this.mnuItemAddress, "mnuItemAddress");
+            // 
+            // mnuItemSeparator8
+            // 
+            this.mnuItemSeparator8.Name = "mnuItemSeparator8";
+            resources.ApplyResources(this.mnuItemSeparator8, "mnuItemSeparator8");
+            // 
+            // mnuItemCheck
+            // 
+            this.mnuItemCheck.Name = "mnuItemCheck";
+            resources.ApplyResources(this.mnuItemCheck, "mnuItemCheck");
+            // 
+            // mnuItemSetting
+            // 
+            this.mnuItemSetting.Name = "mnuItemSetting";
+            resources.ApplyResources(this.mnuItemSetting, "mnuItemSetting");
+            // 
+            // mnuItemHelp
+            // 
+            this.mnuItemHelp.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuItemHelp2,
+            this.mnuItemVersion});
+            this.mnuItemHelp.Name = "mnuItemHelp";
+            resources.ApplyResources(this.mnuItemHelp, "mnuItemHelp");
+            // 
+            // mnuItemHelp2
+            // 
+            this.mnuItemHelp2.Name = "mnuItemHelp2";
+            resources.ApplyResources(this.mnuItemHelp2, "mnuItemHelp2");
+            // 
+            // mnuItemVersion
+            // 
+            this.mnuItemVersion.Name = "mnuItemVersion";
+            resources.ApplyResources(this.mnuItemVersion, "mnuItemVersion");
+            // 
+            // toolAddress
+            // 
+            this.toolAddress.ImageScalingSize = new System.Drawing.Size(20, 20);
+            this.toolAddress.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tslAddressNo,
+            this.tscAddressNo,
+            this.tslKind,
+            this.tscKind});
+            resources.ApplyResources(this.toolAddress, "toolAddress");
+            this.toolAddress.Name = "toolAddress";
+            // 
+            // tslAddressNo
+            // 
+            this.tslAddressNo.Name = "tslAddressNo";
+            resources.ApplyResources(this.tslAddressNo, "tslAddressNo");
+            // 
+            // tscAddressNo
+            // 
+            this.tscAddressNo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.tscAddressNo.Name = "tscAddressNo";
+            resources.ApplyResources(this.tscAddressNo, "tscAddressNo");
+            this.tscAddressNo.SelectedIndexChanged += new System.EventHandler(this.tscAddressNo_SelectedIndexChanged);
+            // 
+            // tslKind
+            // 
+            this.tslKind.Margin = new System.Windows.Forms.Padding(8, 1, 0, 2);
+            this.tslKind.Name = "tslKind";
+            resources.ApplyResources(this.tslKind, "tslKind");
+            // 
+            // tscKind
+            // 
+            this.tscKind.BackColor = System.Drawing.SystemColors.Menu;
+            this.tscKind.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.tscKind.Name = "tscKind";
+            resources.ApplyResources(this.tscKind, "tscKind");
+            this.tscKind.SelectedIndexChanged += new System.EventHandler(this.tscKind_SelectedIndexChanged);
+            // 
+            // stsMain
+            // 
+            this.stsMain.ImageScalingSize = new System.Drawing.Size(20, 20);
+            this.stsMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tssLabel,
+            this.tsslBlank,
+            this.tsslOther,
+            this.tsslCapsLock,
+            this.tsslNumLock,
+            this.tsslScrollLock});
+            resources.ApplyResources(this.stsMain, "stsMain");
+            this.stsMain.Name = "stsMain";
+            // 
+            // tssLabel
+            // 
+            this.tssLabel.Name = "tssLabel";
+            resources.ApplyResources(this.tssLabel, "tssLabel");
+            this.tssLabel.Spring = true;
+            // 
+            // tsslBlank
+            // 
+            this.tsslBlank.AutoToolTip = true;
+            this.tsslBlank.BorderColor = System.Drawing.SystemColors.ControlLight;
+            this.tsslBlank.BorderSides = System.Windows.Forms.ToolStripStatusLabelBorderSides.Left;
+            this.tsslBlank.BorderStyle = System.Windows.Forms.Border3DStyle.Flat;
+            this.tsslBlank.Margin = new System.Windows.Forms.Padding(0, 6, 0, 2);
+            this.tsslBlank.Name = "tsslBlank";
+            resources.ApplyResources(this.tsslBlank, "tsslBlank");
+            // 
+            // tsslOther
+            // 
+            this.tsslOther.AutoToolTip = true;
+            this.tsslOther.BorderColor = System.Drawing.SystemColors.ControlLight;
+            this.tsslOther.BorderSides = System.Windows.Forms.ToolStripStatusLabelBorderSides.Left;
+            this.tsslOther.BorderStyle = System.Windows.Forms.Border3DStyle.Etched;
+            this.tsslOther.Margin = new System.Windows.Forms.Padding(0, 6, 0, 2);
+            this.tsslOther.Name = "tsslOther";
+            resources.ApplyResources(this.tsslOther, "tsslOther");
+            // 
+            // tsslCapsLock
+            // 
+            this.tsslCapsLock.AutoToolTip = true;
+            this.tsslCapsLock.BorderColor = System.Drawing.SystemColors.ControlLight;
+            this.tsslCapsLock.BorderSides = System.Windows.Forms.ToolStripStatusLabelBorderSides.Left;
+            this.tsslCapsLock.BorderStyle = System.Windows.Forms.Border3DStyle.Flat;
+            this.tsslCapsLock.Margin = new System.Windows.Forms.Padding(0, 6, 0, 2);
+            this.tsslCapsLock.Name = "tsslCapsLock";
+            resources.ApplyResources(this.tsslCapsLock, "tsslCapsLock");
+            // 
+            // tsslNumLock
+            // 
+            this.tsslNumLock.AutoToolTip = true;
+            this.tsslNumLock.BorderColor = System.Drawing.SystemColors.ControlLight;
+            this.tsslNumLock.BorderSides = System.Windows.Forms.ToolStripStatusLabelBorderSides.Left;
+            this.tsslNumLock.BorderStyle = System.Windows.Forms.Border3DStyle.Etched;
+            this.tsslNumLock.Margin = new System.Windows.Forms.Padding(0, 2, 0, 0);
+            this.tsslNumLock.Name = "tsslNumLock";
+            resources.ApplyResources(this.tsslNumLock, "tsslNumLock");
+            // 
+            // tsslScrollLock
+            // 
+            this.tsslScrollLock.AutoToolTip = true;
+            this.tsslScrollLock.BorderColor = System.Drawing.SystemColors.ControlLight;
+            this.tsslScrollLock.BorderSides = System.Windows.Forms.ToolStripStatusLabelBorderSides.Left;
+            this.tsslScrollLock.BorderStyle = System.Windows.Forms.Border3DStyle.Flat;
+            this.tsslScrollLock.Margin = new System.Windows.Forms.Padding(0, 6, 0, 2);
+            this.tsslScrollLock.Name = "tsslScrollLock";
+            resources.ApplyResources(this.tsslScrollLock, "tsslScrollLock");
+            // 
+            // dgvMain
+            // 
+            this.dgvMain.ContextMenuStrip = this.contextMenuDGV;
+            this.dgvMain.AlignController = null;
+            dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle1.BackColor = System.Drawing.SystemColors.Control;
+            dataGridViewCellStyle1.Font = new System.Drawing.Font("MS UI Gothic", 9F);
+            dataGridViewCellStyle1.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle1.Padding = new System.Windows.Forms.Padding(2, 0, 0, 0);
+            this.dgvMain.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
+            resources.ApplyResources(this.dgvMain, "dgvMain");
+            this.dgvMain.HighlightSelectedRowHeaderCell = false;
+            this.dgvMain.Name = "dgvMain";
+            // 
+            // contextMenuDGV
+            // 
+            this.contextMenuDGV.ImageScalingSize = new System.Drawing.Size(20, 20);
+            this.contextMenuDGV.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tsUndo,
+            this.toolStripSeparator1,
+            this.tsCut,
+            this.tsCopy,
+            this.tsPaste,
+            this.toolStripSeparator2,
+            this.tsNewGroup,
+            this.tsAddressAdd,
+            this.toolStripSeparator3,
+            this.tsAddressDel,
+            this.toolStripSeparator4,
+            this.tsDetails});
+            this.contextMenuDGV.Name = "contextMenuDGV";
+            resources.ApplyResources(this.contextMenuDGV, "contextMenuDGV");
+            // 
+            // tsUndo
+            // 
+            this.tsUndo.Name = "tsUndo";
+            resources.ApplyResources(this.tsUndo, "tsUndo");
+            // 
+            // toolStripSeparator1
+            // 
+            this.toolStripSeparator1.Name = "toolStripSeparator1";
+            resources.ApplyResources(this.toolStripSeparator1, "toolStripSeparator1");
+            // 
+            // tsCut
+            // 
+            this.tsCut.Name = "tsCut";
+            resources.ApplyResources(this.tsCut, "tsCut");
+            // 
+            // tsCopy
+            // 
+            this.tsCopy.Name = "tsCopy";
+            resources.ApplyResources(this.tsCopy, "tsCopy");
+            // 
+            // tsPaste
+            // 
+            this.tsPaste.Name = "tsPaste";
+            resources.ApplyResources(this.tsPaste, "tsPaste");
+            // 
+            // toolStripSeparator2
+            // 
+            this.toolStripSeparator2.Name = "toolStripSeparator2";
+            resources.ApplyResources(this.toolStripSeparator2, "toolStripSeparator2");
+            // 
+            // tsNewGroup
+            // 
+            this.tsNewGroup.Name = "tsNewGroup";
+            resources.ApplyResources(this.tsNewGroup, "tsNewGroup");
+            this.tsNewGroup.Click += new System.EventHandler(this.tsNewGroup_Click);
+            // 
+            // tsAddressAdd
+            // 
+            this.tsAddressAdd.Name = "tsAddressAdd";
+            resources.ApplyResources(this.tsAddressAdd, "tsAddressAdd");
+            this.tsAddressAdd.Click += new System.EventHandler(this.tsAddressAdd_Click);
+            // 
+            // toolStripSeparator3
+            // 
+            this.toolStripSeparator3.Name = "toolStripSeparator3";
+            resources.ApplyResources(this.toolStripSeparator3, "toolStripSeparator3");
+            // 
+            // tsAddressDel
+            // 
+            this.tsAddressDel.Name = "tsAddressDel";
+            resources.ApplyResources(this.tsAddressDel, "tsAddressDel");
+            this.tsAddressDel.Click += new System.EventHandler(this.tsAddressDel_Click);
+            // 
+            // toolStripSeparator4
+            // 
+            this.toolStripSeparator4.Name = "toolStripSeparator4";
+            resources.ApplyResources(this.toolStripSeparator4, "toolStripSeparator4");
+            // 
+            // tsDetails
+            // 
+            this.tsDetails.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tsEmail,
+            this.tsIFax,
+            this.tsFax,
+            this.tsFile});
+            this.tsDetails.Name = "tsDetails";
+            resources.ApplyResources(this.tsDetails, "tsDetails");
+            // 
+            // tsEmail
+            // 
+            this.tsEmail.Name = "tsEmail";
+            resources.ApplyResources(this.tsEmail, "tsEmail");
+            this.tsEmail.Click += new System.EventHandler(this.tsDetails_Click);
+            // 
+            // tsIFax
+            // 
+            this.tsIFax.Name = "tsIFax";
+            resources.ApplyResources(this.tsIFax, "tsIFax");
+            this.tsIFax.Click += new System.EventHandler(this.tsDetails_Click);
+            // 
+            // tsFax
+            // 
+            this.tsFax.Name = "tsFax";
+            resources.ApplyResources(this.tsFax, "tsFax");
+            this.tsFax.Click += new System.EventHandler(this.tsDetails_Click);
+            // 
+            // tsFile
+            // 
+            this.tsFile.Name = "tsFile";
+            resources.ApplyResources(this.tsFile, "tsFile");
+            // 
+            // toolStripSeparator5
+            // 
+            this.toolStripSeparator5.Name = "toolStripSeparator5";
+            resources.ApplyResources(this.toolStripSeparator5, "toolStripSeparator5");
+            // 
+            // toolStripButton1
+            // 
+            this.toolStripButton1.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButton1.Image = global::TelteRio.Properties.Resources.DGVReadyRow;
+            this.toolStripButton1.ImageTransparentColor = System.Drawing.Color.Magenta;
+            resources.ApplyResources(this.toolStripButton1, "toolStripButton1");
+            this.toolStripButton1.Name = "toolStripButton1";
+            // 
+            // MainForm
+            // 
+            resources.ApplyResources(this, "$this");
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.stsMain);
+            this.Controls.Add(this.toolStripContainer1);
+            this.Font = new System.Drawing.Font("MS UI Gothic", 9F);
+            this.KeyPreview = true;
+            this.MainMenuStrip = this.mnuMain;
+            this.Name = "MainForm";
+            this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
+            this.Load += new System.EventHandler(this.MainForm_Load);
+            this.toolStripContainer1.TopToolStripPanel.ResumeLayout(false);
+            this.toolStripContainer1.TopToolStripPanel.PerformLayout();
+            this.toolStripContainer1.ResumeLayout(false);
+            this.toolMain.ResumeLayout(false);
+            this.toolMain.PerformLayout();
+            this.mnuMain.ResumeLayout(false);
+            this.mnuMain.PerformLayout();
+            this.toolAddress.ResumeLayout(false);
+            this.toolAddress.PerformLayout();
+            this.stsMain.ResumeLayout(false);
+            this.stsMain.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvMain)).EndInit();
+            this.contextMenuDGV.ResumeLayout(false);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.ToolStripContainer toolStripContainer1;
+        private System.Windows.Forms.MenuStrip mnuMain;
+        private System.Windows.Forms.ToolStripButton tsbNewFile;
+        private System.Windows.Forms.ToolStripMenuItem mnuItemFile;
+        private System.Windows.Forms.ToolStrip toolAddress;
+        private System.Windows.Forms.ToolStripLabel tslAddressNo;
+        private System.Windows.Forms.ToolStripComboBox tscAddressNo;
+        private System.Windows.Forms.ToolStripLabel tslKind;
+        private System.Windows.Forms.ToolStripComboBox tscKind;
+        private System.Windows.Forms.StatusStrip stsMain;
+        private System.Windows.Forms.ToolStripStatusLabel tssLabel;
+        private System.Windows.Forms.ToolStripMenuItem mnuItemEdit;
+        private System.Windows.Forms.ToolStripMenuItem mnuItemTool;
+        private System.Windows.Forms.ToolStripMenuItem mnuItemHelp;
+        private System.Windows.Forms.ToolStripButton tsbOpen;
+        private System.Windows.Forms.ToolStripButton tsbImport;
+        private System.Windows.Forms.ToolStripButton tsbSave;
+        private System.Windows.Forms.ToolStripSeparator tsbSeparator1;
+        private System.Windows.Forms.ToolStripButton tsbGroup;
+        private System.Windows.Forms.ToolStripButton tsbNewAddress;
+        private System.Windows.Forms.ToolStripSeparator tsbSeparator2;
+        private System.Windows.Forms.ToolStripButton tsbDelete;
+        private System.Windows.Forms.ToolStripButton tsbDetail;
+        private System.Windows.Forms.ToolStripMenuItem mnuItemNew;
+        private System.Windows.Forms.ToolStripMenuItem mnuItemOpen;
+        private System.Windows.Forms.ToolStripMenuItem mnuItemClose;
+        private System.Windows.Forms.ToolStripSeparator mnuItemSeparator1;
+        private System.Windows.Forms.ToolStripMenuItem mnuItemImport;
+        private System.Windows.Forms.ToolStripSeparator mnuItemSeparator2;
+        private System.Windows.Forms.ToolStripMenuItem mnuItemSave;
+        private System.Windows.Forms.ToolStripMenuItem mnuItemSaveAs;
+        private System.Windows.Forms.ToolStripSeparator mnuItemSeparator3;
+        private System.Windows.Forms.ToolStripMenuItem mnuItemFile1;
+        private System.Windows.Forms.ToolStripMenuItem mnuItemFile2;
+        private System.Windows.Forms.ToolStripMenuItem mnuItemFile3;
+        private System.Windows.Forms.ToolStripMenuItem mnuItemFile4;
+        private System.Windows.Forms.ToolStripSeparator mnuItemSeparator4;
+        private System.Windows.Forms.ToolStripMenuItem mnuItemExit;
+        private System.Windows.Forms.ToolStripMenuItem mnuItemBack;
+        private System.Windows.Forms.ToolStripSeparator mnuItemSeparator5;
+        private System.Windows.Forms.ToolStripMenuItem mnuItemCut;
+        private System.Windows.Forms.ToolStripMenuItem mnuItemCopy;
+        private System.Windows.Forms.ToolStripMenuItem mnuItemPaste;
+        private System.Windows.Forms.ToolStripSeparator mnuItemSeparator6;
+        private System.Windows.Forms.ToolStripMenuItem mnuItemSearch;
+        private System.Windows.Forms.ToolStripMenuItem mnuItemReplace;
+        private System.Windows.Forms.ToolStripMenuItem mnuItemToolBar;
+        private System.Windows.Forms.ToolStripSeparator mnuItemSeparator7;
+        private System.Windows.Forms.ToolStripMenuItem mnuItemGroup;
+        private System.Windows.Forms.ToolStripMenuItem mnuItemAddress;
+        private System.Windows.Forms.ToolStripSeparator mnuItemSeparator8;
+        private System.Windows.Forms.ToolStripMenuItem mnuItemCheck;
+        private System.Windows.Forms.ToolStripMenuItem mnuItemSetting;
+        private System.Windows.Forms.ToolStripMenuItem mnuItemVersion;
+        private System.Windows.Forms.ToolStripMenuItem mnuItemMainToolBar;
+        private System.Windows.Forms.ToolStripMenuItem mnuItemAddressToolBar;
+        private System.Windows.Forms.ToolStripStatusLabel tsslBlank;
+        private System.Windows.Forms.ToolStripStatusLabel tsslOther;
+        private System.Windows.Forms.ToolStripStatusLabel tsslCapsLock;
+        private System.Windows.Forms.ToolStripStatusLabel tsslNumLock;
+        private System.Windows.Forms.ToolStripStatusLabel tsslScrollLock;
+        private System.Windows.Forms.ContextMenuStrip contextMenuDGV;
+        private System.Windows.Forms.ToolStripMenuItem tsUndo;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+        private System.Windows.Forms.ToolStripMenuItem tsCut;
+        private System.Windows.Forms.ToolStripMenuItem tsCopy;
+        private System.Windows.Forms.ToolStripMenuItem tsPaste;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
+        private System.Windows.Forms.ToolStripMenuItem tsNewGroup;
+        private System.Windows.Forms.ToolStripMenuItem tsAddressAdd;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
+        private System.Windows.Forms.ToolStripMenuItem tsAddressDel;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
+        private System.Windows.Forms.ToolStripMenuItem tsDetails;
+        private System.Windows.Forms.ToolStripMenuItem tsEmail;
+        private System.Windows.Forms.ToolStripMenuItem tsIFax;
+        private System.Windows.Forms.ToolStripMenuItem tsFax;
+        private System.Windows.Forms.ToolStripMenuItem tsFile;
+        public DataGridViewEx dgvMain;
+        private System.Windows.Forms.ToolStripMenuItem mnuItemCsvExport;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;
+        private System.Windows.Forms.ToolStripButton toolStripButton1;
+        private System.Windows.Forms.ToolStrip toolMain;
+        private System.Windows.Forms.ToolStripMenuItem tsIPFax;
+        private System.Windows.Forms.ToolStripMenuItem mnuItemHelp2;
+
+    }
+}
