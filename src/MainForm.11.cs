@@ -1,9 +1,6 @@
 using System.IO;
 using System.Windows.Forms;
 using System;
-using CommonLibrary2.Common;
-using CommonLibrary2.DB;
-using CommonLibrary2.SerialPortUtil.FAX;
 using System.Data.Common;
 using System.Net.Sockets;
 using System.Security.Cryptography;

@@ -1,4 +1,3 @@
-using CommonLibrary2.Common;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;

@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using CommonLibrary2.Common;
-using CommonLibrary2.DB;
 
 namespace BelnoTo
 {

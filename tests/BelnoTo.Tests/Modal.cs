@@ -1,0 +1,81 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace BelnoTo.Tests
+{
+    /// <summary>
+    /// Answers the modal windows (dialogs and message boxes) that a call opens on the test thread.
+    /// </summary>
+    internal static class Modal
+    {
+        /// <summary>
+        /// Runs the action; each modal window that opens meanwhile goes, in order, to the next
+        /// answer. Returns, for each window, its message text (message boxes) or its Text.
+        /// A window with no answer left is closed with Cancel and fails the test afterwards.
+        /// </summary>
+        public static List<string> Run(Action action, params Action<Form>[] answers)
+        {
+            var seen = new List<string>();
+            var known = new HashSet<Form>();
+            foreach (Form f in Application.OpenForms)
+            {
+                known.Add(f);
+            }
+            var timer = new Timer { Interval = 50 };
+            bool extra = false;
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in new List<Form>(Application.OpenForms.Cast<Form>()))
+                {
+                    if (known.Contains(f) || !f.Visible || !f.Modal)
+                    {
+                        continue;
+                    }
+                    known.Add(f);
+                    seen.Add(MessageText(f) ?? f.Text);
+                    // Answered after the tick returns, so that a window the answer opens is seen too.
+                    Action<Form> answer = seen.Count <= answers.Length ? answers[seen.Count - 1] : null;
+                    extra |= answer == null;
+                    f.BeginInvoke((Action)(() => (answer ?? Press(DialogResult.Cancel))(f)));
+                    break;
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            Assert.False(extra, "unanswered window: " + string.Join(" | ", seen));
+            return seen;
+        }
+
+        /// <summary>Closes the window with the given result.</summary>
+        public static Action<Form> Press(DialogResult result)
+        {
+            return f => f.DialogResult = result;
+        }
+
+        /// <summary>Finds a control of the form by name.</summary>
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
+        }
+
+        private static string MessageText(Form f)
+        {
+            FieldInfo fi = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            return fi == null ? null : (string)fi.GetValue(f);
+        }
+    }
+}
