@@ -23,6 +23,7 @@ namespace BelnoTo.Tests
         {
             var seen = new List<string>();
             var known = new HashSet<Form>();
+            var opened = new List<Form>();
             foreach (Form f in Application.OpenForms)
             {
                 known.Add(f);
@@ -40,9 +41,18 @@ namespace BelnoTo.Tests
                     known.Add(f);
                     seen.Add(MessageText(f) ?? f.Text);
                     // Answered after the tick returns, so that a window the answer opens is seen too.
-                    Action<Form> answer = seen.Count <= answers.Length ? answers[seen.Count - 1] : null;
-                    extra |= answer == null;
-                    f.BeginInvoke((Action)(() => (answer ?? Press(DialogResult.Cancel))(f)));
+                    opened.Add(f);
+                    if (seen.Count <= answers.Length)
+                    {
+                        Action<Form> answer = answers[seen.Count - 1];
+                        f.BeginInvoke((Action)(() => answer(f)));
+                    }
+                    else
+                    {
+                        // An unexpected window: cancel it and every window opened before it, so the call returns.
+                        extra = true;
+                        f.BeginInvoke((Action)(() => opened.AsEnumerable().Reverse().ToList().ForEach(o => o.DialogResult = DialogResult.Cancel)));
+                    }
                     break;
                 }
             };
