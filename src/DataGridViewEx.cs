@@ -9,6 +9,16 @@ namespace BelnoTo
     public class DataGridViewEx : DataGridView
     {
         /// <summary>
+        /// 整列制御オブジェクト(未使用時はnull)
+        /// </summary>
+        public object AlignController { get; set; }
+
+        /// <summary>
+        /// 選択行の行ヘッダーを強調表示するか
+        /// </summary>
+        public bool HighlightSelectedRowHeaderCell { get; set; }
+
+        /// <summary>
         /// [Enter]キーで編集モードに入る
         /// </summary>
         /// <param name="keyData">キー情報</param>

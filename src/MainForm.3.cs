@@ -385,7 +385,7 @@ namespace BelnoTo
                             strGroupNameList = strGroupNameList + ",[" + group.Cn + "]";
                         }
                     }
-                    Message.ShowMessageDlg("3016", new string[] { "[" + addr.Cn + "]", strGroupNameList });
+                    Message.ShowMessageDlg("3016", "[" + addr.Cn + "]", strGroupNameList);
 
 
                     if (Message.ShowMessageDlg("1001").Equals(DialogResult.No))

@@ -977,7 +977,7 @@ namespace BelnoTo
                         }
                     }
                     // The first line must contain the address book header text.
-                    if (!isException && !CommonUtil.HasString(inData, "Canon AddressBook"))
+                    if (!isException && !CommonUtil.HasString(inData, "Selnevel AddressBook"))
                     {
                         Message.ShowMessageDlg("9008");
                         isException = true;

@@ -54,6 +54,7 @@ namespace BelnoTo {
             this.mnuItemSearch = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuItemReplace = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuItemTool = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuItemToolBar = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuItemMainToolBar = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuItemAddressToolBar = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuItemSeparator7 = new System.Windows.Forms.ToolStripSeparator();
@@ -94,6 +95,7 @@ namespace BelnoTo {
             this.tsEmail = new System.Windows.Forms.ToolStripMenuItem();
             this.tsIFax = new System.Windows.Forms.ToolStripMenuItem();
             this.tsFax = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsIPFax = new System.Windows.Forms.ToolStripMenuItem();
             this.tsFile = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripButton1 = new System.Windows.Forms.ToolStripButton();
@@ -144,7 +146,7 @@ namespace BelnoTo {
             this.tsbNewFile.AutoToolTip = false;
             this.tsbNewFile.BackColor = System.Drawing.SystemColors.Control;
             this.tsbNewFile.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.tsbNewFile.Image = global::TelteRio.Properties.Resources.ToolBarNewFile;
+            this.tsbNewFile.Image = global::BelnoTo.Properties.Resources.ToolBarNewFile;
             this.tsbNewFile.ImageTransparentColor = System.Drawing.Color.Magenta;
             resources.ApplyResources(this.tsbNewFile, "tsbNewFile");
             this.tsbNewFile.Margin = new System.Windows.Forms.Padding(1);
@@ -157,7 +159,7 @@ namespace BelnoTo {
             this.tsbOpen.AutoToolTip = false;
             this.tsbOpen.BackColor = System.Drawing.SystemColors.Control;
             this.tsbOpen.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.tsbOpen.Image = global::TelteRio.Properties.Resources.ToolBarOpen;
+            this.tsbOpen.Image = global::BelnoTo.Properties.Resources.ToolBarOpen;
             this.tsbOpen.ImageTransparentColor = System.Drawing.Color.Magenta;
             resources.ApplyResources(this.tsbOpen, "tsbOpen");
             this.tsbOpen.Margin = new System.Windows.Forms.Padding(1);
@@ -170,7 +172,7 @@ namespace BelnoTo {
             this.tsbImport.AutoToolTip = false;
             this.tsbImport.BackColor = System.Drawing.SystemColors.Control;
             this.tsbImport.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.tsbImport.Image = global::TelteRio.Properties.Resources.ToolBarImport;
+            this.tsbImport.Image = global::BelnoTo.Properties.Resources.ToolBarImport;
             this.tsbImport.ImageTransparentColor = System.Drawing.Color.Magenta;
             resources.ApplyResources(this.tsbImport, "tsbImport");
             this.tsbImport.Margin = new System.Windows.Forms.Padding(1);
@@ -183,7 +185,7 @@ namespace BelnoTo {
             this.tsbSave.AutoToolTip = false;
             this.tsbSave.BackColor = System.Drawing.SystemColors.Control;
             this.tsbSave.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.tsbSave.Image = global::TelteRio.Properties.Resources.ToolBarSave;
+            this.tsbSave.Image = global::BelnoTo.Properties.Resources.ToolBarSave;
             this.tsbSave.ImageTransparentColor = System.Drawing.Color.Magenta;
             resources.ApplyResources(this.tsbSave, "tsbSave");
             this.tsbSave.Margin = new System.Windows.Forms.Padding(1);
@@ -202,39 +204,39 @@ namespace BelnoTo {
             this.tsbGroup.AutoToolTip = false;
             this.tsbGroup.BackColor = System.Drawing.SystemColors.Control;
             this.tsbGroup.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.tsbGroup.Image = global::TelteRio.Properties.Resources.ToolBarGroup;
+            this.tsbGroup.Image = global::BelnoTo.Properties.Resources.ToolBarGroup;
             this.tsbGroup.ImageTransparentColor = System.Drawing.Color.Magenta;
             resources.ApplyResources(this.tsbGroup, "tsbGroup");
             this.tsbGroup.Margin = new System.Windows.Forms.Padding(1);
             this.tsbGroup.Name = "tsbGroup";
             this.tsbGroup.Padding = new System.Windows.Forms.Padding(1);
-            this.tsbGroup.Click += new System.EventHandler(this.tsNewGroup_Click);
+            this.tsbGroup.Click += new System.EventHandler(this.mnuItemGroup_Click);
             // 
             // tsbNewAddress
             // 
             this.tsbNewAddress.AutoToolTip = false;
             this.tsbNewAddress.BackColor = System.Drawing.SystemColors.Control;
             this.tsbNewAddress.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.tsbNewAddress.Image = global::TelteRio.Properties.Resources.ToolBarNew;
+            this.tsbNewAddress.Image = global::BelnoTo.Properties.Resources.ToolBarNew;
             this.tsbNewAddress.ImageTransparentColor = System.Drawing.Color.Magenta;
             resources.ApplyResources(this.tsbNewAddress, "tsbNewAddress");
             this.tsbNewAddress.Margin = new System.Windows.Forms.Padding(1);
             this.tsbNewAddress.Name = "tsbNewAddress";
             this.tsbNewAddress.Padding = new System.Windows.Forms.Padding(1);
-            this.tsbNewAddress.Click += new System.EventHandler(this.tsAddressAdd_Click);
+            this.tsbNewAddress.Click += new System.EventHandler(this.mnuItemAddress_Click);
             // 
             // tsbDelete
             // 
             this.tsbDelete.AutoToolTip = false;
             this.tsbDelete.BackColor = System.Drawing.SystemColors.Control;
             this.tsbDelete.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.tsbDelete.Image = global::TelteRio.Properties.Resources.ToolBarDelete;
+            this.tsbDelete.Image = global::BelnoTo.Properties.Resources.ToolBarDelete;
             this.tsbDelete.ImageTransparentColor = System.Drawing.Color.Magenta;
             resources.ApplyResources(this.tsbDelete, "tsbDelete");
             this.tsbDelete.Margin = new System.Windows.Forms.Padding(1);
             this.tsbDelete.Name = "tsbDelete";
             this.tsbDelete.Padding = new System.Windows.Forms.Padding(1);
-            this.tsbDelete.Click += new System.EventHandler(this.tsAddressDel_Click);
+            this.tsbDelete.Click += new System.EventHandler(this.tsbDelete_Click);
             // 
             // tsbSeparator2
             // 
@@ -247,13 +249,13 @@ namespace BelnoTo {
             this.tsbDetail.AutoToolTip = false;
             this.tsbDetail.BackColor = System.Drawing.SystemColors.Control;
             this.tsbDetail.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.tsbDetail.Image = global::TelteRio.Properties.Resources.ToolBarDetails;
+            this.tsbDetail.Image = global::BelnoTo.Properties.Resources.ToolBarDetails;
             this.tsbDetail.ImageTransparentColor = System.Drawing.Color.Magenta;
             resources.ApplyResources(this.tsbDetail, "tsbDetail");
             this.tsbDetail.Margin = new System.Windows.Forms.Padding(1);
             this.tsbDetail.Name = "tsbDetail";
             this.tsbDetail.Padding = new System.Windows.Forms.Padding(1);
-            this.tsbDetail.Click += new System.EventHandler(this.tsDetails_Click);
+            this.tsbDetail.Click += new System.EventHandler(this.tsbDetail_Click);
             // 
             // mnuMain
             // 
@@ -436,8 +438,7 @@ namespace BelnoTo {
             // mnuItemTool
             // 
             this.mnuItemTool.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.mnuItemMainToolBar,
-            this.mnuItemAddressToolBar,
+            this.mnuItemToolBar,
             this.mnuItemSeparator7,
             this.mnuItemGroup,
             this.mnuItemAddress,
@@ -446,6 +447,14 @@ namespace BelnoTo {
             this.mnuItemSetting});
             this.mnuItemTool.Name = "mnuItemTool";
             resources.ApplyResources(this.mnuItemTool, "mnuItemTool");
+            // 
+            // mnuItemToolBar
+            // 
+            this.mnuItemToolBar.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuItemMainToolBar,
+            this.mnuItemAddressToolBar});
+            this.mnuItemToolBar.Name = "mnuItemToolBar";
+            resources.ApplyResources(this.mnuItemToolBar, "mnuItemToolBar");
             // 
             // mnuItemMainToolBar
             // 
@@ -524,6 +533,18 @@ namespace BelnoTo {
             // tscAddressNo
             // 
             this.tscAddressNo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.tscAddressNo.Items.AddRange(new object[] {
+            "すべて",
+            "宛先表1",
+            "宛先表2",
+            "宛先表3",
+            "宛先表4",
+            "宛先表5",
+            "宛先表6",
+            "宛先表7",
+            "宛先表8",
+            "宛先表9",
+            "宛先表10"});
             this.tscAddressNo.Name = "tscAddressNo";
             resources.ApplyResources(this.tscAddressNo, "tscAddressNo");
             this.tscAddressNo.SelectedIndexChanged += new System.EventHandler(this.tscAddressNo_SelectedIndexChanged);
@@ -564,7 +585,6 @@ namespace BelnoTo {
             // tsslBlank
             // 
             this.tsslBlank.AutoToolTip = true;
-            this.tsslBlank.BorderColor = System.Drawing.SystemColors.ControlLight;
             this.tsslBlank.BorderSides = System.Windows.Forms.ToolStripStatusLabelBorderSides.Left;
             this.tsslBlank.BorderStyle = System.Windows.Forms.Border3DStyle.Flat;
             this.tsslBlank.Margin = new System.Windows.Forms.Padding(0, 6, 0, 2);
@@ -574,7 +594,6 @@ namespace BelnoTo {
             // tsslOther
             // 
             this.tsslOther.AutoToolTip = true;
-            this.tsslOther.BorderColor = System.Drawing.SystemColors.ControlLight;
             this.tsslOther.BorderSides = System.Windows.Forms.ToolStripStatusLabelBorderSides.Left;
             this.tsslOther.BorderStyle = System.Windows.Forms.Border3DStyle.Etched;
             this.tsslOther.Margin = new System.Windows.Forms.Padding(0, 6, 0, 2);
@@ -584,7 +603,6 @@ namespace BelnoTo {
             // tsslCapsLock
             // 
             this.tsslCapsLock.AutoToolTip = true;
-            this.tsslCapsLock.BorderColor = System.Drawing.SystemColors.ControlLight;
             this.tsslCapsLock.BorderSides = System.Windows.Forms.ToolStripStatusLabelBorderSides.Left;
             this.tsslCapsLock.BorderStyle = System.Windows.Forms.Border3DStyle.Flat;
             this.tsslCapsLock.Margin = new System.Windows.Forms.Padding(0, 6, 0, 2);
@@ -594,7 +612,6 @@ namespace BelnoTo {
             // tsslNumLock
             // 
             this.tsslNumLock.AutoToolTip = true;
-            this.tsslNumLock.BorderColor = System.Drawing.SystemColors.ControlLight;
             this.tsslNumLock.BorderSides = System.Windows.Forms.ToolStripStatusLabelBorderSides.Left;
             this.tsslNumLock.BorderStyle = System.Windows.Forms.Border3DStyle.Etched;
             this.tsslNumLock.Margin = new System.Windows.Forms.Padding(0, 2, 0, 0);
@@ -604,7 +621,6 @@ namespace BelnoTo {
             // tsslScrollLock
             // 
             this.tsslScrollLock.AutoToolTip = true;
-            this.tsslScrollLock.BorderColor = System.Drawing.SystemColors.ControlLight;
             this.tsslScrollLock.BorderSides = System.Windows.Forms.ToolStripStatusLabelBorderSides.Left;
             this.tsslScrollLock.BorderStyle = System.Windows.Forms.Border3DStyle.Flat;
             this.tsslScrollLock.Margin = new System.Windows.Forms.Padding(0, 6, 0, 2);
@@ -678,13 +694,13 @@ namespace BelnoTo {
             // 
             this.tsNewGroup.Name = "tsNewGroup";
             resources.ApplyResources(this.tsNewGroup, "tsNewGroup");
-            this.tsNewGroup.Click += new System.EventHandler(this.tsNewGroup_Click);
+            this.tsNewGroup.Click += new System.EventHandler(this.mnuItemGroup_Click);
             // 
             // tsAddressAdd
             // 
             this.tsAddressAdd.Name = "tsAddressAdd";
             resources.ApplyResources(this.tsAddressAdd, "tsAddressAdd");
-            this.tsAddressAdd.Click += new System.EventHandler(this.tsAddressAdd_Click);
+            this.tsAddressAdd.Click += new System.EventHandler(this.mnuItemAddress_Click);
             // 
             // toolStripSeparator3
             // 
@@ -695,7 +711,7 @@ namespace BelnoTo {
             // 
             this.tsAddressDel.Name = "tsAddressDel";
             resources.ApplyResources(this.tsAddressDel, "tsAddressDel");
-            this.tsAddressDel.Click += new System.EventHandler(this.tsAddressDel_Click);
+            this.tsAddressDel.Click += new System.EventHandler(this.tsbDelete_Click);
             // 
             // toolStripSeparator4
             // 
@@ -708,6 +724,7 @@ namespace BelnoTo {
             this.tsEmail,
             this.tsIFax,
             this.tsFax,
+            this.tsIPFax,
             this.tsFile});
             this.tsDetails.Name = "tsDetails";
             resources.ApplyResources(this.tsDetails, "tsDetails");
@@ -716,19 +733,24 @@ namespace BelnoTo {
             // 
             this.tsEmail.Name = "tsEmail";
             resources.ApplyResources(this.tsEmail, "tsEmail");
-            this.tsEmail.Click += new System.EventHandler(this.tsDetails_Click);
+            this.tsEmail.Click += new System.EventHandler(this.tsAddress_Click);
             // 
             // tsIFax
             // 
             this.tsIFax.Name = "tsIFax";
             resources.ApplyResources(this.tsIFax, "tsIFax");
-            this.tsIFax.Click += new System.EventHandler(this.tsDetails_Click);
+            this.tsIFax.Click += new System.EventHandler(this.tsAddress_Click);
             // 
             // tsFax
             // 
             this.tsFax.Name = "tsFax";
             resources.ApplyResources(this.tsFax, "tsFax");
-            this.tsFax.Click += new System.EventHandler(this.tsDetails_Click);
+            this.tsFax.Click += new System.EventHandler(this.tsAddress_Click);
+            // 
+            // tsIPFax
+            // 
+            this.tsIPFax.Name = "tsIPFax";
+            resources.ApplyResources(this.tsIPFax, "tsIPFax");
             // 
             // tsFile
             // 
@@ -743,7 +765,7 @@ namespace BelnoTo {
             // toolStripButton1
             // 
             this.toolStripButton1.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButton1.Image = global::TelteRio.Properties.Resources.DGVReadyRow;
+            this.toolStripButton1.Image = global::BelnoTo.Properties.Resources.DGVReadyRow;
             this.toolStripButton1.ImageTransparentColor = System.Drawing.Color.Magenta;
             resources.ApplyResources(this.toolStripButton1, "toolStripButton1");
             this.toolStripButton1.Name = "toolStripButton1";

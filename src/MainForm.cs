@@ -79,6 +79,9 @@ namespace BelnoTo {
         private readonly string KIND_IPX    = "NetWare(IPX)";                       // 種別:NetWare(IPX)
         private readonly string KIND_WEBDAV = "WebDAV";                             // 種別:WebDAV
 
+        private const int STATUS_CHECKATTR_FALSE = (int)FormEnum.TOOL_STATUS.INIT;  // メニュー状態:宛先表未オープン
+        private const int STATUS_CHECKATTR_TRUE = (int)FormEnum.TOOL_STATUS.OPEN;   // メニュー状態:宛先表オープン
+
         private readonly int ACCESSNO_MAX = 7;                                      // アクセスグループ番号の上限値(6まで可能なので7は使えない数値とする)
 
         private readonly string DESCRIPTION_CSV_EXPORT_FOLDER_DIALOG = "フォルダを指定してください。"; // フォルダ選択ダイアログ説明文
@@ -199,6 +202,7 @@ namespace BelnoTo {
 
                 // 画面初期化
                 tscAddressNo.SelectedIndex = 0;
+                ClearKindList();
                 // Index 0 of the kind list is the "all" view, which is shown read-only with no
                 // new-row line; any specific kind allows adding rows.
                 tscKind.SelectedIndex = 0;
