@@ -153,6 +153,8 @@ namespace BelnoTo {
             this.tsbNewFile.Name = "tsbNewFile";
             this.tsbNewFile.Padding = new System.Windows.Forms.Padding(1);
             this.tsbNewFile.Click += new System.EventHandler(this.mnuItemNew_Click);
+            this.tsbNewFile.MouseEnter += new System.EventHandler(this.tsbNewFile_MouseEnter);
+            this.tsbNewFile.MouseLeave += new System.EventHandler(this.label_MouseLeave);
             // 
             // tsbOpen
             // 
@@ -166,6 +168,8 @@ namespace BelnoTo {
             this.tsbOpen.Name = "tsbOpen";
             this.tsbOpen.Padding = new System.Windows.Forms.Padding(1);
             this.tsbOpen.Click += new System.EventHandler(this.mnuItemOpen_Click);
+            this.tsbOpen.MouseEnter += new System.EventHandler(this.tsbOpen_MouseEnter);
+            this.tsbOpen.MouseLeave += new System.EventHandler(this.label_MouseLeave);
             // 
             // tsbImport
             // 
@@ -179,6 +183,8 @@ namespace BelnoTo {
             this.tsbImport.Name = "tsbImport";
             this.tsbImport.Padding = new System.Windows.Forms.Padding(1);
             this.tsbImport.Click += new System.EventHandler(this.mnuItemImport_Click);
+            this.tsbImport.MouseEnter += new System.EventHandler(this.tsbImport_MouseEnter);
+            this.tsbImport.MouseLeave += new System.EventHandler(this.label_MouseLeave);
             // 
             // tsbSave
             // 
@@ -192,6 +198,8 @@ namespace BelnoTo {
             this.tsbSave.Name = "tsbSave";
             this.tsbSave.Padding = new System.Windows.Forms.Padding(1);
             this.tsbSave.Click += new System.EventHandler(this.mnuItemSave_Click);
+            this.tsbSave.MouseEnter += new System.EventHandler(this.tsbSave_MouseEnter);
+            this.tsbSave.MouseLeave += new System.EventHandler(this.label_MouseLeave);
             // 
             // tsbSeparator1
             // 
@@ -211,6 +219,8 @@ namespace BelnoTo {
             this.tsbGroup.Name = "tsbGroup";
             this.tsbGroup.Padding = new System.Windows.Forms.Padding(1);
             this.tsbGroup.Click += new System.EventHandler(this.mnuItemGroup_Click);
+            this.tsbGroup.MouseEnter += new System.EventHandler(this.tsbGroup_MouseEnter);
+            this.tsbGroup.MouseLeave += new System.EventHandler(this.label_MouseLeave);
             // 
             // tsbNewAddress
             // 
@@ -224,6 +234,8 @@ namespace BelnoTo {
             this.tsbNewAddress.Name = "tsbNewAddress";
             this.tsbNewAddress.Padding = new System.Windows.Forms.Padding(1);
             this.tsbNewAddress.Click += new System.EventHandler(this.mnuItemAddress_Click);
+            this.tsbNewAddress.MouseEnter += new System.EventHandler(this.tsbNewAddress_MouseEnter);
+            this.tsbNewAddress.MouseLeave += new System.EventHandler(this.label_MouseLeave);
             // 
             // tsbDelete
             // 
@@ -237,6 +249,8 @@ namespace BelnoTo {
             this.tsbDelete.Name = "tsbDelete";
             this.tsbDelete.Padding = new System.Windows.Forms.Padding(1);
             this.tsbDelete.Click += new System.EventHandler(this.tsbDelete_Click);
+            this.tsbDelete.MouseEnter += new System.EventHandler(this.tsbDelete_MouseEnter);
+            this.tsbDelete.MouseLeave += new System.EventHandler(this.label_MouseLeave);
             // 
             // tsbSeparator2
             // 
@@ -256,6 +270,8 @@ namespace BelnoTo {
             this.tsbDetail.Name = "tsbDetail";
             this.tsbDetail.Padding = new System.Windows.Forms.Padding(1);
             this.tsbDetail.Click += new System.EventHandler(this.tsbDetail_Click);
+            this.tsbDetail.MouseEnter += new System.EventHandler(this.tsbDetail_MouseEnter);
+            this.tsbDetail.MouseLeave += new System.EventHandler(this.label_MouseLeave);
             // 
             // mnuMain
             // 
@@ -295,18 +311,27 @@ namespace BelnoTo {
             this.mnuItemNew.Name = "mnuItemNew";
             resources.ApplyResources(this.mnuItemNew, "mnuItemNew");
             this.mnuItemNew.Click += new System.EventHandler(this.mnuItemNew_Click);
+            this.mnuItemNew.MouseEnter += new System.EventHandler(this.tsbNewFile_MouseEnter);
+            this.mnuItemNew.Paint += new System.Windows.Forms.PaintEventHandler(this.mnuItemNew_Paint);
+            this.mnuItemNew.MouseLeave += new System.EventHandler(this.label_MouseLeave);
             // 
             // mnuItemOpen
             // 
             this.mnuItemOpen.Name = "mnuItemOpen";
             resources.ApplyResources(this.mnuItemOpen, "mnuItemOpen");
             this.mnuItemOpen.Click += new System.EventHandler(this.mnuItemOpen_Click);
+            this.mnuItemOpen.MouseEnter += new System.EventHandler(this.tsbOpen_MouseEnter);
+            this.mnuItemOpen.Paint += new System.Windows.Forms.PaintEventHandler(this.mnuItemOpen_Paint);
+            this.mnuItemOpen.MouseLeave += new System.EventHandler(this.label_MouseLeave);
             // 
             // mnuItemClose
             // 
             this.mnuItemClose.Name = "mnuItemClose";
             resources.ApplyResources(this.mnuItemClose, "mnuItemClose");
             this.mnuItemClose.Click += new System.EventHandler(this.mnuItemClose_Click);
+            this.mnuItemClose.MouseEnter += new System.EventHandler(this.mnuItemClose_MouseEnter);
+            this.mnuItemClose.Paint += new System.Windows.Forms.PaintEventHandler(this.mnuItemClose_Paint);
+            this.mnuItemClose.MouseLeave += new System.EventHandler(this.label_MouseLeave);
             // 
             // mnuItemSeparator1
             // 
@@ -318,6 +343,9 @@ namespace BelnoTo {
             this.mnuItemImport.Name = "mnuItemImport";
             resources.ApplyResources(this.mnuItemImport, "mnuItemImport");
             this.mnuItemImport.Click += new System.EventHandler(this.mnuItemImport_Click);
+            this.mnuItemImport.MouseEnter += new System.EventHandler(this.tsbImport_MouseEnter);
+            this.mnuItemImport.Paint += new System.Windows.Forms.PaintEventHandler(this.mnuItemImport_Paint);
+            this.mnuItemImport.MouseLeave += new System.EventHandler(this.label_MouseLeave);
             // 
             // mnuItemSeparator2
             // 
@@ -329,18 +357,27 @@ namespace BelnoTo {
             this.mnuItemSave.Name = "mnuItemSave";
             resources.ApplyResources(this.mnuItemSave, "mnuItemSave");
             this.mnuItemSave.Click += new System.EventHandler(this.mnuItemSave_Click);
+            this.mnuItemSave.MouseEnter += new System.EventHandler(this.tsbSave_MouseEnter);
+            this.mnuItemSave.Paint += new System.Windows.Forms.PaintEventHandler(this.mnuItemSave_Paint);
+            this.mnuItemSave.MouseLeave += new System.EventHandler(this.label_MouseLeave);
             // 
             // mnuItemSaveAs
             // 
             this.mnuItemSaveAs.Name = "mnuItemSaveAs";
             resources.ApplyResources(this.mnuItemSaveAs, "mnuItemSaveAs");
             this.mnuItemSaveAs.Click += new System.EventHandler(this.mnuItemSaveAs_Click);
+            this.mnuItemSaveAs.MouseEnter += new System.EventHandler(this.mnuItemSaveAs_MouseEnter);
+            this.mnuItemSaveAs.Paint += new System.Windows.Forms.PaintEventHandler(this.mnuItemSaveAs_Paint);
+            this.mnuItemSaveAs.MouseLeave += new System.EventHandler(this.label_MouseLeave);
             // 
             // mnuItemCsvExport
             // 
             this.mnuItemCsvExport.Name = "mnuItemCsvExport";
             resources.ApplyResources(this.mnuItemCsvExport, "mnuItemCsvExport");
             this.mnuItemCsvExport.Click += new System.EventHandler(this.mnuItemCsvExport_Click);
+            this.mnuItemCsvExport.MouseEnter += new System.EventHandler(this.mnuItemCsvExport_MouseEnter);
+            this.mnuItemCsvExport.Paint += new System.Windows.Forms.PaintEventHandler(this.mnuItemCsvExport_Paint);
+            this.mnuItemCsvExport.MouseLeave += new System.EventHandler(this.label_MouseLeave);
             // 
             // mnuItemSeparator3
             // 
@@ -352,24 +389,36 @@ namespace BelnoTo {
             this.mnuItemFile1.Name = "mnuItemFile1";
             resources.ApplyResources(this.mnuItemFile1, "mnuItemFile1");
             this.mnuItemFile1.Click += new System.EventHandler(this.mnuItemFile1_Click);
+            this.mnuItemFile1.MouseEnter += new System.EventHandler(this.mnuItemFile1_MouseEnter);
+            this.mnuItemFile1.Paint += new System.Windows.Forms.PaintEventHandler(this.mnuItemFile1_Paint);
+            this.mnuItemFile1.MouseLeave += new System.EventHandler(this.label_MouseLeave);
             // 
             // mnuItemFile2
             // 
             this.mnuItemFile2.Name = "mnuItemFile2";
             resources.ApplyResources(this.mnuItemFile2, "mnuItemFile2");
             this.mnuItemFile2.Click += new System.EventHandler(this.mnuItemFile2_Click);
+            this.mnuItemFile2.MouseEnter += new System.EventHandler(this.mnuItemFile1_MouseEnter);
+            this.mnuItemFile2.Paint += new System.Windows.Forms.PaintEventHandler(this.mnuItemFile1_Paint);
+            this.mnuItemFile2.MouseLeave += new System.EventHandler(this.label_MouseLeave);
             // 
             // mnuItemFile3
             // 
             this.mnuItemFile3.Name = "mnuItemFile3";
             resources.ApplyResources(this.mnuItemFile3, "mnuItemFile3");
             this.mnuItemFile3.Click += new System.EventHandler(this.mnuItemFile3_Click);
+            this.mnuItemFile3.MouseEnter += new System.EventHandler(this.mnuItemFile1_MouseEnter);
+            this.mnuItemFile3.Paint += new System.Windows.Forms.PaintEventHandler(this.mnuItemFile1_Paint);
+            this.mnuItemFile3.MouseLeave += new System.EventHandler(this.label_MouseLeave);
             // 
             // mnuItemFile4
             // 
             this.mnuItemFile4.Name = "mnuItemFile4";
             resources.ApplyResources(this.mnuItemFile4, "mnuItemFile4");
             this.mnuItemFile4.Click += new System.EventHandler(this.mnuItemFile4_Click);
+            this.mnuItemFile4.MouseEnter += new System.EventHandler(this.mnuItemFile1_MouseEnter);
+            this.mnuItemFile4.Paint += new System.Windows.Forms.PaintEventHandler(this.mnuItemFile1_Paint);
+            this.mnuItemFile4.MouseLeave += new System.EventHandler(this.label_MouseLeave);
             // 
             // mnuItemSeparator4
             // 
@@ -380,6 +429,10 @@ namespace BelnoTo {
             // 
             this.mnuItemExit.Name = "mnuItemExit";
             resources.ApplyResources(this.mnuItemExit, "mnuItemExit");
+            this.mnuItemExit.Click += new System.EventHandler(this.mnuItemExit_Click);
+            this.mnuItemExit.MouseEnter += new System.EventHandler(this.mnuItemExit_MouseEnter);
+            this.mnuItemExit.Paint += new System.Windows.Forms.PaintEventHandler(this.mnuItemExit_Paint);
+            this.mnuItemExit.MouseLeave += new System.EventHandler(this.label_MouseLeave);
             // 
             // mnuItemEdit
             // 
@@ -399,6 +452,10 @@ namespace BelnoTo {
             // 
             this.mnuItemBack.Name = "mnuItemBack";
             resources.ApplyResources(this.mnuItemBack, "mnuItemBack");
+            this.mnuItemBack.Click += new System.EventHandler(this.mnuItemBack_Click);
+            this.mnuItemBack.MouseEnter += new System.EventHandler(this.mnuItemBack_MouseEnter);
+            this.mnuItemBack.Paint += new System.Windows.Forms.PaintEventHandler(this.mnuItemBack_Paint);
+            this.mnuItemBack.MouseLeave += new System.EventHandler(this.label_MouseLeave);
             // 
             // mnuItemSeparator5
             // 
@@ -409,16 +466,28 @@ namespace BelnoTo {
             // 
             this.mnuItemCut.Name = "mnuItemCut";
             resources.ApplyResources(this.mnuItemCut, "mnuItemCut");
+            this.mnuItemCut.Click += new System.EventHandler(this.mnuItemCut_Click);
+            this.mnuItemCut.MouseEnter += new System.EventHandler(this.mnuItemCut_MouseEnter);
+            this.mnuItemCut.Paint += new System.Windows.Forms.PaintEventHandler(this.mnuItemCut_Paint);
+            this.mnuItemCut.MouseLeave += new System.EventHandler(this.label_MouseLeave);
             // 
             // mnuItemCopy
             // 
             this.mnuItemCopy.Name = "mnuItemCopy";
             resources.ApplyResources(this.mnuItemCopy, "mnuItemCopy");
+            this.mnuItemCopy.Click += new System.EventHandler(this.mnuItemCopy_Click);
+            this.mnuItemCopy.MouseEnter += new System.EventHandler(this.mnuItemCopy_MouseEnter);
+            this.mnuItemCopy.Paint += new System.Windows.Forms.PaintEventHandler(this.mnuItemCopy_Paint);
+            this.mnuItemCopy.MouseLeave += new System.EventHandler(this.label_MouseLeave);
             // 
             // mnuItemPaste
             // 
             this.mnuItemPaste.Name = "mnuItemPaste";
             resources.ApplyResources(this.mnuItemPaste, "mnuItemPaste");
+            this.mnuItemPaste.Click += new System.EventHandler(this.mnuItemPaste_Click);
+            this.mnuItemPaste.MouseEnter += new System.EventHandler(this.mnuItemPaste_MouseEnter);
+            this.mnuItemPaste.Paint += new System.Windows.Forms.PaintEventHandler(this.mnuItemPaste_Paint);
+            this.mnuItemPaste.MouseLeave += new System.EventHandler(this.label_MouseLeave);
             // 
             // mnuItemSeparator6
             // 
@@ -429,11 +498,19 @@ namespace BelnoTo {
             // 
             this.mnuItemSearch.Name = "mnuItemSearch";
             resources.ApplyResources(this.mnuItemSearch, "mnuItemSearch");
+            this.mnuItemSearch.Click += new System.EventHandler(this.mnuItemSerach_Click);
+            this.mnuItemSearch.MouseEnter += new System.EventHandler(this.mnuItemSearch_MouseEnter);
+            this.mnuItemSearch.Paint += new System.Windows.Forms.PaintEventHandler(this.mnuItemSearch_Paint);
+            this.mnuItemSearch.MouseLeave += new System.EventHandler(this.label_MouseLeave);
             // 
             // mnuItemReplace
             // 
             this.mnuItemReplace.Name = "mnuItemReplace";
             resources.ApplyResources(this.mnuItemReplace, "mnuItemReplace");
+            this.mnuItemReplace.Click += new System.EventHandler(this.mnuItemReplace_Click);
+            this.mnuItemReplace.MouseEnter += new System.EventHandler(this.mnuItemReplace_MouseEnter);
+            this.mnuItemReplace.Paint += new System.Windows.Forms.PaintEventHandler(this.mnuItemReplace_Paint);
+            this.mnuItemReplace.MouseLeave += new System.EventHandler(this.label_MouseLeave);
             // 
             // mnuItemTool
             // 
@@ -455,16 +532,33 @@ namespace BelnoTo {
             this.mnuItemAddressToolBar});
             this.mnuItemToolBar.Name = "mnuItemToolBar";
             resources.ApplyResources(this.mnuItemToolBar, "mnuItemToolBar");
+            this.mnuItemToolBar.MouseEnter += new System.EventHandler(this.mnuItemToolBar_MouseEnter);
+            this.mnuItemToolBar.Paint += new System.Windows.Forms.PaintEventHandler(this.mnuItemToolBar_Paint);
+            this.mnuItemToolBar.MouseLeave += new System.EventHandler(this.label_MouseLeave);
             // 
             // mnuItemMainToolBar
             // 
+            this.mnuItemMainToolBar.Checked = true;
+            this.mnuItemMainToolBar.CheckOnClick = true;
+            this.mnuItemMainToolBar.CheckState = System.Windows.Forms.CheckState.Checked;
             this.mnuItemMainToolBar.Name = "mnuItemMainToolBar";
             resources.ApplyResources(this.mnuItemMainToolBar, "mnuItemMainToolBar");
+            this.mnuItemMainToolBar.CheckStateChanged += new System.EventHandler(this.mnuItemMainToolBar_CheckStateChanged);
+            this.mnuItemMainToolBar.MouseEnter += new System.EventHandler(this.mnuItemMainToolBar_MouseEnter);
+            this.mnuItemMainToolBar.Paint += new System.Windows.Forms.PaintEventHandler(this.mnuItemMainToolBar_Paint);
+            this.mnuItemMainToolBar.MouseLeave += new System.EventHandler(this.label_MouseLeave);
             // 
             // mnuItemAddressToolBar
             // 
+            this.mnuItemAddressToolBar.Checked = true;
+            this.mnuItemAddressToolBar.CheckOnClick = true;
+            this.mnuItemAddressToolBar.CheckState = System.Windows.Forms.CheckState.Checked;
             this.mnuItemAddressToolBar.Name = "mnuItemAddressToolBar";
             resources.ApplyResources(this.mnuItemAddressToolBar, "mnuItemAddressToolBar");
+            this.mnuItemAddressToolBar.CheckStateChanged += new System.EventHandler(this.mnuItemAddressToolBar_CheckStateChanged);
+            this.mnuItemAddressToolBar.MouseEnter += new System.EventHandler(this.mnuItemAddressToolBar_MouseEnter);
+            this.mnuItemAddressToolBar.Paint += new System.Windows.Forms.PaintEventHandler(this.mnuItemAddressToolBar_Paint);
+            this.mnuItemAddressToolBar.MouseLeave += new System.EventHandler(this.label_MouseLeave);
             // 
             // mnuItemSeparator7
             // 
@@ -475,11 +569,19 @@ namespace BelnoTo {
             // 
             this.mnuItemGroup.Name = "mnuItemGroup";
             resources.ApplyResources(this.mnuItemGroup, "mnuItemGroup");
+            this.mnuItemGroup.Click += new System.EventHandler(this.mnuItemGroup_Click);
+            this.mnuItemGroup.MouseEnter += new System.EventHandler(this.tsbGroup_MouseEnter);
+            this.mnuItemGroup.Paint += new System.Windows.Forms.PaintEventHandler(this.mnuItemGroup_Paint);
+            this.mnuItemGroup.MouseLeave += new System.EventHandler(this.label_MouseLeave);
             // 
             // mnuItemAddress
             // 
             this.mnuItemAddress.Name = "mnuItemAddress";
             resources.ApplyResources(this.mnuItemAddress, "mnuItemAddress");
+            this.mnuItemAddress.Click += new System.EventHandler(this.mnuItemAddress_Click);
+            this.mnuItemAddress.MouseEnter += new System.EventHandler(this.tsbNewAddress_MouseEnter);
+            this.mnuItemAddress.Paint += new System.Windows.Forms.PaintEventHandler(this.mnuItemAddress_Paint);
+            this.mnuItemAddress.MouseLeave += new System.EventHandler(this.label_MouseLeave);
             // 
             // mnuItemSeparator8
             // 
@@ -490,11 +592,19 @@ namespace BelnoTo {
             // 
             this.mnuItemCheck.Name = "mnuItemCheck";
             resources.ApplyResources(this.mnuItemCheck, "mnuItemCheck");
+            this.mnuItemCheck.Click += new System.EventHandler(this.mnuItemCheck_Click);
+            this.mnuItemCheck.MouseEnter += new System.EventHandler(this.mnuItemCheck_MouseEnter);
+            this.mnuItemCheck.Paint += new System.Windows.Forms.PaintEventHandler(this.mnuItemCheck_Paint);
+            this.mnuItemCheck.MouseLeave += new System.EventHandler(this.label_MouseLeave);
             // 
             // mnuItemSetting
             // 
             this.mnuItemSetting.Name = "mnuItemSetting";
             resources.ApplyResources(this.mnuItemSetting, "mnuItemSetting");
+            this.mnuItemSetting.Click += new System.EventHandler(this.mnuItemSetting_Click);
+            this.mnuItemSetting.MouseEnter += new System.EventHandler(this.mnuItemSetting_MouseEnter);
+            this.mnuItemSetting.Paint += new System.Windows.Forms.PaintEventHandler(this.mnuItemSetting_Paint);
+            this.mnuItemSetting.MouseLeave += new System.EventHandler(this.label_MouseLeave);
             // 
             // mnuItemHelp
             // 
@@ -508,11 +618,16 @@ namespace BelnoTo {
             // 
             this.mnuItemHelp2.Name = "mnuItemHelp2";
             resources.ApplyResources(this.mnuItemHelp2, "mnuItemHelp2");
+            this.mnuItemHelp2.Click += new System.EventHandler(this.mnuItemHelp2_Click);
             // 
             // mnuItemVersion
             // 
             this.mnuItemVersion.Name = "mnuItemVersion";
             resources.ApplyResources(this.mnuItemVersion, "mnuItemVersion");
+            this.mnuItemVersion.Click += new System.EventHandler(this.mnuItemVersion_Click);
+            this.mnuItemVersion.MouseEnter += new System.EventHandler(this.mnuItemVersion_MouseEnter);
+            this.mnuItemVersion.Paint += new System.Windows.Forms.PaintEventHandler(this.mnuItemVersion_Paint);
+            this.mnuItemVersion.MouseLeave += new System.EventHandler(this.label_MouseLeave);
             // 
             // toolAddress
             // 
@@ -548,6 +663,9 @@ namespace BelnoTo {
             this.tscAddressNo.Name = "tscAddressNo";
             resources.ApplyResources(this.tscAddressNo, "tscAddressNo");
             this.tscAddressNo.SelectedIndexChanged += new System.EventHandler(this.tscAddressNo_SelectedIndexChanged);
+            this.tscAddressNo.Enter += new System.EventHandler(this.tscAddressNo_Enter);
+            this.tscAddressNo.MouseEnter += new System.EventHandler(this.tscAddressNo_MouseEnter);
+            this.tscAddressNo.MouseLeave += new System.EventHandler(this.label_MouseLeave);
             // 
             // tslKind
             // 
@@ -562,6 +680,9 @@ namespace BelnoTo {
             this.tscKind.Name = "tscKind";
             resources.ApplyResources(this.tscKind, "tscKind");
             this.tscKind.SelectedIndexChanged += new System.EventHandler(this.tscKind_SelectedIndexChanged);
+            this.tscKind.Enter += new System.EventHandler(this.tscKind_Enter);
+            this.tscKind.MouseEnter += new System.EventHandler(this.tscKind_MouseEnter);
+            this.tscKind.MouseLeave += new System.EventHandler(this.label_MouseLeave);
             // 
             // stsMain
             // 
@@ -629,6 +750,7 @@ namespace BelnoTo {
             // 
             // dgvMain
             // 
+            this.dgvMain.AllowDrop = true;
             this.dgvMain.ContextMenuStrip = this.contextMenuDGV;
             this.dgvMain.AlignController = null;
             dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
@@ -640,6 +762,22 @@ namespace BelnoTo {
             resources.ApplyResources(this.dgvMain, "dgvMain");
             this.dgvMain.HighlightSelectedRowHeaderCell = false;
             this.dgvMain.Name = "dgvMain";
+            this.dgvMain.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.dgvMain_CellBeginEdit);
+            this.dgvMain.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvMain_CellEndEdit);
+            this.dgvMain.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvMain_CellEnter);
+            this.dgvMain.CellLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvMain_CellLeave);
+            this.dgvMain.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgvMain_CellMouseClick);
+            this.dgvMain.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvMain_CellValueChanged);
+            this.dgvMain.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.dgvMain_RowsAdded);
+            this.dgvMain.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.dgvMain_RowsRemoved);
+            this.dgvMain.SelectionChanged += new System.EventHandler(this.dgvMain_SelectionChanged);
+            this.dgvMain.UserAddedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.dgvMain_UserAddedRow);
+            this.dgvMain.SizeChanged += new System.EventHandler(this.dgvMain_SizeChanged);
+            this.dgvMain.DragDrop += new System.Windows.Forms.DragEventHandler(this.dgvMain_DragDrop);
+            this.dgvMain.DragEnter += new System.Windows.Forms.DragEventHandler(this.dgvMain_DragEnter);
+            this.dgvMain.Paint += new System.Windows.Forms.PaintEventHandler(this.dgvMain_Paint);
+            this.dgvMain.DoubleClick += new System.EventHandler(this.dgvMain_DoubleClick);
+            this.dgvMain.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvMain_KeyDown);
             // 
             // contextMenuDGV
             // 
@@ -664,6 +802,7 @@ namespace BelnoTo {
             // 
             this.tsUndo.Name = "tsUndo";
             resources.ApplyResources(this.tsUndo, "tsUndo");
+            this.tsUndo.Click += new System.EventHandler(this.mnuItemBack_Click);
             // 
             // toolStripSeparator1
             // 
@@ -674,16 +813,19 @@ namespace BelnoTo {
             // 
             this.tsCut.Name = "tsCut";
             resources.ApplyResources(this.tsCut, "tsCut");
+            this.tsCut.Click += new System.EventHandler(this.mnuItemCut_Click);
             // 
             // tsCopy
             // 
             this.tsCopy.Name = "tsCopy";
             resources.ApplyResources(this.tsCopy, "tsCopy");
+            this.tsCopy.Click += new System.EventHandler(this.mnuItemCopy_Click);
             // 
             // tsPaste
             // 
             this.tsPaste.Name = "tsPaste";
             resources.ApplyResources(this.tsPaste, "tsPaste");
+            this.tsPaste.Click += new System.EventHandler(this.mnuItemPaste_Click);
             // 
             // toolStripSeparator2
             // 
@@ -698,6 +840,12 @@ namespace BelnoTo {
             // 
             // tsAddressAdd
             // 
+            this.tsAddressAdd.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tsEmail,
+            this.tsIFax,
+            this.tsFax,
+            this.tsIPFax,
+            this.tsFile});
             this.tsAddressAdd.Name = "tsAddressAdd";
             resources.ApplyResources(this.tsAddressAdd, "tsAddressAdd");
             this.tsAddressAdd.Click += new System.EventHandler(this.mnuItemAddress_Click);
@@ -712,6 +860,9 @@ namespace BelnoTo {
             this.tsAddressDel.Name = "tsAddressDel";
             resources.ApplyResources(this.tsAddressDel, "tsAddressDel");
             this.tsAddressDel.Click += new System.EventHandler(this.tsbDelete_Click);
+            this.tsAddressDel.MouseEnter += new System.EventHandler(this.tsbDelete_MouseEnter);
+            this.tsAddressDel.Paint += new System.Windows.Forms.PaintEventHandler(this.tsAddressDel_Paint);
+            this.tsAddressDel.MouseLeave += new System.EventHandler(this.label_MouseLeave);
             // 
             // toolStripSeparator4
             // 
@@ -720,42 +871,57 @@ namespace BelnoTo {
             // 
             // tsDetails
             // 
-            this.tsDetails.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.tsEmail,
-            this.tsIFax,
-            this.tsFax,
-            this.tsIPFax,
-            this.tsFile});
             this.tsDetails.Name = "tsDetails";
             resources.ApplyResources(this.tsDetails, "tsDetails");
+            this.tsDetails.Click += new System.EventHandler(this.tsbDetail_Click);
+            this.tsDetails.MouseEnter += new System.EventHandler(this.tsbDetail_MouseEnter);
+            this.tsDetails.Paint += new System.Windows.Forms.PaintEventHandler(this.tsDetails_Paint);
+            this.tsDetails.MouseLeave += new System.EventHandler(this.label_MouseLeave);
             // 
             // tsEmail
             // 
             this.tsEmail.Name = "tsEmail";
             resources.ApplyResources(this.tsEmail, "tsEmail");
             this.tsEmail.Click += new System.EventHandler(this.tsAddress_Click);
+            this.tsEmail.MouseEnter += new System.EventHandler(this.tsEmail_MouseEnter);
+            this.tsEmail.Paint += new System.Windows.Forms.PaintEventHandler(this.tsEmail_Paint);
+            this.tsEmail.MouseLeave += new System.EventHandler(this.label_MouseLeave);
             // 
             // tsIFax
             // 
             this.tsIFax.Name = "tsIFax";
             resources.ApplyResources(this.tsIFax, "tsIFax");
             this.tsIFax.Click += new System.EventHandler(this.tsAddress_Click);
+            this.tsIFax.MouseEnter += new System.EventHandler(this.tsIFax_MouseEnter);
+            this.tsIFax.Paint += new System.Windows.Forms.PaintEventHandler(this.tsIFax_Paint);
+            this.tsIFax.MouseLeave += new System.EventHandler(this.label_MouseLeave);
             // 
             // tsFax
             // 
             this.tsFax.Name = "tsFax";
             resources.ApplyResources(this.tsFax, "tsFax");
             this.tsFax.Click += new System.EventHandler(this.tsAddress_Click);
+            this.tsFax.MouseEnter += new System.EventHandler(this.tsFax_MouseEnter);
+            this.tsFax.Paint += new System.Windows.Forms.PaintEventHandler(this.tsFax_Paint);
+            this.tsFax.MouseLeave += new System.EventHandler(this.label_MouseLeave);
             // 
             // tsIPFax
             // 
             this.tsIPFax.Name = "tsIPFax";
             resources.ApplyResources(this.tsIPFax, "tsIPFax");
+            this.tsIPFax.Click += new System.EventHandler(this.tsAddress_Click);
+            this.tsIPFax.MouseEnter += new System.EventHandler(this.tsIPFax_MouseEnter);
+            this.tsIPFax.Paint += new System.Windows.Forms.PaintEventHandler(this.tsIPFax_Paint);
+            this.tsIPFax.MouseLeave += new System.EventHandler(this.label_MouseLeave);
             // 
             // tsFile
             // 
             this.tsFile.Name = "tsFile";
             resources.ApplyResources(this.tsFile, "tsFile");
+            this.tsFile.Click += new System.EventHandler(this.tsAddress_Click);
+            this.tsFile.MouseEnter += new System.EventHandler(this.tsFile_MouseEnter);
+            this.tsFile.Paint += new System.Windows.Forms.PaintEventHandler(this.tsFile_Paint);
+            this.tsFile.MouseLeave += new System.EventHandler(this.label_MouseLeave);
             // 
             // toolStripSeparator5
             // 
@@ -781,6 +947,8 @@ namespace BelnoTo {
             this.MainMenuStrip = this.mnuMain;
             this.Name = "MainForm";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+            this.Activated += new System.EventHandler(this.MainForm_Activated);
+            this.Deactivate += new System.EventHandler(this.MainForm_Deactivate);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
             this.Load += new System.EventHandler(this.MainForm_Load);
             this.toolStripContainer1.TopToolStripPanel.ResumeLayout(false);
