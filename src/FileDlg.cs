@@ -152,9 +152,9 @@ namespace BelnoTo
                 }
                 // 選択でプロトコル別の制限が適用される（cmbProtocol_SelectedIndexChanged）
                 SelectCode(this.cmbProtocol, protocol);
-                SetControlPropByMGVal(this.txtName, this._mgInfo.Cn);
-                SetControlPropByMGVal(this.txtFurigana, this._mgInfo.Cnread);
-                SetControlPropByMGVal(this.chkPwdInput, this._mgInfo.PwdInputFlag);
+                EMailDlg.SetControlPropByMGVal(this.txtName, this._mgInfo.Cn);
+                EMailDlg.SetControlPropByMGVal(this.txtFurigana, this._mgInfo.Cnread);
+                EMailDlg.SetControlPropByMGVal(this.chkPwdInput, this._mgInfo.PwdInputFlag);
 
                 // ワンタッチ登録時はワンタッチ名称を出し、アクセス番号は出さない
                 this.lblLine1.Visible = !this._oneTouchFlag;
@@ -162,7 +162,7 @@ namespace BelnoTo
                 this.txtOneTouch.Visible = this._oneTouchFlag;
                 if (this._oneTouchFlag)
                 {
-                    SetControlPropByMGVal(this.txtOneTouch, this._mgInfo.Cnshort);
+                    EMailDlg.SetControlPropByMGVal(this.txtOneTouch, this._mgInfo.Cnshort);
                 }
                 else
                 {
@@ -236,20 +236,17 @@ namespace BelnoTo
                 chkrList.Add(new TextChecker(this.txtPassword, this._mgInfo.PwdFile[idx], true));
                 chkrList.Add(new TextChecker(this.txtAccessNo, CommonUtil.REG_DEFAULT_ACCESSCODE_MAXBYTES, TextChecker.CheckType.Numeric, true));
                 //チェック
-                Control errCtrl;
-                TextChecker.Result exeRslt = ExecCheckAllListContained(chkrList, out errCtrl);
+                if (!EMailDlg.CheckAll(this, chkrList, this._ctrlFldDict))
+                {
+                    return;
+                }
                 // SMBで数字から始まるホスト名はIPアドレスでなければならない
-                if (exeRslt == TextChecker.Result.OK && idx == ProtocolIndexSmb && this.txtHost.Enabled
+                if (idx == ProtocolIndexSmb && this.txtHost.Enabled
                     && CommonUtil.ChkNumeric(this.txtHost.Text.Substring(0, 1)) && !CommonUtil.ChkIpAddress(this.txtHost.Text))
                 {
-                    exeRslt = TextChecker.Result.CharTypeError;
-                    errCtrl = this.txtHost;
-                }
-                if (exeRslt != TextChecker.Result.OK)
-                {
-                    Message.ShowMessageDlg(GetErrorCodeFromCheckerResult(exeRslt), this._ctrlFldDict.GetFieldName(errCtrl));
+                    Message.ShowMessageDlg("3010", this._ctrlFldDict.GetFieldName(this.txtHost));
                     this.DialogResult = DialogResult.None;
-                    errCtrl.Focus();
+                    this.txtHost.Focus();
                     return;
                 }
 
@@ -316,10 +313,10 @@ namespace BelnoTo
         private void ApplyProtocolLimits()
         {
             int idx = GetProtocolIndex();
-            SetControlPropByMGVal(this.txtHost, this._mgInfo.UrlFile[idx]);
-            SetControlPropByMGVal(this.txtPath, this._mgInfo.PathFile[idx]);
-            SetControlPropByMGVal(this.txtUserName, this._mgInfo.UsernameFile[idx]);
-            SetControlPropByMGVal(this.txtPassword, this._mgInfo.PwdFile[idx]);
+            EMailDlg.SetControlPropByMGVal(this.txtHost, this._mgInfo.UrlFile[idx]);
+            EMailDlg.SetControlPropByMGVal(this.txtPath, this._mgInfo.PathFile[idx]);
+            EMailDlg.SetControlPropByMGVal(this.txtUserName, this._mgInfo.UsernameFile[idx]);
+            EMailDlg.SetControlPropByMGVal(this.txtPassword, this._mgInfo.PwdFile[idx]);
         }
 
         /// <summary>コード値に一致するアイテムを選択する（一致しない場合は先頭を選択）</summary>
@@ -337,61 +334,6 @@ namespace BelnoTo
                 }
             }
             cmb.SelectedIndex = idx;
-        }
-
-        /// <summary>コントロールのEnabledプロパティをMGInfo属性の値に基づいて変更する。
-        /// また、テキストボックスが使用可能の場合はMaxLengthプロパティもMGInfo属性の値に基づいて変更する</summary>
-        /// <param name="ctrl">対象のコントロール</param>
-        /// <param name="mgVal">対象のMGInfo属性クラス</param>
-        private static void SetControlPropByMGVal(Control ctrl, MachineGroupFormat mgVal)
-        {
-            ctrl.Enabled = CommonUtil.IsEnabledMGVal(mgVal);
-            TextBox txt = ctrl as TextBox;
-            if (ctrl.Enabled && txt != null)
-            {
-                txt.MaxLength = mgVal.MaxLength;
-            }
-        }
-
-        /// <summary>使用可能なコントロールのチェックを順に実行し、OK以外が返されたときはそれ以上チェックしない</summary>
-        /// <param name="chkrList">チェッカーリスト</param>
-        /// <param name="errCtrl">OK以外が返されたチェッカーに関連付いていたコントロールが返される</param>
-        /// <returns>checkerからの返り値</returns>
-        private static TextChecker.Result ExecCheckAllListContained(List<TextChecker> chkrList, out Control errCtrl)
-        {
-            errCtrl = null;
-            foreach (TextChecker chk in chkrList)
-            {
-                if (!chk.TargetControl.Enabled)
-                {
-                    continue;
-                }
-                TextChecker.Result chkRslt = chk.Check();
-                if (chkRslt != TextChecker.Result.OK)
-                {
-                    errCtrl = chk.TargetControl;
-                    return chkRslt;
-                }
-            }
-            return TextChecker.Result.OK;
-        }
-
-        /// <summary>チェッカー返り値からMessageクラスが扱うエラーコードに変換する</summary>
-        /// <param name="chkrRslt">チェッカークラスが返す返り値</param>
-        /// <returns>Messageクラスが扱うエラーコード</returns>
-        private static string GetErrorCodeFromCheckerResult(TextChecker.Result chkrRslt)
-        {
-            switch (chkrRslt)
-            {
-                case TextChecker.Result.NullOrEmptyError:
-                    return "3008";
-                case TextChecker.Result.LengthError:
-                    return "3009";
-                case TextChecker.Result.CharTypeError:
-                    return "3010";
-                default:
-                    return "9999";
-            }
         }
 
         /// <summary>ダイアログでウィンドウ属性データの更新が行われたかのフラグをセット/ゲットする</summary>

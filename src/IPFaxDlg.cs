@@ -203,18 +203,18 @@ namespace BelnoTo
                     this.txtAccessNo.Text = this._ipfax.Accesscode;
                 }
                 // 機種による制限（使用可否・最大バイト数）
-                SetControlPropByMGVal(this.txtName, this._mgInfo.Cn);
-                SetControlPropByMGVal(this.txtFurigana, this._mgInfo.Cnread);
-                SetControlPropByMGVal(this.cmbUriFlag, this._mgInfo.UriFlag_ip);
-                SetControlPropByMGVal(this.txtFaxNo, this._mgInfo.Dialdata_ip);
-                SetControlPropByMGVal(this.txtUri, this._mgInfo.Uri_ip);
-                SetControlPropByMGVal(this.cmbUriComMode, this._mgInfo.UriComMode_ip);
-                SetControlPropByMGVal(this.txtFCode, this._mgInfo.Sub_ip);
-                SetControlPropByMGVal(this.txtPassword, this._mgInfo.Pwd_ip);
-                SetControlPropByMGVal(this.cmbSendSpeed, this._mgInfo.Txstartspeed_ip);
-                SetControlPropByMGVal(this.cmbInternational, this._mgInfo.Commode_ip);
-                SetControlPropByMGVal(this.cmbNetSend, this._mgInfo.Lineselect_ip);
-                SetControlPropByMGVal(this.cmbFaxProtocol, this._mgInfo.Faxprotocol_ip);
+                EMailDlg.SetControlPropByMGVal(this.txtName, this._mgInfo.Cn);
+                EMailDlg.SetControlPropByMGVal(this.txtFurigana, this._mgInfo.Cnread);
+                EMailDlg.SetControlPropByMGVal(this.cmbUriFlag, this._mgInfo.UriFlag_ip);
+                EMailDlg.SetControlPropByMGVal(this.txtFaxNo, this._mgInfo.Dialdata_ip);
+                EMailDlg.SetControlPropByMGVal(this.txtUri, this._mgInfo.Uri_ip);
+                EMailDlg.SetControlPropByMGVal(this.cmbUriComMode, this._mgInfo.UriComMode_ip);
+                EMailDlg.SetControlPropByMGVal(this.txtFCode, this._mgInfo.Sub_ip);
+                EMailDlg.SetControlPropByMGVal(this.txtPassword, this._mgInfo.Pwd_ip);
+                EMailDlg.SetControlPropByMGVal(this.cmbSendSpeed, this._mgInfo.Txstartspeed_ip);
+                EMailDlg.SetControlPropByMGVal(this.cmbInternational, this._mgInfo.Commode_ip);
+                EMailDlg.SetControlPropByMGVal(this.cmbNetSend, this._mgInfo.Lineselect_ip);
+                EMailDlg.SetControlPropByMGVal(this.cmbFaxProtocol, this._mgInfo.Faxprotocol_ip);
                 // 回線が1つしかない機種では回線選択を出さない（自動選択を出力する）
                 this.cmbNetSend.Visible = lineCount > 0;
                 this.lblNetSend.Visible = this.cmbNetSend.Visible;
@@ -226,7 +226,7 @@ namespace BelnoTo
                 this.txtOneTouch.Visible = this._oneTouchFlag;
                 if (this._oneTouchFlag)
                 {
-                    SetControlPropByMGVal(this.txtOneTouch, this._mgInfo.Cnshort);
+                    EMailDlg.SetControlPropByMGVal(this.txtOneTouch, this._mgInfo.Cnshort);
                 }
                 else
                 {
@@ -306,13 +306,8 @@ namespace BelnoTo
                 chkrList.Add(new TextChecker(this.txtPassword, this._mgInfo.Pwd_ip.MaxLength, TextChecker.CheckType.FaxPass, true));
                 chkrList.Add(new TextChecker(this.txtAccessNo, CommonUtil.REG_DEFAULT_ACCESSCODE_MAXBYTES, TextChecker.CheckType.Numeric, true));
                 //チェック
-                Control errCtrl;
-                TextChecker.Result exeRslt = ExecCheckAllListContained(chkrList, out errCtrl);
-                if (exeRslt != TextChecker.Result.OK)
+                if (!EMailDlg.CheckAll(this, chkrList, this._ctrlFldDict))
                 {
-                    Message.ShowMessageDlg(GetErrorCodeFromCheckerResult(exeRslt), this._ctrlFldDict.GetFieldName(errCtrl));
-                    this.DialogResult = DialogResult.None;
-                    errCtrl.Focus();
                     return;
                 }
                 // URIを指定できるのはURI通信モードがイントラネットの場合のみ
@@ -447,61 +442,6 @@ namespace BelnoTo
         private static string SelectedCode(ComboBox cmb)
         {
             return ((CmbItem)cmb.SelectedItem).Code;
-        }
-
-        /// <summary>コントロールのEnabledプロパティをMGInfo属性の値に基づいて変更する。
-        /// また、テキストボックスが使用可能の場合はMaxLengthプロパティもMGInfo属性の値に基づいて変更する</summary>
-        /// <param name="ctrl">対象のコントロール</param>
-        /// <param name="mgVal">対象のMGInfo属性クラス</param>
-        private static void SetControlPropByMGVal(Control ctrl, MachineGroupFormat mgVal)
-        {
-            ctrl.Enabled = CommonUtil.IsEnabledMGVal(mgVal);
-            TextBox txt = ctrl as TextBox;
-            if (ctrl.Enabled && txt != null)
-            {
-                txt.MaxLength = mgVal.MaxLength;
-            }
-        }
-
-        /// <summary>使用可能なコントロールのチェックを順に実行し、OK以外が返されたときはそれ以上チェックしない</summary>
-        /// <param name="chkrList">チェッカーリスト</param>
-        /// <param name="errCtrl">OK以外が返されたチェッカーに関連付いていたコントロールが返される</param>
-        /// <returns>checkerからの返り値</returns>
-        private static TextChecker.Result ExecCheckAllListContained(List<TextChecker> chkrList, out Control errCtrl)
-        {
-            errCtrl = null;
-            foreach (TextChecker chk in chkrList)
-            {
-                if (!chk.TargetControl.Enabled)
-                {
-                    continue;
-                }
-                TextChecker.Result chkRslt = chk.Check();
-                if (chkRslt != TextChecker.Result.OK)
-                {
-                    errCtrl = chk.TargetControl;
-                    return chkRslt;
-                }
-            }
-            return TextChecker.Result.OK;
-        }
-
-        /// <summary>チェッカー返り値からMessageクラスが扱うエラーコードに変換する</summary>
-        /// <param name="chkrRslt">チェッカークラスが返す返り値</param>
-        /// <returns>Messageクラスが扱うエラーコード</returns>
-        private static string GetErrorCodeFromCheckerResult(TextChecker.Result chkrRslt)
-        {
-            switch (chkrRslt)
-            {
-                case TextChecker.Result.NullOrEmptyError:
-                    return "3008";
-                case TextChecker.Result.LengthError:
-                    return "3009";
-                case TextChecker.Result.CharTypeError:
-                    return "3010";
-                default:
-                    return "9999";
-            }
         }
 
         /// <summary>ダイアログでウィンドウ属性データの更新が行われたかのフラグをセット/ゲットする</summary>
