@@ -190,7 +190,6 @@ namespace BelnoTo
             this.grbAddressListKind.TabIndex = 4;
             this.grbAddressListKind.TabStop = false;
             this.grbAddressListKind.Text = "設定対象の宛先表種別";
-            this.grbAddressListKind.Visible = false;
             // 
             // lblAddressNo
             // 
