@@ -1368,7 +1368,7 @@ namespace BelnoTo
                     ifax.MailAddress = CommonUtil.CutStringByte(ifax.MailAddress, mgInfo.MailaddressIfax.MaxLength);
                     result = true;
                 }
-                if (!CommonUtil.ChkCode(GetInputCharKind(mgInfo.Mailaddress.CharAscii, mgInfo.Mailaddress.CharHankakuKana, mgInfo.Mailaddress.CharSJIS), ifax.MailAddress))
+                if (!CommonUtil.ChkCode(GetInputCharKind(mgInfo.MailaddressIfax.CharAscii, mgInfo.MailaddressIfax.CharHankakuKana, mgInfo.MailaddressIfax.CharSJIS), ifax.MailAddress))
                 {
                     // 「Iﾌｧｸｽアドレス」の項目に登録できない文字列が入力されています
                     ImportLog.WriteLog(Message.GetMessage("5010", ifax.Cn, "[Iﾌｧｸｽアドレス]"));

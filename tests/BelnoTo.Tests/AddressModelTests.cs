@@ -150,6 +150,22 @@ namespace BelnoTo.Tests
         }
 
         [Fact]
+        public void CsvIFaxAddressIsCheckedAgainstTheIFaxCharacterKinds()
+        {
+            _si.GetMachineGroup("1").MailaddressIfax.CharHankakuKana = 1;
+            string file = Path.Combine(_dir, "ifax.csv");
+            File.WriteAllLines(file, new[] { "Kana,ｱｲｳ@example.com" }, Encoding.Default);
+            var csv = new CSVFile();
+            csv.SetCsvReadColums("cn:", 0);
+            csv.SetCsvReadColums("mailaddress:", 1);
+            AddressList list = NewBook(_si, false);
+
+            csv.ReadCSVFile(file, list, CSVFile.AddressType.IFax, _si, false);
+
+            Assert.Equal("ｱｲｳ@example.com", Entry<IFaxAddress>(list, "Kana").MailAddress);
+        }
+
+        [Fact]
         public void CsvImportPastTheBookMaximumStopsWith5014()
         {
             string[] rows = Enumerable.Range(1, 201).Select(i => "n" + i + ",m" + i + "@example.com").ToArray();
