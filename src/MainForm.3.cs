@@ -206,6 +206,13 @@ namespace BelnoTo
                     return;
                 }
 
+                // Mono raises this event also while no book is open (clearing the columns of an
+                // empty grid, disposing the window); there is nothing to update then.
+                if (string.IsNullOrEmpty(_addrList.MachineId))
+                {
+                    return;
+                }
+
                 // With no current cell left, for example after the last row is gone, every action
                 // that needs a selected entry is disabled.
                 if (dgvMain.CurrentCell == null)
