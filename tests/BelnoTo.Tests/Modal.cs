@@ -76,6 +76,27 @@ namespace BelnoTo.Tests
             return f => f.DialogResult = result;
         }
 
+        /// <summary>Types the path into a file dialog's file-name box and presses its Open/Save button.</summary>
+        public static Action<Form> File(string path)
+        {
+            return f =>
+            {
+                f.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                ((Button)f.AcceptButton).PerformClick();
+            };
+        }
+
+        /// <summary>Chooses the folder in a folder browser and presses its OK button.</summary>
+        public static Action<Form> Folder(string path)
+        {
+            return f =>
+            {
+                FieldInfo fi = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
+                ((FolderBrowserDialog)fi.GetValue(f)).SelectedPath = path;
+                ((Button)f.AcceptButton).PerformClick();
+            };
+        }
+
         /// <summary>Finds a control of the form by name.</summary>
         public static T Find<T>(Control parent, string name) where T : Control
         {

@@ -1,0 +1,335 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace BelnoTo.Tests
+{
+    /// <summary>
+    /// The main window's editing jobs (grid cells, new rows, details, delete, undo, clipboard,
+    /// drop), run through MainForm's own handlers as their controls call them, on a book opened
+    /// from a file as the program opens its start argument.
+    /// </summary>
+    public class MainFormEditTests : IDisposable
+    {
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+        private const string RECENT_KEY = @"SOFTWARE\Selnevel Mj\LorvanexAbkEditor\2.0\Recent File List";
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "edittests-" + Guid.NewGuid().ToString("N"));
+        private readonly string[] _recent = new string[4];
+        private MainForm _form;
+        private string _path;
+
+        public MainFormEditTests()
+        {
+            Directory.CreateDirectory(_dir);
+            for (int i = 0; i < 4; i++)
+            {
+                CommonUtil.GetRegValue(CommonUtil.RegType.CurrentUser, RECENT_KEY, "File" + (i + 1), out _recent[i]);
+            }
+        }
+
+        public void Dispose()
+        {
+            if (_form != null)
+            {
+                if (!_form.IsDisposed)
+                {
+                    Modal.Run(() => _form.Close(), Modal.Press(DialogResult.Yes));
+                }
+                _form.Dispose();
+            }
+            for (int i = 0; i < 4; i++)
+            {
+                CommonUtil.SetRegValue(CommonUtil.RegType.CurrentUser, CommonUtil.RegValueType.String, RECENT_KEY, "File" + (i + 1), _recent[i] ?? "");
+            }
+            Directory.Delete(_dir, true);
+        }
+
+        /// <summary>
+        /// The model step: standard book 1, or the one-touch book. Under Mono, clearing the empty
+        /// grid's columns at start raises RowsRemoved before a model is chosen, which shows 9999
+        /// first; that box is just closed.
+        /// </summary>
+        private static Action<Form> Model(bool oneTouch)
+        {
+            return f =>
+            {
+                if (!(f is SelectModelDlg))
+                {
+                    f.DialogResult = DialogResult.OK;
+                    return;
+                }
+                if (oneTouch)
+                {
+                    Modal.Find<RadioButton>(f, "rdbOneTouch").Checked = true;
+                }
+                else
+                {
+                    Modal.Find<ComboBox>(f, "cmbAddressNoList").SelectedIndex = 0;
+                }
+                Modal.Find<Button>(f, "btnOK").PerformClick();
+            };
+        }
+
+        private string Copy(string sample)
+        {
+            string path = Path.Combine(_dir, sample);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", sample), path);
+            return path;
+        }
+
+        /// <summary>Starts the window with a copy of a sample book, as Program.Main does with a file argument.</summary>
+        private void Open(string sample = "sample-standard.abk", bool oneTouch = false)
+        {
+            _path = Copy(sample);
+            _form = new MainForm(_path);
+            Modal.Run(() => _form.Show(), Model(oneTouch), Model(oneTouch));
+            Assert.Equal(10, Book.GetCountAll());
+        }
+
+        private DataGridView Grid
+        {
+            get { return _form.dgvMain; }
+        }
+
+        private AddressList Book
+        {
+            get { return Field<AddressList>("_addrList"); }
+        }
+
+        private T Field<T>(string name)
+        {
+            return (T)typeof(MainForm).GetField(name, Any).GetValue(_form);
+        }
+
+        /// <summary>Calls a handler as its control raises it.</summary>
+        private void Raise(string handler, EventArgs e)
+        {
+            typeof(MainForm).GetMethod(handler, Any).Invoke(_form, new object[] { Grid, e });
+        }
+
+        private List<string> Click(string item, params Action<Form>[] answers)
+        {
+            return Modal.Run(() => Field<ToolStripItem>(item).PerformClick(), answers);
+        }
+
+        /// <summary>The cell in the given column of the row showing the entry with this number.</summary>
+        private DataGridViewCell Cell(string dn, string column)
+        {
+            DataGridViewRow row = Grid.Rows.Cast<DataGridViewRow>().Single(r => dn.Equals(r.Cells[0].Value));
+            return row.Cells[column];
+        }
+
+        /// <summary>
+        /// Clicks a cell in the order .NET's grid handles a click: the cell is selected, then made
+        /// current, so CellEnter keeps the selected values for Undo. Mono raises CellEnter first.
+        /// </summary>
+        private void Pick(DataGridViewCell cell)
+        {
+            Grid.ClearSelection();
+            cell.Selected = true;
+            Grid.CurrentCell = cell;
+        }
+
+        /// <summary>
+        /// Clicks an entry's row on its book-number cell, then on the given cell. Mono raises
+        /// CellValueChanged when a dialog writes the same book number back, and the handler
+        /// compares it with the number kept on entering that cell.
+        /// </summary>
+        private void Select(string dn, string column)
+        {
+            Pick(Cell(dn, "ADDRESS_LIST_NO"));
+            Pick(Cell(dn, column));
+        }
+
+        /// <summary>Types into a cell as the user does: click, edit, commit.</summary>
+        private void Type(DataGridViewCell cell, string text)
+        {
+            Pick(cell);
+            Grid.BeginEdit(true);
+            Grid.EditingControl.Text = text;
+            Grid.EndEdit();
+        }
+
+        private static Action<Form> Rename(string name)
+        {
+            return f =>
+            {
+                Modal.Find<TextBox>(f, "txtName").Text = name;
+                Modal.Find<Button>(f, "btnOK").PerformClick();
+            };
+        }
+
+        [Fact]
+        public void EditCell_ChangesEntryMarksTitleAndSaveWritesIt()
+        {
+            Open();
+            Type(Cell("1", "ADDRESS_NAME"), "Alice Smith");
+
+            Assert.Equal("Alice Smith", Book.GetAddressFromDn("1").Cn);
+            Assert.EndsWith(" *]", _form.Text);
+
+            Assert.Equal(new[] { Message.GetMessage("2003", "1") }, Click("tsbSave", Modal.Press(DialogResult.OK)));
+            SettingInfo si = StartupSettingsTests.Load();
+            AddressList saved = AddressModelTests.NewBook(si, false);
+            bool oneTouch = false;
+            var ht = new Hashtable();
+            Assert.Equal(0, new ABKFile().ReadABKFile(_path, saved, si, ref oneTouch, ref ht));
+            Assert.Equal("Alice Smith", saved.GetAddressFromDn("1").Cn);
+        }
+
+        [Fact]
+        public void NewRow_OfChosenKind_MakesNewEntry()
+        {
+            Open();
+            Field<ToolStripComboBox>("tscKind").SelectedItem = "Eメール";
+            int row = Grid.NewRowIndex;
+            // .NET raises RowsAdded for the new row when it appears; Mono does not.
+            Raise("dgvMain_RowsAdded", new DataGridViewRowsAddedEventArgs(row, 1));
+            // Mono commits the first edit while the row is still the new row, so only the second
+            // edit reaches the list there; under .NET the first makes the entry, the second updates it.
+            Type(Grid.Rows[row].Cells["ADDRESS_NAME"], "Bob");
+            Type(Grid.Rows[row].Cells["EMAIL_ADDRESS"], "bob@example.jp");
+
+            Assert.Equal(11, Book.GetCountAll());
+            var bob = (EMailAddress)Book.GetAddressFromDn((string)Grid[0, row].Value);
+            Assert.Equal("bob@example.jp", bob.MailAddress);
+            Assert.Equal("1", bob.Subdbid);
+        }
+
+        [Theory]
+        [InlineData("tsbDetail")]
+        [InlineData("double-click")]
+        [InlineData("Enter")]
+        public void Details_OpenEntryDialog_ChangeShowsInGrid(string how)
+        {
+            Open();
+            Select("1", "TYPE");
+            Rectangle r = Grid.GetCellDisplayRectangle(1, Grid.CurrentCell.RowIndex, false);
+            Action open =
+                how == "double-click" ? () => Raise("dgvMain_DoubleClick", new MouseEventArgs(MouseButtons.Left, 2, r.X + 2, r.Y + 2, 0))
+                : how == "Enter" ? () => Raise("dgvMain_KeyDown", new KeyEventArgs(Keys.Return))
+                : (Action)(() => Field<ToolStripItem>(how).PerformClick());
+
+            Assert.Single(Modal.Run(open, Rename("Alice Smith")));
+
+            Assert.Equal("Alice Smith", Book.GetAddressFromDn("1").Cn);
+            Assert.Equal("Alice Smith", Cell("1", "ADDRESS_NAME").Value);
+            Assert.EndsWith(" *]", _form.Text);
+        }
+
+        [Theory]
+        [InlineData("tsbDelete")]
+        [InlineData("tsAddressDel")]
+        [InlineData("Delete")]
+        public void Delete_RemovesEntryAfterConfirm(string how)
+        {
+            Open();
+            Pick(Cell("4", "TYPE"));
+            Action delete = how == "Delete"
+                ? () => Raise("dgvMain_KeyDown", new KeyEventArgs(Keys.Delete))
+                : (Action)(() => Field<ToolStripItem>(how).PerformClick());
+
+            Assert.Equal(new[] { Message.GetMessage("1001") }, Modal.Run(delete, Modal.Press(DialogResult.Yes)));
+
+            Assert.Null(Book.GetAddressFromDn("4"));
+            Assert.DoesNotContain(Grid.Rows.Cast<DataGridViewRow>(), row => "4".Equals(row.Cells[0].Value));
+        }
+
+        [Fact]
+        public void Delete_GroupMember_Warns3016ThenLeavesItsGroup()
+        {
+            Open();
+            Pick(Cell("1", "TYPE"));
+
+            List<string> seen = Click("tsbDelete", Modal.Press(DialogResult.Yes), Modal.Press(DialogResult.OK), Modal.Press(DialogResult.Yes));
+
+            Assert.Equal(new[] { Message.GetMessage("1001"), Message.GetMessage("3016", "[Alice Example]", "[All Staff]"), Message.GetMessage("1001") }, seen);
+            Assert.Null(Book.GetAddressFromDn("1"));
+            Assert.Equal(3, ((GroupAddress)Book.GetAddressFromDn("10")).GetMember().Count);
+            Assert.Equal("3", Cell("10", "ADDRESS").Value.ToString());
+        }
+
+        [Fact]
+        public void Delete_GroupMember_NoAfterWarningKeepsIt()
+        {
+            Open();
+            Pick(Cell("1", "TYPE"));
+
+            Click("tsbDelete", Modal.Press(DialogResult.Yes), Modal.Press(DialogResult.OK), Modal.Press(DialogResult.No));
+
+            Assert.NotNull(Book.GetAddressFromDn("1"));
+            Assert.Equal(4, ((GroupAddress)Book.GetAddressFromDn("10")).GetMember().Count);
+        }
+
+        [Fact]
+        public void Undo_RestoresEditedCellAndEntry()
+        {
+            Open();
+            Type(Cell("1", "ADDRESS_KANA"), "arisu");
+
+            Click("mnuItemBack");
+
+            Assert.Equal("alice", Cell("1", "ADDRESS_KANA").Value);
+            Assert.Equal("alice", Book.GetAddressFromDn("1").Cnread);
+        }
+
+        [Fact]
+        public void CopyPaste_CellIntoAnotherEntry()
+        {
+            Open();
+            Pick(Cell("1", "ADDRESS"));
+            Click("mnuItemCopy");
+            Pick(Cell("2", "ADDRESS"));
+
+            Click("mnuItemPaste");
+
+            Assert.Equal("alice@example.com", Cell("2", "ADDRESS").Value);
+            Assert.Equal("alice@example.com", ((IFaxAddress)Book.GetAddressFromDn("2")).MailAddress);
+        }
+
+        [Fact]
+        public void Cut_EmptiesCellAndEntry()
+        {
+            Open();
+            Pick(Cell("1", "ADDRESS_KANA"));
+
+            Click("mnuItemCut");
+
+            Assert.Equal("alice", Clipboard.GetText().Trim());
+            Assert.Equal("", Cell("1", "ADDRESS_KANA").Value);
+            Assert.Equal("", Book.GetAddressFromDn("1").Cnread);
+        }
+
+        [Fact]
+        public void OneTouchNumber_Duplicate_Refused3017()
+        {
+            Open("sample-onetouch.abk", true);
+            DataGridViewCell cell = Cell("1", "ONE_TOUCH_NO");
+
+            List<string> seen = Modal.Run(() => Type(cell, "ﾜﾝﾀｯﾁ002"), Modal.Press(DialogResult.OK));
+
+            Assert.Equal(new[] { Message.GetMessage("3017") }, seen);
+            Assert.Equal("ﾜﾝﾀｯﾁ001", cell.Value);
+            Assert.Equal("Alice Example", Book.GetAddressFromDn("1").Cn);
+        }
+
+        [Fact]
+        public void DropAbk_OpensIt()
+        {
+            Open();
+            string other = Copy("sample-onetouch.abk");
+            var e = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { other }), 0, 0, 0, DragDropEffects.All, DragDropEffects.Copy);
+
+            Assert.Single(Modal.Run(() => Raise("dgvMain_DragDrop", e), Model(true)));
+
+            Assert.True(Book.IsOneTouch);
+            Assert.Equal("ﾜﾝﾀｯﾁ001", Cell("1", "ONE_TOUCH_NO").Value);
+        }
+    }
+}
