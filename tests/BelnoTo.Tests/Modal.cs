@@ -17,7 +17,7 @@ namespace BelnoTo.Tests
         /// <summary>
         /// Runs the action; each modal window that opens meanwhile goes, in order, to the next
         /// answer. Returns, for each window, its message text (message boxes) or its Text.
-        /// A window with no answer left is closed with Cancel and fails the test afterwards.
+        /// A window with no answer left, or whose answer throws, is closed with Cancel and fails the test afterwards.
         /// </summary>
         public static List<string> Run(Action action, params Action<Form>[] answers)
         {
@@ -29,7 +29,7 @@ namespace BelnoTo.Tests
                 known.Add(f);
             }
             var timer = new Timer { Interval = 50 };
-            bool extra = false;
+            bool failed = false;
             timer.Tick += (s, e) =>
             {
                 foreach (Form f in new List<Form>(Application.OpenForms.Cast<Form>()))
@@ -42,17 +42,21 @@ namespace BelnoTo.Tests
                     seen.Add(MessageText(f) ?? f.Text);
                     // Answered after the tick returns, so that a window the answer opens is seen too.
                     opened.Add(f);
-                    if (seen.Count <= answers.Length)
+                    Action<Form> answer = seen.Count <= answers.Length ? answers[seen.Count - 1] : null;
+                    f.BeginInvoke((Action)(() =>
                     {
-                        Action<Form> answer = answers[seen.Count - 1];
-                        f.BeginInvoke((Action)(() => answer(f)));
-                    }
-                    else
-                    {
-                        // An unexpected window: cancel it and every window opened before it, so the call returns.
-                        extra = true;
-                        f.BeginInvoke((Action)(() => opened.AsEnumerable().Reverse().ToList().ForEach(o => o.DialogResult = DialogResult.Cancel)));
-                    }
+                        try
+                        {
+                            answer(f);
+                        }
+                        catch (Exception)
+                        {
+                            // No answer left, or the answer did not fit this window: cancel it and
+                            // every window opened before it, so the call returns and the test fails.
+                            failed = true;
+                            opened.AsEnumerable().Reverse().ToList().ForEach(o => o.DialogResult = DialogResult.Cancel);
+                        }
+                    }));
                     break;
                 }
             };
@@ -66,7 +70,7 @@ namespace BelnoTo.Tests
                 timer.Stop();
                 timer.Dispose();
             }
-            Assert.False(extra, "unanswered window: " + string.Join(" | ", seen));
+            Assert.False(failed, "window not answered: " + string.Join(" | ", seen));
             return seen;
         }
 
