@@ -1,10 +1,7 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -15,107 +12,21 @@ namespace BelnoTo.Tests
     /// drop), run through MainForm's own handlers as their controls call them, on a book opened
     /// from a file as the program opens its start argument.
     /// </summary>
-    public class MainFormEditTests : IDisposable
+    public class MainFormEditTests : MainWindowTests
     {
-        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-        private const string RECENT_KEY = @"SOFTWARE\Selnevel Mj\LorvanexAbkEditor\2.0\Recent File List";
-        private readonly string _dir = Path.Combine(Path.GetTempPath(), "edittests-" + Guid.NewGuid().ToString("N"));
-        private readonly string[] _recent = new string[4];
-        private MainForm _form;
         private string _path;
-
-        public MainFormEditTests()
-        {
-            Directory.CreateDirectory(_dir);
-            for (int i = 0; i < 4; i++)
-            {
-                CommonUtil.GetRegValue(CommonUtil.RegType.CurrentUser, RECENT_KEY, "File" + (i + 1), out _recent[i]);
-            }
-        }
-
-        public void Dispose()
-        {
-            if (_form != null)
-            {
-                if (!_form.IsDisposed)
-                {
-                    Modal.Run(() => _form.Close(), Modal.Press(DialogResult.Yes));
-                }
-                _form.Dispose();
-            }
-            for (int i = 0; i < 4; i++)
-            {
-                CommonUtil.SetRegValue(CommonUtil.RegType.CurrentUser, CommonUtil.RegValueType.String, RECENT_KEY, "File" + (i + 1), _recent[i] ?? "");
-            }
-            Directory.Delete(_dir, true);
-        }
-
-        /// <summary>
-        /// The model step: standard book 1, or the one-touch book. Under Mono, clearing the empty
-        /// grid's columns at start raises RowsRemoved before a model is chosen, which shows 9999
-        /// first; that box is just closed.
-        /// </summary>
-        private static Action<Form> Model(bool oneTouch)
-        {
-            return f =>
-            {
-                if (!(f is SelectModelDlg))
-                {
-                    f.DialogResult = DialogResult.OK;
-                    return;
-                }
-                if (oneTouch)
-                {
-                    Modal.Find<RadioButton>(f, "rdbOneTouch").Checked = true;
-                }
-                else
-                {
-                    Modal.Find<ComboBox>(f, "cmbAddressNoList").SelectedIndex = 0;
-                }
-                Modal.Find<Button>(f, "btnOK").PerformClick();
-            };
-        }
-
-        private string Copy(string sample)
-        {
-            string path = Path.Combine(_dir, sample);
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", sample), path);
-            return path;
-        }
 
         /// <summary>Starts the window with a copy of a sample book, as Program.Main does with a file argument.</summary>
         private void Open(string sample = "sample-standard.abk", bool oneTouch = false)
         {
-            _path = Copy(sample);
-            _form = new MainForm(_path);
-            Modal.Run(() => _form.Show(), Model(oneTouch), Model(oneTouch));
+            _path = Sample("book.abk", sample);
+            Start(_path, oneTouch);
             Assert.Equal(10, Book.GetCountAll());
         }
 
         private DataGridView Grid
         {
             get { return _form.dgvMain; }
-        }
-
-        private AddressList Book
-        {
-            get { return Field<AddressList>("_addrList"); }
-        }
-
-        private T Field<T>(string name)
-        {
-            return (T)typeof(MainForm).GetField(name, Any).GetValue(_form);
-        }
-
-        /// <summary>Calls a handler as its control raises it.</summary>
-        private void Raise(string handler, EventArgs e)
-        {
-            typeof(MainForm).GetMethod(handler, Any).Invoke(_form, new object[] { Grid, e });
-        }
-
-        private List<string> Click(string item, params Action<Form>[] answers)
-        {
-            return Modal.Run(() => Field<ToolStripItem>(item).PerformClick(), answers);
         }
 
         /// <summary>The cell in the given column of the row showing the entry with this number.</summary>
@@ -175,12 +86,7 @@ namespace BelnoTo.Tests
             Assert.EndsWith(" *]", _form.Text);
 
             Assert.Equal(new[] { Message.GetMessage("2003", "1") }, Click("tsbSave", Modal.Press(DialogResult.OK)));
-            SettingInfo si = StartupSettingsTests.Load();
-            AddressList saved = AddressModelTests.NewBook(si, false);
-            bool oneTouch = false;
-            var ht = new Hashtable();
-            Assert.Equal(0, new ABKFile().ReadABKFile(_path, saved, si, ref oneTouch, ref ht));
-            Assert.Equal("Alice Smith", saved.GetAddressFromDn("1").Cn);
+            Assert.Equal("Alice Smith", ReadBack(_path).GetAddressFromDn("1").Cn);
         }
 
         [Fact]
@@ -323,7 +229,7 @@ namespace BelnoTo.Tests
         public void DropAbk_OpensIt()
         {
             Open();
-            string other = Copy("sample-onetouch.abk");
+            string other = Sample("other.abk", "sample-onetouch.abk");
             var e = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { other }), 0, 0, 0, DragDropEffects.All, DragDropEffects.Copy);
 
             Assert.Single(Modal.Run(() => Raise("dgvMain_DragDrop", e), Model(true)));

@@ -1,9 +1,6 @@
-using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
@@ -13,78 +10,8 @@ namespace BelnoTo.Tests
     /// <summary>
     /// The main window's File-menu jobs, each through the handler its menu item calls.
     /// </summary>
-    public class MainFormFileTests : IDisposable
+    public class MainFormFileTests : MainWindowTests
     {
-        private const string RECENT_KEY = @"SOFTWARE\Selnevel Mj\LorvanexAbkEditor\2.0\Recent File List";
-        private readonly string _dir = Path.Combine(Path.GetTempPath(), "mainfile-" + Guid.NewGuid().ToString("N"));
-        private readonly string[] _recent = new string[4];
-        private MainForm _form;
-
-        /// <summary>The model step answered with standard book 1; any other window is cancelled, so the test fails instead of hanging.</summary>
-        private static readonly Action<Form> Book1 = f =>
-        {
-            if (!(f is SelectModelDlg))
-            {
-                f.DialogResult = DialogResult.Cancel;
-                return;
-            }
-            Modal.Find<ComboBox>(f, "cmbAddressNoList").SelectedIndex = 0;
-            Modal.Find<Button>(f, "btnOK").PerformClick();
-        };
-
-        public MainFormFileTests()
-        {
-            Directory.CreateDirectory(_dir);
-            for (int i = 0; i < 4; i++)
-            {
-                CommonUtil.GetRegValue(CommonUtil.RegType.CurrentUser, RECENT_KEY, "File" + (i + 1), out _recent[i]);
-            }
-        }
-
-        public void Dispose()
-        {
-            try
-            {
-                if (!_form.IsDisposed)
-                {
-                    Modal.Run(() => _form.Close(), Modal.Press(DialogResult.Yes));
-                }
-                _form.Dispose();
-            }
-            finally
-            {
-                for (int i = 0; i < 4; i++)
-                {
-                    CommonUtil.SetRegValue(CommonUtil.RegType.CurrentUser, CommonUtil.RegValueType.String, RECENT_KEY, "File" + (i + 1), _recent[i] ?? "");
-                }
-                Directory.Delete(_dir, true);
-            }
-        }
-
-        /// <summary>Starts the window as Program.Main does; with a path, the model step is answered with book 1.</summary>
-        private List<string> Start(string path = null)
-        {
-            _form = path == null ? new MainForm() : new MainForm(path);
-            return Modal.Run(() => _form.Show(), Book1);
-        }
-
-        private string Sample(string name = "book.abk")
-        {
-            string path = Path.Combine(_dir, name);
-            File.Copy("Data/sample-standard.abk", path);
-            return path;
-        }
-
-        private T Field<T>(string name)
-        {
-            return (T)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_form);
-        }
-
-        private List<string> Click(string item, params Action<Form>[] answers)
-        {
-            return Modal.Run(() => Field<ToolStripItem>(item).PerformClick(), answers);
-        }
-
         /// <summary>Edits the first entry's name in the grid.</summary>
         private void Change()
         {
@@ -99,16 +26,6 @@ namespace BelnoTo.Tests
         private int Rows
         {
             get { return _form.dgvMain.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow); }
-        }
-
-        private AddressList ReadBack(string path)
-        {
-            SettingInfo si = StartupSettingsTests.Load();
-            AddressList list = AddressModelTests.NewBook(si, false);
-            bool oneTouch = false;
-            var ht = new Hashtable();
-            Assert.Equal(0, new ABKFile().ReadABKFile(path, list, si, ref oneTouch, ref ht));
-            return list;
         }
 
         [Fact]
@@ -140,7 +57,7 @@ namespace BelnoTo.Tests
         public void New_AsksModelAndShowsEmptyBook()
         {
             Start();
-            Assert.Single(Click("mnuItemNew", Book1));
+            Assert.Single(Click("mnuItemNew", Model()));
 
             Assert.Contains("標準宛先表", _form.Text);
             Assert.NotEqual(0, _form.dgvMain.ColumnCount);
@@ -152,7 +69,7 @@ namespace BelnoTo.Tests
         public void Open_Abk_ChosenInFileDialog_ShowsBook()
         {
             Start();
-            Assert.Equal(2, Click("mnuItemOpen", Modal.File(Sample()), Book1).Count);
+            Assert.Equal(2, Click("mnuItemOpen", Modal.File(Sample()), Model()).Count);
 
             Assert.Equal(10, Rows);
             Assert.Equal("&1 book.abk", Field<ToolStripItem>("mnuItemFile1").Text);
@@ -165,7 +82,7 @@ namespace BelnoTo.Tests
             File.WriteAllLines(csv, new[] { "Alice,alice,alice@example.com,", "Bob,bob,bob@example.com," });
             Start();
 
-            Click("mnuItemOpen", Modal.File(csv), Book1, f => Modal.Find<Button>(f, "btnOK").PerformClick());
+            Click("mnuItemOpen", Modal.File(csv), Model(), f => Modal.Find<Button>(f, "btnOK").PerformClick());
 
             Assert.Equal(2, Rows);
             Assert.Single(_form.OwnedForms.OfType<LogDlg>());
@@ -260,7 +177,7 @@ namespace BelnoTo.Tests
             Start(Sample());
             Click("mnuItemClose");
 
-            Assert.Single(Click("mnuItemFile1", Book1));
+            Assert.Single(Click("mnuItemFile1", Model()));
 
             Assert.Equal(10, Rows);
         }
