@@ -8,30 +8,6 @@ namespace BelnoTo
     /// <summary>ファイル（フォルダ宛先）ダイアログ</summary>
     public partial class FileDlg : Form
     {
-        /// <summary>ComboBoxのアイテムクラス</summary>
-        private class CmbItem
-        {
-            /// <summary>コンストラクタ</summary>
-            /// <param name="code">コード値（アドレスに出力する値）</param>
-            /// <param name="dispName">表示名</param>
-            public CmbItem(string code, string dispName)
-            {
-                this.Code = code;
-                this.DisplayName = dispName;
-            }
-
-            /// <summary>コード値（アドレスに出力する値）</summary>
-            public string Code { get; private set; }
-            /// <summary>表示名</summary>
-            public string DisplayName { get; private set; }
-
-            /// <summary>コンボボックスに表示する文字列</summary>
-            public override string ToString()
-            {
-                return this.DisplayName;
-            }
-        }
-
         /// <summary>プロトコル値（添字はMachineGroupInfoのプロトコル別配列の添字 0:FTP 1:SMB 2:IPX 3:WebDAV）</summary>
         private static readonly string[] ProtocolCodes = { "ftp", "smb", "ipx", "addonprotocol0225" };
         /// <summary>プロトコルの機能型値（SettingInfo.FileProtocolの値と同じ）</summary>
@@ -116,7 +92,7 @@ namespace BelnoTo
                 {
                     if (Array.IndexOf(this._mgInfo.AddressType, ProtocolTypeCodes[i]) >= 0)
                     {
-                        this.cmbProtocol.Items.Add(new CmbItem(ProtocolCodes[i], ProtocolNames[i]));
+                        this.cmbProtocol.Items.Add(new IPFaxDlg.CmbItem(ProtocolCodes[i], ProtocolNames[i]));
                     }
                 }
 
@@ -151,7 +127,7 @@ namespace BelnoTo
                     protocol = this._file.Protocol;
                 }
                 // 選択でプロトコル別の制限が適用される（cmbProtocol_SelectedIndexChanged）
-                SelectCode(this.cmbProtocol, protocol);
+                IPFaxDlg.SelectCode(this.cmbProtocol, protocol);
                 EMailDlg.SetControlPropByMGVal(this.txtName, this._mgInfo.Cn);
                 EMailDlg.SetControlPropByMGVal(this.txtFurigana, this._mgInfo.Cnread);
                 EMailDlg.SetControlPropByMGVal(this.chkPwdInput, this._mgInfo.PwdInputFlag);
@@ -306,7 +282,7 @@ namespace BelnoTo
         /// <summary>選択中のプロトコルの添字（0:FTP 1:SMB 2:IPX 3:WebDAV）を取得する</summary>
         private int GetProtocolIndex()
         {
-            return Array.IndexOf(ProtocolCodes, ((CmbItem)this.cmbProtocol.SelectedItem).Code);
+            return Array.IndexOf(ProtocolCodes, ((IPFaxDlg.CmbItem)this.cmbProtocol.SelectedItem).Code);
         }
 
         /// <summary>選択中のプロトコルの機種制限をホスト名・パス・ユーザ名・パスワードに適用する</summary>
@@ -317,23 +293,6 @@ namespace BelnoTo
             EMailDlg.SetControlPropByMGVal(this.txtPath, this._mgInfo.PathFile[idx]);
             EMailDlg.SetControlPropByMGVal(this.txtUserName, this._mgInfo.UsernameFile[idx]);
             EMailDlg.SetControlPropByMGVal(this.txtPassword, this._mgInfo.PwdFile[idx]);
-        }
-
-        /// <summary>コード値に一致するアイテムを選択する（一致しない場合は先頭を選択）</summary>
-        /// <param name="cmb">対象のコンボボックス</param>
-        /// <param name="code">コード値</param>
-        private static void SelectCode(ComboBox cmb, string code)
-        {
-            int idx = 0;
-            for (int i = 0; i < cmb.Items.Count; i++)
-            {
-                if (((CmbItem)cmb.Items[i]).Code == code)
-                {
-                    idx = i;
-                    break;
-                }
-            }
-            cmb.SelectedIndex = idx;
         }
 
         /// <summary>ダイアログでウィンドウ属性データの更新が行われたかのフラグをセット/ゲットする</summary>

@@ -8,8 +8,8 @@ namespace BelnoTo
     /// <summary>IPファクスダイアログ</summary>
     public partial class IPFaxDlg : Form
     {
-        /// <summary>ComboBoxのアイテムクラス</summary>
-        private class CmbItem
+        /// <summary>ComboBoxのアイテムクラス（FileDlg・SettingDlgと共用）</summary>
+        internal class CmbItem
         {
             /// <summary>コンストラクタ</summary>
             /// <param name="code">コード値（アドレスに出力する値）</param>
@@ -411,7 +411,7 @@ namespace BelnoTo
         /// <summary>コンボボックスの初期化</summary>
         /// <param name="cmb">対象のコンボボックス</param>
         /// <param name="items">コード値と表示名の組</param>
-        private static void InitCmb(ComboBox cmb, string[,] items)
+        internal static void InitCmb(ComboBox cmb, string[,] items)
         {
             cmb.Items.Clear();
             for (int i = 0; i < items.GetLength(0); i++)
@@ -423,7 +423,7 @@ namespace BelnoTo
         /// <summary>コード値に一致するアイテムを選択する（一致しない場合は先頭を選択）</summary>
         /// <param name="cmb">対象のコンボボックス</param>
         /// <param name="code">コード値</param>
-        private static void SelectCode(ComboBox cmb, string code)
+        internal static void SelectCode(ComboBox cmb, string code)
         {
             int idx = 0;
             for (int i = 0; i < cmb.Items.Count; i++)

@@ -12,28 +12,6 @@ namespace BelnoTo
     /// </remarks>
     public partial class SettingDlg : Form, SettingInfo.ISettingInfoDefaultValuesServer
     {
-        /// <summary>コンボボックス・チェックリストのアイテムクラス</summary>
-        private class CodeItem
-        {
-            /// <summary>コンストラクタ</summary>
-            public CodeItem(string code, string dispName)
-            {
-                this.Code = code;
-                this.DisplayName = dispName;
-            }
-
-            /// <summary>コード値</summary>
-            public string Code { get; private set; }
-            /// <summary>表示名</summary>
-            public string DisplayName { get; private set; }
-
-            /// <summary>表示名を返す</summary>
-            public override string ToString()
-            {
-                return this.DisplayName;
-            }
-        }
-
         #region 固定リスト
         /// <summary>Iファクスモード選択 (RegDwIFaxMode)</summary>
         private static readonly string[,] IFAXMODE_ITEMS = { { "0", "シンプルモード" }, { "1", "フルモード" } };
@@ -317,7 +295,7 @@ namespace BelnoTo
             cmb.Items.Clear();
             for (int i = 0; i < items.GetLength(0); i++)
             {
-                cmb.Items.Add(new CodeItem(items[i, 0], items[i, 1]));
+                cmb.Items.Add(new IPFaxDlg.CmbItem(items[i, 0], items[i, 1]));
                 if (items[i, 0].Equals(value))
                 {
                     cmb.SelectedIndex = i;
@@ -330,7 +308,7 @@ namespace BelnoTo
         /// <param name="current">未選択時に返す現在値</param>
         private static string GetCode(ComboBox cmb, string current)
         {
-            CodeItem item = cmb.SelectedItem as CodeItem;
+            IPFaxDlg.CmbItem item = cmb.SelectedItem as IPFaxDlg.CmbItem;
             return (item == null) ? current : item.Code;
         }
 
@@ -340,7 +318,7 @@ namespace BelnoTo
             clb.Items.Clear();
             for (int i = 0; i < items.GetLength(0); i++)
             {
-                clb.Items.Add(new CodeItem(items[i, 0], items[i, 1]), Array.IndexOf(values, items[i, 0]) >= 0);
+                clb.Items.Add(new IPFaxDlg.CmbItem(items[i, 0], items[i, 1]), Array.IndexOf(values, items[i, 0]) >= 0);
             }
         }
 
@@ -348,7 +326,7 @@ namespace BelnoTo
         private static string[] GetCheckedCodes(CheckedListBox clb)
         {
             List<string> codes = new List<string>();
-            foreach (CodeItem item in clb.CheckedItems)
+            foreach (IPFaxDlg.CmbItem item in clb.CheckedItems)
             {
                 codes.Add(item.Code);
             }
