@@ -18,8 +18,6 @@ namespace BelnoTo
         private const int ProtocolIndexSmb = 1;
         /// <summary>IPXの添字</summary>
         private const int ProtocolIndexIpx = 2;
-        /// <summary>アクセス番号対応の機能型値</summary>
-        private const string MgTypeAccessCodeSupport = "92";
 
         #region フィールド
         /// <summary>設定情報クラス</summary>
@@ -133,21 +131,8 @@ namespace BelnoTo
                 EMailDlg.SetControlPropByMGVal(this.chkPwdInput, this._mgInfo.PwdInputFlag);
 
                 // ワンタッチ登録時はワンタッチ名称を出し、アクセス番号は出さない
-                this.lblLine1.Visible = !this._oneTouchFlag;
-                this.lblOneTouch.Visible = this._oneTouchFlag;
-                this.txtOneTouch.Visible = this._oneTouchFlag;
-                if (this._oneTouchFlag)
-                {
-                    EMailDlg.SetControlPropByMGVal(this.txtOneTouch, this._mgInfo.Cnshort);
-                }
-                else
-                {
-                    this.txtOneTouch.Enabled = false;
-                }
-                this.txtAccessNo.Enabled = !this._oneTouchFlag && Array.IndexOf(this._mgInfo.AddressType, MgTypeAccessCodeSupport) >= 0;
+                EMailDlg.SetOneTouchAndAccessNo(this._oneTouchFlag, this._mgInfo, this.lblLine1, this.lblOneTouch, this.txtOneTouch, this.lblAccessNo, this.txtAccessNo);
                 this.txtAccessNo.MaxLength = CommonUtil.REG_DEFAULT_ACCESSCODE_MAXBYTES;
-                this.txtAccessNo.Visible = this.txtAccessNo.Enabled;
-                this.lblAccessNo.Visible = this.txtAccessNo.Enabled;
 
                 this._finPageLoad = true;
             }

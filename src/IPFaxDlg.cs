@@ -36,8 +36,6 @@ namespace BelnoTo
         private const int IPFaxEnableSip = 5;
         /// <summary>URI通信モード：イントラネット（URIを指定できるのはこのモードのみ）</summary>
         private const string UriComModeIntranet = "ip_lsv";
-        /// <summary>アクセス番号対応の機能型値</summary>
-        private const string MgTypeAccessCodeSupport = "92";
 
         #region フィールド
         /// <summary>設定情報クラス</summary>
@@ -221,21 +219,8 @@ namespace BelnoTo
                 ShowFaxNoOrUri(IsUriSelected());
 
                 // ワンタッチ登録時はワンタッチ名称を出し、アクセス番号は出さない
-                this.lblLine1.Visible = !this._oneTouchFlag;
-                this.lblOneTouch.Visible = this._oneTouchFlag;
-                this.txtOneTouch.Visible = this._oneTouchFlag;
-                if (this._oneTouchFlag)
-                {
-                    EMailDlg.SetControlPropByMGVal(this.txtOneTouch, this._mgInfo.Cnshort);
-                }
-                else
-                {
-                    this.txtOneTouch.Enabled = false;
-                }
-                this.txtAccessNo.Enabled = !this._oneTouchFlag && Array.IndexOf(this._mgInfo.AddressType, MgTypeAccessCodeSupport) >= 0;
+                EMailDlg.SetOneTouchAndAccessNo(this._oneTouchFlag, this._mgInfo, this.lblLine1, this.lblOneTouch, this.txtOneTouch, this.lblAccessNo, this.txtAccessNo);
                 this.txtAccessNo.MaxLength = CommonUtil.REG_DEFAULT_ACCESSCODE_MAXBYTES;
-                this.txtAccessNo.Visible = this.txtAccessNo.Enabled;
-                this.lblAccessNo.Visible = this.txtAccessNo.Enabled;
 
                 this._finPageLoad = true;
             }
