@@ -137,6 +137,7 @@ namespace BelnoTo
                 {
                     this._email.MailAddress = this.txtMailAddress.Text;
                 }
+                this.DialogResult = DialogResult.OK;
             }
             catch (Exception ex)
             {
@@ -208,7 +209,7 @@ namespace BelnoTo
         }
 
         /// <summary>有効なテキストボックスのチェッカーを順に実行し、最初のエラーをメッセージで表示する</summary>
-        /// <param name="dlg">対象のダイアログ（エラー時はDialogResultをNoneにして閉じさせない）</param>
+        /// <param name="dlg">対象のダイアログ</param>
         /// <param name="chkrList">チェッカーリスト</param>
         /// <param name="fldDict">コントロールフィールド辞書</param>
         /// <returns>true：全てOK、false：エラーあり</returns>
@@ -244,8 +245,6 @@ namespace BelnoTo
                             break;
                     }
                     Message.ShowMessageDlg(code, fldDict.GetFieldName(chk.TargetControl));
-                    // OKボタンのDialogResultで閉じないようにする
-                    dlg.DialogResult = DialogResult.None;
                     chk.TargetControl.Focus();
                     return false;
                 }

@@ -813,10 +813,6 @@ namespace BelnoTo
                     // The field label comes from _ctrlFldDict; a box missing from that dictionary
                     // shows an empty label.
                     Message.ShowMessageDlg(GetErrorCodeFromCheckerResult(exeRslt), this._ctrlFldDict.GetFieldName(errCtrl));
-                    // btnOK carries DialogResult.OK from the designer, so the form would close
-                    // after this handler. Resetting it to None keeps the dialog open for
-                    // correction.
-                    this.DialogResult = DialogResult.None;
                     errCtrl.Focus();
                     // Nothing has been written to the record yet, so a rejected entry leaves it
                     // unchanged.
@@ -928,10 +924,11 @@ namespace BelnoTo
                             break;
                     }
                 }
+                this.DialogResult = DialogResult.OK;
             }
             catch (Exception ex)
             {
-                // Turns the OK close into a cancel so the caller does not accept the record. The
+                // Closes with Cancel so the caller does not accept the record. The
                 // record may already hold some of the new values if the exception was raised
                 // partway through.
                 this.DialogResult = DialogResult.Cancel;
@@ -1523,7 +1520,6 @@ namespace BelnoTo
             // 
             // btnOK
             // 
-            this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnOK.Location = new System.Drawing.Point(410, 9);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(92, 22);

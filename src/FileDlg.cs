@@ -206,7 +206,6 @@ namespace BelnoTo
                     && CommonUtil.ChkNumeric(this.txtHost.Text.Substring(0, 1)) && !CommonUtil.ChkIpAddress(this.txtHost.Text))
                 {
                     Message.ShowMessageDlg("3010", this._ctrlFldDict.GetFieldName(this.txtHost));
-                    this.DialogResult = DialogResult.None;
                     this.txtHost.Focus();
                     return;
                 }
@@ -238,6 +237,7 @@ namespace BelnoTo
                 {
                     this._file.Pwdinputflag = this.chkPwdInput.Checked.ToString();
                 }
+                this.DialogResult = DialogResult.OK;
             }
             catch (Exception ex)
             {

@@ -450,9 +450,8 @@ namespace BelnoTo
         //' OKボタンイベント
         private void btnOK_Click(object sender, EventArgs e)
         {
-            // btnOK has DialogResult.OK in the designer, so the form closes with OK once this
-            // handler returns unless DialogResult is set otherwise. Each rejection below sets it
-            // to None to keep the dialog open, and the catch sets Cancel.
+            // The form closes with OK only once every check below has passed. Each rejection
+            // returns and keeps the dialog open, and the catch sets Cancel.
             try
             {
                 DebugLog.WriteTraceLog(DebugLog.TraceLogMode.In, GetType().FullName, MethodBase.GetCurrentMethod().Name);
@@ -485,7 +484,6 @@ namespace BelnoTo
                     // _ctrlFldDict and may be empty.
                     Message.ShowMessageDlg(GetErrorCodeFromCheckerResult(chkrRslt), this._ctrlFldDict.GetFieldName(errCtrl));
                     //'[x1]：フィールド名 は有効なスタイルではありません。
-                    this.DialogResult = DialogResult.None;
                     errCtrl.Focus();
                     return;
 
@@ -500,7 +498,6 @@ namespace BelnoTo
                     // A group with no members is accepted only when it moves to a box.
                     Message.ShowMessageDlg("3013");
                     //'グループに宛先が存在しません。
-                    this.DialogResult = DialogResult.None;
                     return;
 
                 }
@@ -541,7 +538,6 @@ namespace BelnoTo
                             {
                                 Message.ShowMessageDlg("3024");
                                 //' 選択値と異なる種類の宛先が登録済みです。
-                                this.DialogResult = DialogResult.None;
                                 return;
                             }
 
@@ -550,7 +546,6 @@ namespace BelnoTo
 
                                 Message.ShowMessageDlg("3025");
                                 //' ファイルアドレスをグループへ登録できません
-                                this.DialogResult = DialogResult.None;
                                 return;
                             }
                         }
@@ -617,6 +612,7 @@ namespace BelnoTo
                     this._addrList.AddAdress(this._group);
 
                 }
+                this.DialogResult = DialogResult.OK;
                 DebugLog.WriteTraceLog(DebugLog.TraceLogMode.Out, GetType().FullName, MethodBase.GetCurrentMethod().Name);
 
             }

@@ -155,6 +155,7 @@ namespace BelnoTo
                 {
                     this._ifax.Transsvcstr2 = this.txtTransStr2.Text;
                 }
+                this.DialogResult = DialogResult.OK;
             }
             catch (Exception ex)
             {

@@ -300,7 +300,6 @@ namespace BelnoTo
                 if (isUri && !UriComModeIntranet.Equals(uriComMode))
                 {
                     Message.ShowMessageDlg("3023", "[ファクス番号/URI]");
-                    this.DialogResult = DialogResult.None;
                     this.cmbUriFlag.Focus();
                     return;
                 }
@@ -351,6 +350,7 @@ namespace BelnoTo
                 {
                     this._ipfax.Faxprotocol = SelectedCode(this.cmbFaxProtocol);
                 }
+                this.DialogResult = DialogResult.OK;
             }
             catch (Exception ex)
             {

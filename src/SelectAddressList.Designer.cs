@@ -34,7 +34,6 @@ namespace BelnoTo
             // 
             // btnOK
             // 
-            this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnOK.Location = new System.Drawing.Point(295, 282);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(85, 22);
@@ -111,7 +110,6 @@ namespace BelnoTo
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "インポートウィザード";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.SelectAddressList_FormClosing);
             this.Load += new System.EventHandler(this.SelectAddressList_Load);
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -113,6 +113,7 @@ namespace BelnoTo
                 // reaches the caller.
                 _addrList.AddressNo = idx.ToString();
 
+                DialogResult = DialogResult.OK;
                 this.Close();
             }
             catch (Exception err)
@@ -121,8 +122,7 @@ namespace BelnoTo
                     ExceptionWriteLog(err,
                     this.GetType().FullName, System.Reflection.MethodBase.GetCurrentMethod().Name);
                 Message.ShowMessageDlg("9999");
-                // This replaces the OK result the button set before this handler ran, so a failure
-                // is not seen as confirmation.
+                // A failure is not seen as confirmation.
                 DialogResult = DialogResult.Cancel;
             }
             finally
@@ -178,41 +178,6 @@ namespace BelnoTo
                     this.GetType().FullName, System.Reflection.MethodBase.GetCurrentMethod().Name);
 
                 this.Close();
-            }
-            catch (Exception err)
-            {
-                DebugLog.
-                    ExceptionWriteLog(err,
-                    this.GetType().FullName, System.Reflection.MethodBase.GetCurrentMethod().Name);
-                Message.ShowMessageDlg("9999");
-            }
-            finally
-            {
-                DebugLog.
-                WriteTraceLog(DebugLog.TraceLogMode.Out,
-                    this.GetType().FullName, System.Reflection.MethodBase.GetCurrentMethod().Name);
-            }
-        }
-
-        /// <summary>
-        /// 宛先表選択画面FormClosing
-        /// </summary>    
-        private void SelectAddressList_FormClosing(object sender, FormClosingEventArgs e)
-        {
-            try
-            {
-                DebugLog.
-                WriteTraceLog(DebugLog.TraceLogMode.In,
-                    this.GetType().FullName, System.Reflection.MethodBase.GetCurrentMethod().Name);
-
-                // The OK and Cancel buttons carry a DialogResult, so clicking either starts
-                // closing the modal dialog with CloseReason.None. Cancelling that close leaves
-                // only the explicit Close calls to end the dialog, which keeps it open after the
-                // empty-selection return.
-                if (e.CloseReason == CloseReason.None)
-                {
-                    e.Cancel = true;
-                }
             }
             catch (Exception err)
             {

@@ -215,12 +215,12 @@ namespace BelnoTo
                     }
                 }
                 csv.ReadCSVFile(_filePath, _addrList, _kinds[cmbKind.SelectedIndex], _sInfo, chkHeader.Checked);
+                DialogResult = DialogResult.OK;
             }
             catch (AddressEditorException ex)
             {
                 // ファイルまたはインポートログが開けない：画面はそのまま
                 Message.ShowMessageDlg(ex.GetErrorCode());
-                DialogResult = DialogResult.None;
             }
             catch (Exception ex)
             {

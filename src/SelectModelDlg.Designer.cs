@@ -234,7 +234,6 @@ namespace BelnoTo
             // 
             // btnOK
             // 
-            this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnOK.Location = new System.Drawing.Point(334, 268);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(85, 22);
@@ -276,7 +275,6 @@ namespace BelnoTo
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "機種グループ選択";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.SelectModelDlg_FormClosing);
             this.Load += new System.EventHandler(this.SelectModelDlg_Load);
             this.grbAddressKind.ResumeLayout(false);
             this.grbAddressKind.PerformLayout();

@@ -195,8 +195,8 @@ namespace BelnoTo
 
                 GetAddressType();
 
-                // Arrives as UserClosing, which FormClosing lets through, after the choice has
-                // been written to the list.
+                // The choice has been written to the list.
+                DialogResult = DialogResult.OK;
                 Close();
             }
             catch (Exception ex)
@@ -1073,66 +1073,13 @@ namespace BelnoTo
         #region フォームクローズ
        
         /// <summary>
-        /// SelectModelDlg_FormClosing
-        /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-        private void SelectModelDlg_FormClosing(object sender, FormClosingEventArgs e)
-        {
-            // A close started by a button's DialogResult arrives with CloseReason.None and is
-            // cancelled here. The dialog therefore closes only through the explicit Close() calls,
-            // which arrive as UserClosing. This is what lets btnOK_Click return after a failed
-            // check and keep the dialog open, even though btnOK carries DialogResult.OK. Closing
-            // from the title bar is also UserClosing and goes through.
-            try
-            {
-                //トレースログ書込み
-                DebugLog.WriteTraceLog(
-                    DebugLog.TraceLogMode.In
-                    , this.GetType().FullName         //クラス名
-                    , MethodBase.GetCurrentMethod().Name  //メソッド名
-                    );
-
-                // クローズ理由が未定義の場合（ボタンのDialogResultによるクローズ）
-                if (e.CloseReason == CloseReason.None)
-                {
-                    // クローズ処理を中止する
-                    e.Cancel = true;
-                }
-            }
-            catch (Exception ex)
-            {
-                //例外ログ書込み
-                DebugLog.ExceptionWriteLog(
-                    ex
-                    , this.GetType().FullName         //クラス名
-                    , MethodBase.GetCurrentMethod().Name  //メソッド名
-                    );
-
-                //処理エラーメッセージ表示（ダイアログ表示；共通メソッド）
-                Message.ShowMessageDlg("9999");
-                return;
-            }
-            finally
-            {
-                //トレースログ書込み
-                DebugLog.WriteTraceLog(
-                    DebugLog.TraceLogMode.Out
-                    , this.GetType().FullName         //クラス名
-                    , MethodBase.GetCurrentMethod().Name  //メソッド名
-                    );
-            }
-        }
-
-        /// <summary>
         /// bntCancel_Click
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void bntCancel_Click(object sender, EventArgs e)
         {
-            // The button's own DialogResult close is cancelled in FormClosing, so this Close() is
-            // what shuts the dialog. Escape also reaches here through CancelButton.
+            // Escape also reaches here through CancelButton.
             try
             {
                 //トレースログ書込み

@@ -163,13 +163,12 @@ namespace BelnoTo
 
                 if (!CheckInput())
                 {
-                    // btnOKはDialogResult.OKを持つので、Noneに戻して画面を開いたままにする
-                    this.DialogResult = DialogResult.None;
                     return;
                 }
                 this._sInfo.SetDefaultValuesWithoutValidation(this);
                 this._sInfo.UpdateReg();
                 this._sInfo.UpdateFile();
+                this.DialogResult = DialogResult.OK;
             }
             catch (AddressEditorException ex)
             {
