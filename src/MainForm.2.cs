@@ -900,6 +900,12 @@ namespace BelnoTo
                             m_selectVal[0] = "";
                         }
                     }
+                    else if (1 == m_selectVal.Length)
+                    {
+                        // Mono raises this before the selection moves, so a single selected cell
+                        // is read from the cell entered.
+                        m_selectVal[0] = dgvMain[e.ColumnIndex, e.RowIndex].Value.ToString();
+                    }
                     else
                     {
                         int cnt = 0;
@@ -921,14 +927,11 @@ namespace BelnoTo
                     }
                 }
 
-                // Column 2 holds the address number. Its value is kept before editing so a change
-                // can be compared with the old number later.
-                if (e.ColumnIndex.Equals(2))
+                // Column 2 holds the address number. The row's number is kept before editing so a
+                // change, also one written back by a detail dialog, can be compared with it later.
+                if (dgvMain[2, e.RowIndex].Value != null)
                 {
-                    if (dgvMain.CurrentCell.Value != null)
-                    {
-                        m_oldAddrNo = dgvMain.CurrentCell.Value.ToString();
-                    }
+                    m_oldAddrNo = dgvMain[2, e.RowIndex].Value.ToString();
                 }
 
                 // 削除&詳細活性化

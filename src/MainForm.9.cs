@@ -88,6 +88,9 @@ namespace BelnoTo
                 _noDelete = true;
                 //選択種別によって、DataGridViewのフィールドを変更する
                 this.SetDataGridColums();
+                // Mono adds a new row for each column added while AddRows is allowed.
+                _noDelete = true;
+                dgvMain.Rows.Clear();
                 this.SetAddresList();
 
                 // No new row is offered in the "all" and group views, or when the list is full.
@@ -295,6 +298,11 @@ namespace BelnoTo
             try
             {
                 this.AllowAddRows();
+                // Mono raises no RowsAdded for the new row, but this event when the new row is entered.
+                if (dgvMain.AllowUserToAddRows && dgvMain[1, dgvMain.NewRowIndex].Value == null)
+                {
+                    dgvMain_RowsAdded(sender, new DataGridViewRowsAddedEventArgs(dgvMain.NewRowIndex, 1));
+                }
             }
             catch (Exception ex)
             {

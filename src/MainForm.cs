@@ -472,8 +472,9 @@ namespace BelnoTo {
                                 if (!string.IsNullOrEmpty(_argFilePath)) {
                                     // When the program was started with a file argument,
                                     // cancelling the import closes the whole form instead of
-                                    // leaving an empty editor.
-                                    Close();
+                                    // leaving an empty editor, once Load has returned (Mono
+                                    // cannot close a form inside its Load).
+                                    BeginInvoke(new MethodInvoker(Close));
                                 }
 
                                 return;
@@ -500,7 +501,7 @@ namespace BelnoTo {
 
                             // EXE起動時、アドレスブックのパスを渡されている場合
                             if (!string.IsNullOrEmpty(_argFilePath)) {
-                                Close();
+                                BeginInvoke(new MethodInvoker(Close));
                             }
 
                             return;
@@ -563,7 +564,7 @@ namespace BelnoTo {
 
                         // EXE起動時、アドレスブックのパスを渡されている場合
                         if (!string.IsNullOrEmpty(_argFilePath)) {
-                            Close();
+                            BeginInvoke(new MethodInvoker(Close));
                         }
 
                         return;

@@ -36,6 +36,15 @@ namespace BelnoTo
 					_noChange = false;
 					return;
 				}
+				// Mono raises this for a cell of the new row while the current cell is in that row:
+				// for an edit before the row becomes an entry row, so the edit is handled again
+				// once it has, and for the defaults that dgvMain_UserAddedRow writes there.
+				if(dgvMain.CurrentCell!=null&&e.RowIndex.Equals(dgvMain.NewRowIndex)&&e.RowIndex.Equals(dgvMain.CurrentCell.RowIndex)){
+					if(dgvMain.IsCurrentCellInEditMode){
+						BeginInvoke(new DataGridViewCellEventHandler(dgvMain_CellValueChanged), sender, e);
+					}
+					return;
+				}
 				// The offset is always 0 in this handler. Columns are written as N+offset so that
 				// the layout can be shifted in one place.
 				int offset = 0;
