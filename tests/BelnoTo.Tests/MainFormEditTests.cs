@@ -36,35 +36,20 @@ namespace BelnoTo.Tests
             return row.Cells[column];
         }
 
-        /// <summary>
-        /// Clicks a cell in the order .NET's grid handles a click: the cell is selected, then made
-        /// current, so CellEnter keeps the selected values for Undo. Mono raises CellEnter first.
-        /// </summary>
+        /// <summary>Clicks a cell: the grid makes it current.</summary>
         private void Pick(DataGridViewCell cell)
         {
-            Grid.ClearSelection();
-            cell.Selected = true;
             Grid.CurrentCell = cell;
         }
 
-        /// <summary>
-        /// Clicks an entry's row on its book-number cell, then on the given cell. Mono raises
-        /// CellValueChanged when a dialog writes the same book number back, and the handler
-        /// compares it with the number kept on entering that cell.
-        /// </summary>
-        private void Select(string dn, string column)
-        {
-            Pick(Cell(dn, "ADDRESS_LIST_NO"));
-            Pick(Cell(dn, column));
-        }
-
-        /// <summary>Types into a cell as the user does: click, edit, commit.</summary>
+        /// <summary>Types into a cell as the user does: click, edit, commit, and the window goes on.</summary>
         private void Type(DataGridViewCell cell, string text)
         {
             Pick(cell);
             Grid.BeginEdit(true);
             Grid.EditingControl.Text = text;
             Grid.EndEdit();
+            Application.DoEvents();
         }
 
         private static Action<Form> Rename(string name)
@@ -90,22 +75,23 @@ namespace BelnoTo.Tests
         }
 
         [Fact]
-        public void NewRow_OfChosenKind_MakesNewEntry()
+        public void NewRow_OfChosenKind_MakesNewEntryThatSaveWrites()
         {
             Open();
             Field<ToolStripComboBox>("tscKind").SelectedItem = "Eメール";
             int row = Grid.NewRowIndex;
-            // .NET raises RowsAdded for the new row when it appears; Mono does not.
-            Raise("dgvMain_RowsAdded", new DataGridViewRowsAddedEventArgs(row, 1));
-            // Mono commits the first edit while the row is still the new row, so only the second
-            // edit reaches the list there; under .NET the first makes the entry, the second updates it.
             Type(Grid.Rows[row].Cells["ADDRESS_NAME"], "Bob");
-            Type(Grid.Rows[row].Cells["EMAIL_ADDRESS"], "bob@example.jp");
 
             Assert.Equal(11, Book.GetCountAll());
-            var bob = (EMailAddress)Book.GetAddressFromDn((string)Grid[0, row].Value);
-            Assert.Equal("bob@example.jp", bob.MailAddress);
-            Assert.Equal("1", bob.Subdbid);
+            Assert.Equal("Bob", Book.GetAddressFromDn("11").Cn);
+            Assert.Equal(new object[] { "Eメール", "宛先表1" }, new[] { Grid[1, row].Value, Grid[2, row].Value });
+
+            Type(Grid.Rows[row].Cells["ADDRESS_KANA"], "bob");
+            Type(Grid.Rows[row].Cells["EMAIL_ADDRESS"], "bob@example.jp");
+            Click("tsbSave", Modal.Press(DialogResult.OK));
+            AddressList saved = ReadBack(_path);
+            var bob = (EMailAddress)Enumerable.Range(0, saved.GetCountAll()).Select(saved.GetAddress).Single(a => a.Cn == "Bob");
+            Assert.Equal(new[] { "Bob", "bob", "bob@example.jp", "1" }, new[] { bob.Cn, bob.Cnread, bob.MailAddress, bob.Subdbid });
         }
 
         [Theory]
@@ -115,7 +101,7 @@ namespace BelnoTo.Tests
         public void Details_OpenEntryDialog_ChangeShowsInGrid(string how)
         {
             Open();
-            Select("1", "TYPE");
+            Pick(Cell("1", "TYPE"));
             Rectangle r = Grid.GetCellDisplayRectangle(1, Grid.CurrentCell.RowIndex, false);
             Action open =
                 how == "double-click" ? () => Raise("dgvMain_DoubleClick", new MouseEventArgs(MouseButtons.Left, 2, r.X + 2, r.Y + 2, 0))
@@ -127,6 +113,23 @@ namespace BelnoTo.Tests
             Assert.Equal("Alice Smith", Book.GetAddressFromDn("1").Cn);
             Assert.Equal("Alice Smith", Cell("1", "ADDRESS_NAME").Value);
             Assert.EndsWith(" *]", _form.Text);
+            // Nothing but the name changed: the entry stays in its book and its group.
+            Assert.Equal("宛先表1", Cell("1", "ADDRESS_LIST_NO").Value);
+            Assert.Equal(4, ((GroupAddress)Book.GetAddressFromDn("10")).GetMember().Count);
+        }
+
+        [Fact]
+        public void Details_OfGroup_KeepsItsMembersAndSaveWritesIt()
+        {
+            Open();
+            Pick(Cell("10", "TYPE"));
+
+            Assert.Single(Modal.Run(() => Field<ToolStripItem>("tsbDetail").PerformClick(), Rename("Everyone")));
+            Assert.Single(Click("tsbSave", Modal.Press(DialogResult.OK)));
+
+            var group = (GroupAddress)ReadBack(_path).GetAddressFromDn("10");
+            Assert.Equal("Everyone", group.Cn);
+            Assert.Equal(4, group.GetMember().Count);
         }
 
         [Theory]
@@ -183,6 +186,23 @@ namespace BelnoTo.Tests
 
             Assert.Equal("alice", Cell("1", "ADDRESS_KANA").Value);
             Assert.Equal("alice", Book.GetAddressFromDn("1").Cnread);
+        }
+
+        [Fact]
+        public void UndoAfterPaste_RestoresThePastedCellsOwnValue()
+        {
+            Open();
+            Clipboard.SetText("Pasted");
+            Pick(Cell("6", "ADDRESS_NAME"));
+            Pick(Cell("5", "ADDRESS_NAME"));
+            Click("mnuItemPaste");
+            Assert.Equal("Pasted", Book.GetAddressFromDn("5").Cn);
+
+            Click("mnuItemBack");
+
+            Assert.Equal("Lab IP Fax", Cell("5", "ADDRESS_NAME").Value);
+            Assert.Equal("Lab IP Fax", Book.GetAddressFromDn("5").Cn);
+            Assert.Equal("FTP Scans", Book.GetAddressFromDn("6").Cn);
         }
 
         [Fact]

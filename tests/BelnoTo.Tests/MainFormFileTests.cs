@@ -54,6 +54,16 @@ namespace BelnoTo.Tests
         }
 
         [Fact]
+        public void Start_WithAbkPath_CancelInModelStepEndsTheProgram()
+        {
+            _form = new MainForm(Sample());
+            Assert.Single(Modal.Run(() => _form.Show(), Modal.Press(DialogResult.Cancel)));
+            Application.DoEvents();
+
+            Assert.True(_form.IsDisposed);
+        }
+
+        [Fact]
         public void New_AsksModelAndShowsEmptyBook()
         {
             Start();
@@ -205,6 +215,11 @@ namespace BelnoTo.Tests
 
             Select("tscKind", Field<ToolStripComboBox>("tscKind").Items.IndexOf("ファクス"));
             Assert.Equal(1, Rows);
+            // Back and forth between kinds: no empty rows are left over, and no change fails.
+            Select("tscKind", Field<ToolStripComboBox>("tscKind").Items.IndexOf("Eメール"));
+            Select("tscKind", Field<ToolStripComboBox>("tscKind").Items.IndexOf("Iファクス"));
+            Assert.Equal(new object[] { "Iファクス" }, _form.dgvMain.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[1].Value));
+            Select("tscKind", Field<ToolStripComboBox>("tscKind").Items.IndexOf("Eメール"));
             Select("tscKind", 0);
             Select("tscAddressNo", 2);
             Assert.Equal(0, Rows);
