@@ -135,8 +135,6 @@ namespace BelnoTo {
     /// I-FAXプロトコル設定(URI通信モード)(デフォルト値:ip_g3)
     /// </summary>
     readonly string DEFAULT_URI_COM_MODE = "ip_g3";
-
-    readonly string CONST_IPFAX_FAXPROTOCOL = "ecm";
     #endregion
 
     /// <summary>
@@ -3110,9 +3108,7 @@ namespace BelnoTo {
                 // ECM送信
                 if (!string.IsNullOrEmpty(ipfax.Faxprotocol))
                 {
-					// Whenever any fax protocol is set, the fixed value "ecm" is written in place
-					// of the stored one.
-					abkList.Add("faxprotocol: " + this.CONST_IPFAX_FAXPROTOCOL);
+                    abkList.Add("faxprotocol: " + ipfax.Faxprotocol);
                 }
 
                 // アクセスコード

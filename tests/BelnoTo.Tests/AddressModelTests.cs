@@ -60,7 +60,7 @@ namespace BelnoTo.Tests
             var m = a as EMailAddress; if (m != null) return m.MailAddress;
             var i = a as IFaxAddress; if (i != null) return i.MailAddress;
             var f = a as FaxAddress; if (f != null) return f.Dialdata + "," + f.Txstartspeed + "," + f.Commode;
-            var p = a as IPFaxAddress; if (p != null) return p.Dialdata + "," + p.Uriflag + "," + p.Uri + "," + p.Uricommode;
+            var p = a as IPFaxAddress; if (p != null) return p.Dialdata + "," + p.Uriflag + "," + p.Uri + "," + p.Uricommode + "," + p.Faxprotocol;
             var l = a as FileAddress; if (l != null) return l.Protocol + "," + l.Url + "," + l.Path + "," + l.Username + "," + l.Pwd;
             var g = (GroupAddress)a;
             return string.Join(",", g.GetMember().Cast<Address>().Select(x => x.Cn).OrderBy(x => x));
@@ -79,6 +79,19 @@ namespace BelnoTo.Tests
             Assert.Equal("192.0.2.10", Entry<IPFaxAddress>(list, "Lab IP Fax").Uri);
             Assert.Equal("addonprotocol0225", Entry<FileAddress>(list, "WebDAV Box").Protocol);
             Assert.Equal("Alice Example,FTP Scans,Head Office Fax,山田 太郎", Fields(Entry<GroupAddress>(list, "All Staff")));
+
+            list.Sort(1);
+            string path = Path.Combine(_dir, "book.abk");
+            Assert.True(new ABKFile().WriteABKFile(path, list, _si, "1"));
+
+            Assert.Equal(Describe(list), Describe(Read(path, false)));
+        }
+
+        [Fact]
+        public void SaveKeepsEveryFieldThatOpenReads()
+        {
+            AddressList list = Read("Data/every-field.abk", false);
+            Assert.Equal(1, list.GetCountAll());
 
             list.Sort(1);
             string path = Path.Combine(_dir, "book.abk");
