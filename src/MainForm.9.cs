@@ -86,6 +86,8 @@ namespace BelnoTo
                 // Set before the columns and rows are rebuilt so that removing rows is not handled
                 // as a user delete.
                 _noDelete = true;
+                // Mono keeps treating rows added later as the new row while the current cell is in it.
+                dgvMain.CurrentCell = null;
                 //選択種別によって、DataGridViewのフィールドを変更する
                 this.SetDataGridColums();
                 // Mono adds a new row for each column added while AddRows is allowed.
@@ -203,6 +205,8 @@ namespace BelnoTo
                 }
 
                 _noDelete = true;
+                // Mono keeps treating rows added later as the new row while the current cell is in it.
+                dgvMain.CurrentCell = null;
                 //選択種別によって、DataGridViewの項目を変更する
                 this.SetDataGridColums();
 
