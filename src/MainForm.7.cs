@@ -390,9 +390,7 @@ namespace BelnoTo
                     // Iファクス部分通知の値を反映する
                     if (info.Enablepartial.Enable != 0)
                     {
-                        // This reads the same EMailPartial setting used for e-mail entries, so
-                        // both kinds take one partial-notification default.
-                        if (this._sInfo.EMailPartial.Equals("0"))
+                        if (this._sInfo.IFaxPartial.Equals("0"))
                         {
                             ifax.Enablepartial = "false";
                         }

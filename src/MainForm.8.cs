@@ -98,13 +98,12 @@ namespace BelnoTo
                             break;
                         case 4://lineQuadruple
                             ipfax.Lineselect = "auto";
-                            if (_sInfo.LineSelect_ip.Equals("2") || _sInfo.LineSelect_ip.Equals("3") || _sInfo.LineSelect_ip.Equals("4") || _sInfo.LineSelect_ip.Equals("5") || _sInfo.LineSelect_ip.Equals("6") || _sInfo.LineSelect_ip.Equals("7") || _sInfo.LineSelect_ip.Equals("8"))
+                            if (_sInfo.LineSelect_ip.Equals("1") || _sInfo.LineSelect_ip.Equals("2") || _sInfo.LineSelect_ip.Equals("3") || _sInfo.LineSelect_ip.Equals("4") || _sInfo.LineSelect_ip.Equals("5") || _sInfo.LineSelect_ip.Equals("6") || _sInfo.LineSelect_ip.Equals("7") || _sInfo.LineSelect_ip.Equals("8"))
                             {
-                                // With four line units the accepted line numbers run from 2 to 8;
-                                // "1" is not in the list and stays "auto".
+                                // With four line units the accepted line numbers run from 1 to 8.
                                 ipfax.Lineselect = "line" + _sInfo.LineSelect_ip;
                             }
-                            else if (_sInfo.LineSelect.Equals("9"))
+                            else if (_sInfo.LineSelect_ip.Equals("9"))
                             {
                                 ipfax.Lineselect = "auto";
                             }

@@ -94,6 +94,34 @@ namespace BelnoTo.Tests
             Assert.Equal(new[] { "Bob", "bob", "bob@example.jp", "1" }, new[] { bob.Cn, bob.Cnread, bob.MailAddress, bob.Subdbid });
         }
 
+        [Fact]
+        public void NewRow_IFaxAndIPFax_TakeTheirOwnSettings()
+        {
+            // E-mail partial sending on, I-fax off; IP-fax line 1 on a model with four line units.
+            SettingInfo original = StartupSettingsTests.Load();
+            string key = (string)typeof(SettingInfo).GetField("REG_DEFAULT_KEY", Any).GetValue(original);
+            try
+            {
+                CommonUtil.SetRegValue(CommonUtil.RegType.CurrentUser, CommonUtil.RegValueType.DWord, key, "emailpartial", "1");
+                CommonUtil.SetRegValue(CommonUtil.RegType.CurrentUser, CommonUtil.RegValueType.DWord, key, "ifaxpartial", "0");
+                CommonUtil.SetRegValue(CommonUtil.RegType.CurrentUser, CommonUtil.RegValueType.DWord, key, "lineselect_ip", "1");
+                Open();
+                Book.IpfaxEnable = 4;
+                Field<ToolStripComboBox>("tscKind").SelectedItem = "Iファクス";
+                Type(Grid.Rows[Grid.NewRowIndex].Cells["ADDRESS_NAME"], "New I-Fax");
+                Field<ToolStripComboBox>("tscKind").SelectedItem = "IPファクス";
+                Type(Grid.Rows[Grid.NewRowIndex].Cells["ADDRESS_NAME"], "New IP Fax");
+            }
+            finally
+            {
+                original.UpdateReg();
+            }
+
+            var entries = Enumerable.Range(0, Book.GetCountAll()).Select(Book.GetAddress).ToList();
+            Assert.Equal("false", ((IFaxAddress)entries.Single(a => a.Cn == "New I-Fax")).Enablepartial);
+            Assert.Equal("line1", ((IPFaxAddress)entries.Single(a => a.Cn == "New IP Fax")).Lineselect);
+        }
+
         [Theory]
         [InlineData("tsbDetail")]
         [InlineData("double-click")]
