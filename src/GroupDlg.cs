@@ -502,13 +502,9 @@ namespace BelnoTo
 
                 }
 
-                //'グループに登録された値をクリア
-                this._group.ClearMember();
-
-                // From here on, the fields of _group are rebuilt from the form. A type rejection
-                // below returns with only the members set before it and an empty Localbox.
-                this._group.Localbox = "";        //'Local Box
-
+                // The members are checked before _group is changed, so a type rejection below
+                // leaves the group as it was.
+                List<Address> members = new List<Address>();
                 Address tmp = null;
 
                 for (int i = 0; i < lsvMember.Items.Count; i++)
@@ -553,10 +549,19 @@ namespace BelnoTo
 
                     // Members are stored in the current row order, which follows any column sort
                     // the user applied.
-                    this._group.SetMember(
+                    members.Add(
                     this._addrList.GetAddressFromDn(lsvMember.Items[i].SubItems[0].Text)
                     );
 
+                }
+
+                //'グループに登録された値をクリア
+                this._group.ClearMember();
+                // From here on, the fields of _group are rebuilt from the form.
+                this._group.Localbox = "";        //'Local Box
+                foreach (Address member in members)
+                {
+                    this._group.SetMember(member);
                 }
 
 

@@ -165,5 +165,33 @@ namespace BelnoTo.Tests
             Assert.Equal("1", group.Subdbid);
             Assert.Equal(new Address[] { mail, fax }, group.GetMember().Cast<Address>().OrderBy(a => a.Dn));
         }
+
+        [Fact]
+        public void GroupDlg_Edit_RefusedMixedKindThenCancel_LeavesGroupAsItWas()
+        {
+            // MainForm.5.cs: Details of a group, on a model whose groups hold one kind only
+            AddressList book = AddressModelTests.NewBook(_si, false);
+            EMailAddress mail = InBook(book, new EMailAddress { Cn = "山田", MailAddress = "yamada@example.jp" }, "1");
+            InBook(book, new FaxAddress { Cn = "本社", Dialdata = "0312345678" }, "2");
+            GroupAddress group = InBook(book, new GroupAddress { Cn = "営業部", Localbox = "localbox001" }, "3");
+            group.SetMember(mail);
+            _si.GetMachineGroup(book.MachineId).OtherTypeFlag.Enable = 0;
+            var dlg = new GroupDlg(book, group, _si, book.MachineId, false, false);
+
+            var seen = Modal.Run(() => dlg.ShowDialog(), f =>
+            {
+                Modal.Find<Button>(f, "btnAdd").PerformClick();
+                PressOK(f);
+                Modal.Find<Button>(f, "bntCancel").PerformClick();
+            }, f =>
+            {
+                Modal.Find<ListView>(f, "lsvMember").Items.Cast<ListViewItem>().Single(item => item.Text == "2").Selected = true;
+                PressOK(f);
+            }, Modal.Press(DialogResult.OK));
+
+            Assert.Equal(Message.GetMessage("3024"), seen[2]);
+            Assert.Equal(new Address[] { mail }, group.GetMember().Cast<Address>());
+            Assert.Equal("localbox001", group.Localbox);
+        }
     }
 }
