@@ -103,21 +103,27 @@ namespace BelnoTo.Tests
         }
 
         [Fact]
-        public void Ok_FileGone_ShowsErrorAndStaysOpen()
+        public void Ok_FileGone_ShowsErrorAndStaysOpen_UntilFileIsBack()
         {
             string csv = WriteCsv("Eメール_宛先表01.csv", "Alice,alice,alice@example.com,");
             AddressList list = NewList();
             var dlg = new SelectCsvDataDlg(list, _si, (int)FormEnum.IMPORT_EXTENSION.NON_EXT, csv);
-            dlg.Show();
-            File.Delete(csv);
+            DialogResult result = DialogResult.None;
+            var seen = Modal.Run(() => { result = dlg.ShowDialog(); }, f =>
+            {
+                File.Delete(csv);
+                Modal.Find<Button>(f, "btnOK").PerformClick();
+                Modal.Next(f, g =>
+                {
+                    Assert.Equal(0, list.GetCountAll());
+                    WriteCsv("Eメール_宛先表01.csv", "Alice,alice,alice@example.com,");
+                    Modal.Find<Button>(g, "btnOK").PerformClick();
+                });
+            }, Modal.Press(DialogResult.OK));
 
-            var seen = Modal.Run(() => Modal.Find<Button>(dlg, "btnOK").PerformClick(), Modal.Press(DialogResult.OK));
-
-            Assert.Equal(new[] { Message.GetMessage("9007") }, seen);
-            Assert.Equal(DialogResult.None, dlg.DialogResult);
-            Assert.True(dlg.Visible);
-            Assert.Equal(0, list.GetCountAll());
-            dlg.Close();
+            Assert.Equal(Message.GetMessage("9007"), seen[1]);
+            Assert.Equal(DialogResult.OK, result);
+            Assert.Equal("alice@example.com", ((EMailAddress)list.GetAddress(0)).MailAddress);
         }
 
         [Fact]

@@ -62,18 +62,32 @@ namespace BelnoTo.Tests
             Assert.True(dlg.IsUpdate);
         }
 
-        [Fact]
-        public void EMailDlg_EmptyMailAddress_IsRefused()
+        [Theory]
+        [InlineData(false, "[Eメールアドレス]")]
+        [InlineData(true, "[Iファクスアドレス]")]
+        public void EmptyMailAddress_IsRefused_DialogStaysOpenUntilCorrected(bool ifax, string field)
         {
-            var addr = new EMailAddress { Cn = "山田", MailAddress = "old@example.jp" };
-            var dlg = new EMailDlg(addr, Settings(), "1", false, false);
-            dlg.Show();
-            Type(dlg, "txtMailAddress", "");
-            var seen = Modal.Run(() => PressOK(dlg), Modal.Press(DialogResult.OK));
-            Assert.Equal(DialogResult.None, dlg.DialogResult);
-            Assert.Equal("old@example.jp", addr.MailAddress);
-            Assert.Equal(new[] { Message.GetMessage("3008", "[Eメールアドレス]") }, seen);
-            dlg.Close();
+            var mail = new EMailAddress { Cn = "山田", MailAddress = "old@example.jp" };
+            var fax = new IFaxAddress { Cn = "山田", MailAddress = "old@example.jp" };
+            Form dlg = ifax ? (Form)new IFaxDlg(fax, Settings(), "1", false, false) : new EMailDlg(mail, Settings(), "1", false, false);
+            DialogResult result = DialogResult.None;
+            var seen = Modal.Run(() => { result = dlg.ShowDialog(); }, f =>
+            {
+                Type(f, "txtName", "山本");
+                Type(f, "txtMailAddress", "");
+                PressOK(f);
+                Modal.Next(f, g =>
+                {
+                    Assert.Equal("山本", Modal.Find<TextBox>(g, "txtName").Text);
+                    Assert.Equal("old@example.jp", ifax ? fax.MailAddress : mail.MailAddress);
+                    Type(g, "txtMailAddress", "new@example.jp");
+                    PressOK(g);
+                });
+            }, Modal.Press(DialogResult.OK));
+            Assert.Equal(Message.GetMessage("3008", field), seen[1]);
+            Assert.Equal(DialogResult.OK, result);
+            Assert.Equal("山本", ifax ? fax.Cn : mail.Cn);
+            Assert.Equal("new@example.jp", ifax ? fax.MailAddress : mail.MailAddress);
         }
 
         [Fact]

@@ -37,22 +37,29 @@ namespace BelnoTo.Tests
         }
 
         [Fact]
-        public void FaxDlg_Add_FillsNewEntryFromTypedFields()
+        public void FaxDlg_Add_RefusesBadNumberUntilCorrected_ThenFillsNewEntry()
         {
             // MainForm.9.cs tsAddress_Click
             AddressList book = AddressModelTests.NewBook(_si, false);
             var addr = new FaxAddress();
             var dlg = new FaxDlg(addr, _si, book.MachineId, book.FaxEnable, book.IsOneTouchForDn(addr.Dn), true);
             DialogResult result = DialogResult.None;
-            Modal.Run(() => { result = dlg.ShowDialog(); }, f =>
+            var seen = Modal.Run(() => { result = dlg.ShowDialog(); }, f =>
             {
                 Type(f, "txtName", "本社");
-                Type(f, "txtFaxNo", "0312345678");
-                Choose(f, "cmbSendSpeed", "14,400bps");
-                Choose(f, "cmbInternational", "国際送信(1)");
-                Modal.Find<RadioButton>(f, "rdbEcmFalse").Checked = true;
+                Type(f, "txtFaxNo", "06-ABC");
                 PressOK(f);
-            });
+                Modal.Next(f, g =>
+                {
+                    Assert.Equal("06-ABC", Modal.Find<TextBox>(g, "txtFaxNo").Text);
+                    Type(g, "txtFaxNo", "0312345678");
+                    Choose(g, "cmbSendSpeed", "14,400bps");
+                    Choose(g, "cmbInternational", "国際送信(1)");
+                    Modal.Find<RadioButton>(g, "rdbEcmFalse").Checked = true;
+                    PressOK(g);
+                });
+            }, Modal.Press(DialogResult.OK));
+            Assert.Equal(Message.GetMessage("3010", "[ファクス番号]"), seen[1]);
             Assert.Equal(DialogResult.OK, result);
             Assert.Equal("本社", addr.Cn);
             Assert.Equal("0312345678", addr.Dialdata);
@@ -135,7 +142,7 @@ namespace BelnoTo.Tests
         }
 
         [Fact]
-        public void GroupDlg_Add_MakesGroupOfPickedEntries()
+        public void GroupDlg_Add_RefusesNoMembers_ThenMakesGroupOfPickedEntries()
         {
             // MainForm.2.cs mnuItemGroup_Click
             AddressList book = AddressModelTests.NewBook(_si, false);
@@ -145,12 +152,17 @@ namespace BelnoTo.Tests
             var group = new GroupAddress();
             var dlg = new GroupDlg(book, group, _si, book.MachineId, book.IsOneTouchForDn("4"), true);
             DialogResult result = DialogResult.None;
-            Modal.Run(() => { result = dlg.ShowDialog(); }, f =>
+            var seen = Modal.Run(() => { result = dlg.ShowDialog(); }, f =>
             {
                 Type(f, "txtName", "営業部");
-                Modal.Find<Button>(f, "btnAdd").PerformClick();
                 PressOK(f);
-            }, f =>
+                Modal.Next(f, g =>
+                {
+                    Assert.Equal("営業部", Modal.Find<TextBox>(g, "txtName").Text);
+                    Modal.Find<Button>(g, "btnAdd").PerformClick();
+                    PressOK(g);
+                });
+            }, Modal.Press(DialogResult.OK), f =>
             {
                 foreach (ListViewItem item in Modal.Find<ListView>(f, "lsvMember").Items)
                 {
@@ -158,6 +170,7 @@ namespace BelnoTo.Tests
                 }
                 PressOK(f);
             });
+            Assert.Equal(Message.GetMessage("3013"), seen[1]);
             Assert.Equal(DialogResult.OK, result);
             Assert.Equal(4, book.GetCountAll());
             Assert.Same(group, book.GetAddress(3));

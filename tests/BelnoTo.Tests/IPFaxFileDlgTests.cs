@@ -76,17 +76,28 @@ namespace BelnoTo.Tests
         }
 
         [Fact]
-        public void IPFaxDlg_UriOutsideIntranet_IsRefused()
+        public void IPFaxDlg_UriOutsideIntranet_IsRefused_DialogStaysOpenUntilCorrected()
         {
             var addr = new IPFaxAddress { Cn = "本社", Uriflag = "true", Uri = "sip:fax@example.jp", Uricommode = "ip_lsv" };
             var dlg = new IPFaxDlg(addr, Settings(), "1", 1, false, false);
-            dlg.Show();
-            Choose(dlg, "cmbUriComMode", "NGN");
-            var seen = Modal.Run(() => PressOK(dlg), Modal.Press(DialogResult.OK));
-            Assert.Equal(DialogResult.None, dlg.DialogResult);
+            DialogResult result = DialogResult.None;
+            var seen = Modal.Run(() => { result = dlg.ShowDialog(); }, f =>
+            {
+                Type(f, "txtName", "支社");
+                Choose(f, "cmbUriComMode", "NGN");
+                PressOK(f);
+                Modal.Next(f, g =>
+                {
+                    Assert.Equal("支社", Modal.Find<TextBox>(g, "txtName").Text);
+                    Assert.Equal("本社", addr.Cn);
+                    Choose(g, "cmbUriComMode", "イントラネット");
+                    PressOK(g);
+                });
+            }, Modal.Press(DialogResult.OK));
+            Assert.Equal(Message.GetMessage("3023", "[ファクス番号/URI]"), seen[1]);
+            Assert.Equal(DialogResult.OK, result);
+            Assert.Equal("支社", addr.Cn);
             Assert.Equal("ip_lsv", addr.Uricommode);
-            Assert.Equal(new[] { Message.GetMessage("3023", "[ファクス番号/URI]") }, seen);
-            dlg.Close();
         }
 
         [Fact]
@@ -133,32 +144,35 @@ namespace BelnoTo.Tests
         }
 
         [Fact]
-        public void FileDlg_FtpWithoutUserName_IsRefused()
+        public void FileDlg_DigitHostOrFtpWithoutUserName_IsRefused_DialogStaysOpenUntilCorrected()
         {
-            // SMBではユーザ名は任意だが、FTPでは必須
+            // SMBで数字から始まるホスト名はIPアドレスのみ。ユーザ名はSMBでは任意、FTPでは必須
             var addr = new FileAddress { Cn = "共有", Protocol = "smb", Url = "server" };
             var dlg = new FileDlg(addr, Settings(), "1", false, false);
-            dlg.Show();
-            Choose(dlg, "cmbProtocol", "FTP");
-            var seen = Modal.Run(() => PressOK(dlg), Modal.Press(DialogResult.OK));
-            Assert.Equal(DialogResult.None, dlg.DialogResult);
-            Assert.Equal("smb", addr.Protocol);
-            Assert.Equal(new[] { Message.GetMessage("3008", "[ユーザ名]") }, seen);
-            dlg.Close();
-        }
-
-        [Fact]
-        public void FileDlg_SmbHostStartingWithDigit_MustBeIpAddress()
-        {
-            var addr = new FileAddress { Cn = "共有", Protocol = "smb", Url = "server" };
-            var dlg = new FileDlg(addr, Settings(), "1", false, false);
-            dlg.Show();
-            Type(dlg, "txtHost", "1server");
-            var seen = Modal.Run(() => PressOK(dlg), Modal.Press(DialogResult.OK));
-            Assert.Equal(DialogResult.None, dlg.DialogResult);
-            Assert.Equal("server", addr.Url);
-            Assert.Equal(new[] { Message.GetMessage("3010", "[ホスト名]") }, seen);
-            dlg.Close();
+            DialogResult result = DialogResult.None;
+            var seen = Modal.Run(() => { result = dlg.ShowDialog(); }, f =>
+            {
+                Type(f, "txtHost", "1server");
+                PressOK(f);
+                Modal.Next(f, g =>
+                {
+                    Assert.Equal("1server", Modal.Find<TextBox>(g, "txtHost").Text);
+                    Choose(g, "cmbProtocol", "FTP");
+                    Type(g, "txtHost", "ftp.example.jp");
+                    PressOK(g);
+                    Modal.Next(g, h =>
+                    {
+                        Assert.Equal("smb", addr.Protocol);
+                        Type(h, "txtUserName", "scanner");
+                        PressOK(h);
+                    });
+                });
+            }, Modal.Press(DialogResult.OK), Modal.Press(DialogResult.OK));
+            Assert.Equal(new[] { Message.GetMessage("3010", "[ホスト名]"), Message.GetMessage("3008", "[ユーザ名]") }, seen.GetRange(1, 2));
+            Assert.Equal(DialogResult.OK, result);
+            Assert.Equal("ftp", addr.Protocol);
+            Assert.Equal("ftp.example.jp", addr.Url);
+            Assert.Equal("scanner", addr.Username);
         }
     }
 }

@@ -14,6 +14,9 @@ namespace BelnoTo.Tests
     /// </summary>
     internal static class Modal
     {
+        private static int _pending;
+        private static Exception _stepError;
+
         /// <summary>
         /// Runs the action; each modal window that opens meanwhile goes, in order, to the next
         /// answer. Returns, for each window, its message text (message boxes) or its Text.
@@ -21,6 +24,8 @@ namespace BelnoTo.Tests
         /// </summary>
         public static List<string> Run(Action action, params Action<Form>[] answers)
         {
+            _pending = 0;
+            _stepError = null;
             var seen = new List<string>();
             var known = new HashSet<Form>();
             var opened = new List<Form>();
@@ -71,7 +76,44 @@ namespace BelnoTo.Tests
                 timer.Dispose();
             }
             Assert.False(failed, "window not answered: " + string.Join(" | ", seen));
+            Assert.True(_stepError == null, "next step failed: " + _stepError);
+            Assert.True(_pending == 0, "window closed before its next step: " + string.Join(" | ", seen));
             return seen;
+        }
+
+        /// <summary>
+        /// Runs the step on the window as the user's next action: only after the window has
+        /// repainted through its own message loop, which is where a closing modal window ends.
+        /// A window closed by then gets no step and Run fails; a step that throws closes the
+        /// window with Cancel and fails Run.
+        /// </summary>
+        public static void Next(Form f, Action<Form> step)
+        {
+            _pending++;
+            PaintEventHandler painted = null;
+            painted = (s, e) =>
+            {
+                f.Paint -= painted;
+                f.BeginInvoke((Action)(() =>
+                {
+                    if (!f.Visible)
+                    {
+                        return;
+                    }
+                    _pending--;
+                    try
+                    {
+                        step(f);
+                    }
+                    catch (Exception ex)
+                    {
+                        _stepError = ex;
+                        f.DialogResult = DialogResult.Cancel;
+                    }
+                }));
+            };
+            f.Paint += painted;
+            f.Invalidate();
         }
 
         /// <summary>Closes the window with the given result.</summary>

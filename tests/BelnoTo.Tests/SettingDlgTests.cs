@@ -17,7 +17,7 @@ namespace BelnoTo.Tests
         }
 
         [Fact]
-        public void OK_SavesDefaultsToRegistryAndLogTimeToIni()
+        public void OK_RefusesNonNumericAccessCode_ThenSavesDefaultsToRegistryAndLogTimeToIni()
         {
             SettingInfo si = Settings();
             SettingInfo original = Settings();
@@ -27,16 +27,28 @@ namespace BelnoTo.Tests
             try
             {
                 var dlg = new SettingDlg(si);
-                Modal.Run(() => dlg.ShowDialog(), f =>
+                DialogResult result = DialogResult.None;
+                List<string> seen = Modal.Run(() => { result = dlg.ShowDialog(); }, f =>
                 {
                     Modal.Find<TextBox>(f, "txtMailAddress").Text = "setting@example.jp";
                     Modal.Find<CheckedListBox>(f, "clbBwPaperSize").SetItemChecked(1, true);
                     Modal.Find<TextBox>(f, "txtLogTime").Text = logTime;
+                    Modal.Find<TextBox>(f, "txtAccessCode").Text = "12a";
                     Modal.Find<Button>(f, "btnOK").PerformClick();
-                });
+                    Modal.Next(f, g =>
+                    {
+                        Assert.Equal("setting@example.jp", Modal.Find<TextBox>(g, "txtMailAddress").Text);
+                        Assert.Equal(original.MailAddress, Settings().MailAddress);
+                        Modal.Find<TextBox>(g, "txtAccessCode").Text = "12";
+                        Modal.Find<Button>(g, "btnOK").PerformClick();
+                    });
+                }, Modal.Press(DialogResult.OK));
+                Assert.Contains("[アクセス番号]", seen[1]);
+                Assert.Equal(DialogResult.OK, result);
                 SettingInfo reread = Settings();
                 Assert.Equal("setting@example.jp", reread.MailAddress);
                 Assert.Equal(new[] { "A4", "B4" }, reread.BwPaperSize);
+                Assert.Equal("12", reread.AccessCode);
                 Assert.Equal(logTime, reread.LogTime);
             }
             finally
@@ -44,27 +56,6 @@ namespace BelnoTo.Tests
                 original.UpdateReg();
                 File.WriteAllBytes(ini, iniBytes);
             }
-        }
-
-        [Fact]
-        public void OK_RefusesNonNumericAccessCode_AndSavesNothing()
-        {
-            SettingInfo si = Settings();
-            string mailBefore = si.MailAddress;
-            DialogResult afterClick = DialogResult.OK;
-            var dlg = new SettingDlg(si);
-            List<string> seen = Modal.Run(() => dlg.ShowDialog(), f =>
-            {
-                Modal.Find<TextBox>(f, "txtMailAddress").Text = "refused@example.jp";
-                Modal.Find<TextBox>(f, "txtAccessCode").Text = "12a";
-                Modal.Find<Button>(f, "btnOK").PerformClick();
-                afterClick = f.DialogResult;
-                f.DialogResult = DialogResult.Cancel;
-            }, Modal.Press(DialogResult.OK));
-            Assert.Equal(DialogResult.None, afterClick);
-            Assert.Contains("[アクセス番号]", seen[1]);
-            Assert.Equal(mailBefore, si.MailAddress);
-            Assert.Equal(mailBefore, Settings().MailAddress);
         }
     }
 }

@@ -63,13 +63,11 @@ namespace BelnoTo.Tests
         }
 
         [Fact]
-        public void New_GroupAloneIsRefusedWith3002_ListUnchanged()
+        public void New_GroupAloneOrNoBookNumberIsRefused_DialogStaysOpenUntilCorrected()
         {
             var list = new AddressList(_si);
             var dlg = new SelectModelDlg(list, _si, (int)FormEnum.FILE_STATUS.NEW, "", "1");
             DialogResult result = DialogResult.None;
-            // Windows keeps the dialog open after the message, Mono closes it (CloseReason), so
-            // the answer closes it with Cancel itself once the message is answered.
             List<string> seen = Modal.Run(() => result = dlg.ShowDialog(), f =>
             {
                 foreach (string name in new[] { "chbEmail", "chbIfax", "chbFax", "chbIpfax", "chbFile" })
@@ -77,29 +75,47 @@ namespace BelnoTo.Tests
                     Modal.Find<CheckBox>(f, name).Checked = false;
                 }
                 Modal.Find<CheckBox>(f, "chbGroup").Checked = true;
-                Modal.Find<ComboBox>(f, "cmbAddressNoList").SelectedIndex = 0;
+                Modal.Find<RadioButton>(f, "rdbNormal").Checked = true;
+                Modal.Find<ComboBox>(f, "cmbAddressNoList").SelectedIndex = -1;
                 Modal.Find<Button>(f, "btnOK").PerformClick();
-                Modal.Find<Button>(f, "bntCancel").PerformClick();
-            }, Modal.Press(DialogResult.OK));
+                Modal.Next(f, g =>
+                {
+                    Assert.Equal("", list.MachineId);
+                    Modal.Find<CheckBox>(g, "chbEmail").Checked = true;
+                    Modal.Find<Button>(g, "btnOK").PerformClick();
+                    Modal.Next(g, h =>
+                    {
+                        Assert.True(Modal.Find<CheckBox>(h, "chbGroup").Checked);
+                        Modal.Find<ComboBox>(h, "cmbAddressNoList").SelectedIndex = 1;
+                        Modal.Find<Button>(h, "btnOK").PerformClick();
+                    });
+                });
+            }, Modal.Press(DialogResult.OK), Modal.Press(DialogResult.OK));
 
-            Assert.Contains(Message.GetMessage("3002", "", ""), seen);
-            Assert.Equal("", list.MachineId);
-            Assert.Equal("", list.AddressNo);
-            Assert.False(list.GroupEnable);
+            Assert.Equal(new[] { Message.GetMessage("3002"), Message.GetMessage("3003") }, seen.GetRange(1, 2));
+            Assert.Equal(DialogResult.OK, result);
+            Assert.True(list.EmailEnable);
+            Assert.True(list.GroupEnable);
+            Assert.Equal("2", list.AddressNo);
         }
 
         [Fact]
-        public void ImportIntoStandardBook_ChosenBookBecomesAddressNo()
+        public void ImportIntoStandardBook_NoBookIsRefused_ChosenBookBecomesAddressNo()
         {
             var list = new AddressList(_si);
             var dlg = new SelectAddressList(list, _si, (int)FormEnum.FILE_STATUS.CSV, "in.csv", "1");
             DialogResult result = DialogResult.None;
-            Modal.Run(() => result = dlg.ShowDialog(), f =>
+            List<string> seen = Modal.Run(() => result = dlg.ShowDialog(), f =>
             {
-                Modal.Find<ComboBox>(f, "cmbAddressList").SelectedIndex = 4;
                 Modal.Find<Button>(f, "btnOK").PerformClick();
-            });
+                Modal.Next(f, g =>
+                {
+                    Modal.Find<ComboBox>(g, "cmbAddressList").SelectedIndex = 4;
+                    Modal.Find<Button>(g, "btnOK").PerformClick();
+                });
+            }, Modal.Press(DialogResult.OK));
 
+            Assert.Equal(Message.GetMessage("3003"), seen[1]);
             Assert.Equal(DialogResult.OK, result);
             Assert.Equal("5", list.AddressNo);
         }
