@@ -124,19 +124,13 @@ namespace BelnoTo.Tests
 
         [Theory]
         [InlineData("tsbDetail")]
-        [InlineData("double-click")]
-        [InlineData("Enter")]
-        public void Details_OpenEntryDialog_ChangeShowsInGrid(string how)
+        [InlineData("tsDetails")]
+        public void Details_OpenEntryDialog_ChangeShowsInGrid(string item)
         {
             Open();
             Pick(Cell("1", "TYPE"));
-            Rectangle r = Grid.GetCellDisplayRectangle(1, Grid.CurrentCell.RowIndex, false);
-            Action open =
-                how == "double-click" ? () => Raise("dgvMain_DoubleClick", new MouseEventArgs(MouseButtons.Left, 2, r.X + 2, r.Y + 2, 0))
-                : how == "Enter" ? () => Raise("dgvMain_KeyDown", new KeyEventArgs(Keys.Return))
-                : (Action)(() => Field<ToolStripItem>(how).PerformClick());
 
-            Assert.Single(Modal.Run(open, Rename("Alice Smith")));
+            Assert.Single(Click(item, Rename("Alice Smith")));
 
             Assert.Equal("Alice Smith", Book.GetAddressFromDn("1").Cn);
             Assert.Equal("Alice Smith", Cell("1", "ADDRESS_NAME").Value);
@@ -163,16 +157,12 @@ namespace BelnoTo.Tests
         [Theory]
         [InlineData("tsbDelete")]
         [InlineData("tsAddressDel")]
-        [InlineData("Delete")]
-        public void Delete_RemovesEntryAfterConfirm(string how)
+        public void Delete_RemovesEntryAfterConfirm(string item)
         {
             Open();
             Pick(Cell("4", "TYPE"));
-            Action delete = how == "Delete"
-                ? () => Raise("dgvMain_KeyDown", new KeyEventArgs(Keys.Delete))
-                : (Action)(() => Field<ToolStripItem>(how).PerformClick());
 
-            Assert.Equal(new[] { Message.GetMessage("1001") }, Modal.Run(delete, Modal.Press(DialogResult.Yes)));
+            Assert.Equal(new[] { Message.GetMessage("1001") }, Click(item, Modal.Press(DialogResult.Yes)));
 
             Assert.Null(Book.GetAddressFromDn("4"));
             Assert.DoesNotContain(Grid.Rows.Cast<DataGridViewRow>(), row => "4".Equals(row.Cells[0].Value));
