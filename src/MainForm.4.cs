@@ -643,14 +643,12 @@ namespace BelnoTo
                         // 0は単独選択で使用
                         if (this.dgvMain.CurrentCell == null || this.tscKind.SelectedIndex.Equals(0))
                         {
-                            // With the all-kinds filter, kinds share fewer columns, so the access
-                            // code sits at 6 - 2 = column 4 instead of column 6.
-                            addrRow.Cells[6 + totalColumns - 2].Value = ifax.Accesscode;
+                            addrRow.Cells[6 + totalColumns].Value = ifax.Accesscode;
                         }
                         else
                         {
                             // アクセスコードのcellを編集状態にする
-                            this.dgvMain.CurrentCell = addrRow.Cells[6 + totalColumns - 2];
+                            this.dgvMain.CurrentCell = addrRow.Cells[6 + totalColumns];
                             this.dgvMain.BeginEdit(true);
 
                             // ここにcellの値をgridの値にする
@@ -797,15 +795,15 @@ namespace BelnoTo
                         // 0は単独選択で使用
                         if (this.dgvMain.CurrentCell == null || this.tscKind.SelectedIndex.Equals(0))
                         {
-                            // With the all-kinds filter, the fax access code goes to 8 - 4 =
-                            // column 4. With the fax-only filter it goes to column 8, after speed
+                            // With the all-kinds filter, the fax access code goes to 8 - 2 =
+                            // column 6. With the fax-only filter it goes to column 8, after speed
                             // and mode.
-                            addrRow.Cells[8 + totalColumns - 4].Value = fax.Accesscode;
+                            addrRow.Cells[8 + totalColumns - 2].Value = fax.Accesscode;
                         }
                         else
                         {
                             // アクセスコードのcellを編集状態にする
-                            this.dgvMain.CurrentCell = addrRow.Cells[8 + totalColumns - 4];
+                            this.dgvMain.CurrentCell = addrRow.Cells[8 + totalColumns - 2];
                             this.dgvMain.BeginEdit(true);
 
                             // ここにcellの値をgridの値にする

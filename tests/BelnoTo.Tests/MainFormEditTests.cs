@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -152,6 +153,18 @@ namespace BelnoTo.Tests
             var group = (GroupAddress)ReadBack(_path).GetAddressFromDn("10");
             Assert.Equal("Everyone", group.Cn);
             Assert.Equal(4, group.GetMember().Count);
+        }
+
+        [Fact]
+        public void AllKinds_IFaxAndFaxAccessCode_ShowInAccessNumberColumn()
+        {
+            // The sample's I-fax (2) and fax (3) get access codes; the book opens in the すべて view.
+            _path = Sample();
+            File.WriteAllText(_path, File.ReadAllText(_path).Replace("protocol: t34", "accesscode: 22\r\nprotocol: t34").Replace("ecm: true", "ecm: true\r\naccesscode: 33"));
+            Start(_path);
+
+            Assert.Equal(new object[] { "ﾔﾏﾀﾞ ﾀﾛｳ", "22", "headoffice", "33" }, new[] { "2", "3" }
+                .SelectMany(dn => new[] { Cell(dn, "ADDRESS_KANA").Value, Cell(dn, "ACCESS_NO").Value }));
         }
 
         [Theory]
