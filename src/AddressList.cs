@@ -999,6 +999,11 @@ namespace BelnoTo
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
             try
             {
+                //標準の宛先表のdnはワンタッチ外
+                if (!IsOneTouch)
+                {
+                    return false;
+                }
                 int dn = int.Parse(strdn);                                      //dn
                 int oneTouchValue = int.Parse(mgINfo.AddressCountOneTouch);     //OneTouch登録件数
                 int favoriteValue = int.Parse(mgINfo.AddressCountFavorite);     //Favorite登録件数

@@ -42,6 +42,22 @@ namespace BelnoTo.Tests
             Assert.Contains("bob@example.jp", Cells());
         }
 
+        [Fact]
+        public void NewAddressAndDetails_StandardBook_ShowAccessNumberNotOneTouchName()
+        {
+            Start(Sample());
+            var shown = new List<bool>();
+            Action<Form> look = f => shown.AddRange(new[] { Modal.Find<TextBox>(f, "txtOneTouch").Visible, Modal.Find<TextBox>(f, "txtAccessNo").Visible });
+            Click("mnuItemAddress",
+                f => { Modal.Find<ComboBox>(f, "cmbAddressKind").SelectedItem = "Eメール"; Ok(f); },
+                f => { look(f); Modal.Find<TextBox>(f, "txtAccessNo").Text = "33"; FillEMail(f); });
+            _form.dgvMain.CurrentCell = _form.dgvMain[1, 0];
+            Click("tsbDetail", f => { look(f); Modal.Press(DialogResult.Cancel)(f); });
+
+            Assert.Equal(new[] { false, true, false, true }, shown);
+            Assert.Equal("33", Book.GetAddress(Book.GetCountAll() - 1).Accesscode);
+        }
+
         [Theory]
         [InlineData("mnuItemGroup")]
         [InlineData("tsbGroup")]
