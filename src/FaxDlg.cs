@@ -717,9 +717,10 @@ namespace BelnoTo
                     // Disabled so the one-touch name is neither checked nor written; the
                     // constructor has already blanked Cnshort in the record.
                     this.txtOneTouch.Enabled = false;
-                    // Hidden, but its Enabled state is left as it is, so btnOK still checks and
-                    // writes the access number loaded above.
-                    this.txtAccessNo.Visible = false;
+                    // Shown when the model supports access numbers (type 92), as in GroupDlg and
+                    // EMailDlg. Its Enabled state is left as it is, so btnOK checks and writes
+                    // the access number loaded above even when the box is hidden.
+                    this.txtAccessNo.Visible = IsEnabledAccesscodeOnAddressType(this._mgInfo);
                     this.lblAccessNo.Visible = this.txtAccessNo.Visible;
                 }
                 // Attached only here, after every SelectedIndex assignment in this method, so

@@ -58,6 +58,26 @@ namespace BelnoTo.Tests
             Assert.Equal("33", Book.GetAddress(Book.GetCountAll() - 1).Accesscode);
         }
 
+        [Fact]
+        public void FaxDetailsAndNewFax_StandardBook_ShowAccessNumberAndTakeIt()
+        {
+            Start(Sample());
+            var shown = new List<bool>();
+            _form.dgvMain.CurrentCell = _form.dgvMain.Rows.Cast<DataGridViewRow>().Single(r => "3".Equals(r.Cells[0].Value)).Cells[1];
+            Click("tsbDetail", f => { shown.Add(Modal.Find<TextBox>(f, "txtAccessNo").Visible); Modal.Press(DialogResult.Cancel)(f); });
+            Click("tsFax", f =>
+            {
+                shown.Add(Modal.Find<TextBox>(f, "txtAccessNo").Visible);
+                Modal.Find<TextBox>(f, "txtName").Text = "Osaka";
+                Modal.Find<TextBox>(f, "txtFaxNo").Text = "0612345678";
+                Modal.Find<TextBox>(f, "txtAccessNo").Text = "33";
+                Ok(f);
+            });
+
+            Assert.Equal(new[] { true, true }, shown);
+            Assert.Equal("33", ((FaxAddress)Book.GetAddress(Book.GetCountAll() - 1)).Accesscode);
+        }
+
         [Theory]
         [InlineData("mnuItemGroup")]
         [InlineData("tsbGroup")]
