@@ -799,9 +799,8 @@ namespace BelnoTo
                         Message.ShowMessageDlg("9013");
                         return;
                     }
-                    // Only ".csv" and ".abk" files are opened. The match is case-sensitive, so a
-                    // file named ".CSV" is ignored without any message.
-                    if (System.IO.Path.GetExtension(data[0]).Equals(".csv") || System.IO.Path.GetExtension(data[0]).Equals(".abk"))
+                    // Only ".csv" and ".abk" files are opened, in either case, as File > Open does.
+                    if (System.IO.Path.GetExtension(data[0]).ToLower().Equals(".csv") || System.IO.Path.GetExtension(data[0]).ToLower().Equals(".abk"))
                     {
                         this.mnuItemOpen_Click(sender, e, true, data[0]);
                     }

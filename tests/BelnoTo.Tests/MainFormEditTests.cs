@@ -53,6 +53,42 @@ namespace BelnoTo.Tests
             Application.DoEvents();
         }
 
+        /// <summary>
+        /// Drops a file on the grid through Mono's X drag and drop: the grid starts a drag holding
+        /// the file (as a file manager would), the X pointer moves onto its first row (clear of the
+        /// import log), and once the grid has accepted the drag the source answers
+        /// QueryContinueDrag with Drop, as for a released button (no X test extension here to
+        /// release a real one). Mono then raises the grid's DragEnter and DragDrop itself.
+        /// </summary>
+        private List<string> Drop(string path, params Action<Form>[] answers)
+        {
+            Rectangle cell = Grid.GetCellDisplayRectangle(1, 0, false);
+            Point at = Grid.PointToScreen(new Point(cell.X + 4, cell.Y + 4));
+            Cursor.Position = at;
+            bool released = false;
+            QueryContinueDragEventHandler release = (s, e) =>
+            {
+                if (!released)
+                {
+                    released = true;
+                    e.Action = DragAction.Drop;
+                }
+            };
+            var move = new Timer { Interval = 100 };
+            move.Tick += (s, e) => { move.Stop(); Cursor.Position = at + new Size(4, 4); };
+            Grid.QueryContinueDrag += release;
+            move.Start();
+            try
+            {
+                return Modal.Run(() => Grid.DoDragDrop(new DataObject(DataFormats.FileDrop, new[] { path }), DragDropEffects.Copy), answers);
+            }
+            finally
+            {
+                Grid.QueryContinueDrag -= release;
+                move.Dispose();
+            }
+        }
+
         private static Action<Form> Rename(string name)
         {
             return f =>
@@ -276,14 +312,15 @@ namespace BelnoTo.Tests
             Assert.Equal("Alice Example", Book.GetAddressFromDn("1").Cn);
         }
 
-        [Fact]
-        public void DropAbk_OpensIt()
+        [Theory]
+        [InlineData("other.abk")]
+        [InlineData("other.ABK")]
+        public void DropAbk_OpensIt(string name)
         {
             Open();
-            string other = Sample("other.abk", "sample-onetouch.abk");
-            var e = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { other }), 0, 0, 0, DragDropEffects.All, DragDropEffects.Copy);
+            string other = Sample(name, "sample-onetouch.abk");
 
-            Assert.Single(Modal.Run(() => Raise("dgvMain_DragDrop", e), Model(true)));
+            Assert.Single(Drop(other, Model(true)));
 
             Assert.True(Book.IsOneTouch);
             Assert.Equal("ﾜﾝﾀｯﾁ001", Cell("1", "ONE_TOUCH_NO").Value);
