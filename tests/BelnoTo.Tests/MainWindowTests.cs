@@ -104,12 +104,6 @@ namespace BelnoTo.Tests
             return Modal.Run(() => Field<ToolStripItem>(item).PerformClick(), answers);
         }
 
-        /// <summary>Calls a handler as the grid raises it.</summary>
-        protected void Raise(string handler, EventArgs e)
-        {
-            typeof(MainForm).GetMethod(handler, Any).Invoke(_form, new object[] { _form.dgvMain, e });
-        }
-
         /// <summary>Reads a saved book back as the program reads an .abk file.</summary>
         protected static AddressList ReadBack(string path)
         {
