@@ -645,7 +645,12 @@ namespace BelnoTo
                             if (int.TryParse(dgvMain[col, row].Value.ToString(), out _wk_intNum))
                             {
                                 addr.Accesscode = _wk_intNum.ToString();
-                                dgvMain[col, row].Value = addr.Accesscode;
+                                // Mono raises CellValueChanged again for the same text, so only a
+                                // changed code is written back.
+                                if (!addr.Accesscode.Equals(dgvMain[col, row].Value))
+                                {
+                                    dgvMain[col, row].Value = addr.Accesscode;
+                                }
                             }
                             else
                             {

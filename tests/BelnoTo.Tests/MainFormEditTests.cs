@@ -256,6 +256,16 @@ namespace BelnoTo.Tests
         }
 
         [Fact]
+        public void EditAccessNumber_StoresItWithoutLeadingZeros()
+        {
+            Open();
+            Type(Cell("1", "ACCESS_NO"), "0012");
+
+            Assert.Equal("12", Book.GetAddressFromDn("1").Accesscode);
+            Assert.Equal("12", Cell("1", "ACCESS_NO").Value);
+        }
+
+        [Fact]
         public void UndoAfterPaste_RestoresThePastedCellsOwnValue()
         {
             Open();
