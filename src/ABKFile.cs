@@ -2870,6 +2870,8 @@ namespace BelnoTo {
 		  }
 		  SetLongData(line, ref abkList);
 		}
+		// データ分割
+		SetValueData("enablepartial", email.Enablepartial, ref abkList);
 
 		// プロトコル
 		abkList.Add(this.BOTTOM_FOURTH_ROW_COMMENT_EMAIL);
@@ -2913,6 +2915,27 @@ namespace BelnoTo {
 		  line = "mailaddress:: " + CommonUtil.Base64Encode(work, this._wtCharSetFlag);
 		}
 		SetLongData(line, ref abkList);
+		// 定型文１・２
+		SetTextData("transsvcstr1", ifax.Transsvcstr1, ref abkList);
+		SetTextData("transsvcstr2", ifax.Transsvcstr2, ref abkList);
+		// モード選択、サーバー経由送信、カラー受信
+		SetValueData("ifaxmode", ifax.Ifaxmode, ref abkList);
+		SetValueData("ifaxdirectmode", ifax.Ifaxdirectmode, ref abkList);
+		SetValueData("documenttype", ifax.Documenttype, ref abkList);
+		// 白黒領域(用紙サイズ、圧縮方式、表面設定、面密度設定、解像度)
+		SetListData("bwpapersize", ifax.GetBwpapersize(), false, ref abkList);
+		SetListData("bwcompressiontype", ifax.GetBwcompressiontype(), false, ref abkList);
+		SetValueData("bwpixeltype", ifax.Bwpixeltype, ref abkList);
+		SetValueData("bwbitsperpixel", ifax.Bwbitsperpixel, ref abkList);
+		SetListData("bwresolution", ifax.GetBwresolution(), true, ref abkList);
+		// カラー領域(用紙サイズ、圧縮方式、表面設定、面密度設定、解像度)
+		SetListData("clpapersize", ifax.GetClpapersize(), false, ref abkList);
+		SetValueData("clcompressiontype", ifax.Clcompressiontype, ref abkList);
+		SetValueData("clpixeltype", ifax.Clpixeltype, ref abkList);
+		SetValueData("clbitsperpixel", ifax.Clbitsperpixel, ref abkList);
+		SetListData("clresolution", ifax.GetClresolution(), true, ref abkList);
+		// データ分割
+		SetValueData("enablepartial", ifax.Enablepartial, ref abkList);
 
 		// プロトコル
 		abkList.Add(this.BOTTOM_FOURTH_ROW_COMMENT_IFAX);
@@ -2957,6 +2980,9 @@ namespace BelnoTo {
 		  line = "dialdata:: " + CommonUtil.Base64Encode(work, this._wtCharSetFlag);
 		}
 		SetLongData(line, ref abkList);
+		// Fコード、パスワード
+		SetTextData("sub", fax.Sub, ref abkList);
+		SetTextData("pwd", fax.Pwd, ref abkList);
 
 		// スピード
 		if (!string.IsNullOrEmpty(fax.Txstartspeed))	{
@@ -2966,12 +2992,18 @@ namespace BelnoTo {
 		if (!string.IsNullOrEmpty(fax.Commode)) {
 		  abkList.Add("commode: " + fax.Commode);
 		}
+		// 回線選択
+		SetValueData("lineselect", fax.Lineselect, ref abkList);
 
 		// ECM送信
 		if (!string.IsNullOrEmpty(fax.Faxprotocol)) {
-		  // Written back in the boolean form: "ecm" gives true, and both "g3" and "g4" give false.
+		  // Written back in the boolean form: "ecm" gives true and "g3" false. "g4", which the
+		  // boolean cannot hold, is written as the faxprotocol the reader also takes.
 		  if (fax.Faxprotocol.Equals("ecm")) {
 			abkList.Add("ecm: true");
+		  }
+		  else if (fax.Faxprotocol.Equals("g4")) {
+			abkList.Add("faxprotocol: " + fax.Faxprotocol);
 		  }
 		  else {
 			abkList.Add("ecm: false");
@@ -3111,11 +3143,6 @@ namespace BelnoTo {
                     abkList.Add("faxprotocol: " + ipfax.Faxprotocol);
                 }
 
-                // アクセスコード
-                if (!string.IsNullOrEmpty(ipfax.Accesscode))
-                {
-                    abkList.Add("accesscode: " + ipfax.Accesscode);
-                }
                 // プロトコル
                 abkList.Add(this.BOTTOM_FOURTH_ROW_COMMENT_IPFAX);
                 // オブジェクトクラス
@@ -3198,6 +3225,8 @@ namespace BelnoTo {
 		  }
 		  SetLongData(line, ref abkList);
 		}
+		// マスク解除
+		SetValueData("pwdinputflag", file.Pwdinputflag, ref abkList);
 
                 // プロトコル
 		if (!string.IsNullOrEmpty(file.Protocol)) {
@@ -3311,6 +3340,8 @@ namespace BelnoTo {
 			SetLongData(lineCnshort, ref abkList);
 		  }
 		}
+		// アクセスコード
+		SetValueData("accesscode", address.Accesscode, ref abkList);
 		DebugLog.WriteTraceLog(DebugLog.TraceLogMode.Out, this.GetType().FullName, System.Reflection.MethodBase.GetCurrentMethod().Name);
 	  }
 	  catch {
@@ -3337,6 +3368,51 @@ namespace BelnoTo {
         }
         catch {
 		throw;
+	  }
+	}
+
+	/// <summary>
+	///  値が設定されている場合のみ「key: 値」の行を格納する
+	/// </summary>
+	/// <param name="key">項目名</param>
+	/// <param name="val">値</param>
+	/// <param name="abkList">書込データ</param>
+	private void SetValueData(string key, string val, ref System.Collections.ArrayList abkList) {
+	  if (!string.IsNullOrEmpty(val)) {
+		SetLongData(key + ": " + val, ref abkList);
+	  }
+	}
+
+	/// <summary>
+	///  値が設定されている場合のみ、ASCIIのみは「key: 値」、それ以外はファイルの文字コードでBase64にした「key:: 値」の行を格納する
+	/// </summary>
+	/// <param name="key">項目名</param>
+	/// <param name="val">値</param>
+	/// <param name="abkList">書込データ</param>
+	private void SetTextData(string key, string val, ref System.Collections.ArrayList abkList) {
+	  if (CommonUtil.ChkCode(1, val)) {
+		SetValueData(key, val, ref abkList);
+	  }
+	  else {
+		SetLongData(key + ":: " + CommonUtil.Base64Encode(val, this._wtCharSetFlag), ref abkList);
+	  }
+	}
+
+	/// <summary>
+	///  複数値の項目を1値1行で格納する
+	/// </summary>
+	/// <param name="key">項目名</param>
+	/// <param name="vals">値の一覧</param>
+	/// <param name="isResolution">解像度の場合true(各辺の先頭桁で保持している値を読込む形に戻す。例:"21"→"200x100")</param>
+	/// <param name="abkList">書込データ</param>
+	private void SetListData(string key, System.Collections.Generic.List<string> vals, bool isResolution, ref System.Collections.ArrayList abkList) {
+	  foreach (string val in vals) {
+		if (isResolution) {
+		  SetValueData(key, val.Substring(0, 1) + "00x" + val.Substring(1, 1) + "00", ref abkList);
+		}
+		else {
+		  SetValueData(key, val, ref abkList);
+		}
 	  }
 	}
 	#endregion

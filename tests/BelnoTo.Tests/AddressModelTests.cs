@@ -52,16 +52,20 @@ namespace BelnoTo.Tests
         private static string Describe(AddressList list)
         {
             return string.Join("\n", Enumerable.Range(0, list.GetCountAll()).Select(list.GetAddress)
-                .Select(a => a.GetType().Name + "|" + a.Cn + "|" + a.Cnread + "|" + a.Cnshort + "|" + Fields(a)).OrderBy(s => s));
+                .Select(a => a.GetType().Name + "|" + a.Cn + "|" + a.Cnread + "|" + a.Cnshort + "|" + a.Accesscode + "|" + Fields(a)).OrderBy(s => s));
         }
 
         private static string Fields(Address a)
         {
-            var m = a as EMailAddress; if (m != null) return m.MailAddress;
-            var i = a as IFaxAddress; if (i != null) return i.MailAddress;
-            var f = a as FaxAddress; if (f != null) return f.Dialdata + "," + f.Txstartspeed + "," + f.Commode;
-            var p = a as IPFaxAddress; if (p != null) return p.Dialdata + "," + p.Uriflag + "," + p.Uri + "," + p.Uricommode + "," + p.Faxprotocol;
-            var l = a as FileAddress; if (l != null) return l.Protocol + "," + l.Url + "," + l.Path + "," + l.Username + "," + l.Pwd;
+            var m = a as EMailAddress; if (m != null) return m.MailAddress + "," + m.Enablepartial;
+            var i = a as IFaxAddress; if (i != null) return string.Join(",", i.MailAddress, i.Transsvcstr1, i.Transsvcstr2, i.Ifaxmode, i.Ifaxdirectmode,
+                i.Documenttype, string.Join("+", i.GetBwpapersize()), string.Join("+", i.GetBwcompressiontype()), i.Bwpixeltype, i.Bwbitsperpixel,
+                string.Join("+", i.GetBwresolution()), string.Join("+", i.GetClpapersize()), i.Clcompressiontype, i.Clpixeltype, i.Clbitsperpixel,
+                string.Join("+", i.GetClresolution()), i.Enablepartial);
+            var f = a as FaxAddress; if (f != null) return string.Join(",", f.Dialdata, f.Sub, f.Pwd, f.Txstartspeed, f.Commode, f.Lineselect, f.Faxprotocol);
+            var p = a as IPFaxAddress; if (p != null) return string.Join(",", p.Dialdata, p.Sub, p.Pwd, p.Txstartspeed, p.Commode, p.Lineselect,
+                p.Uriflag, p.Uri, p.Uricommode, p.Faxprotocol);
+            var l = a as FileAddress; if (l != null) return string.Join(",", l.Protocol, l.Url, l.Path, l.Username, l.Pwd, l.Pwdinputflag);
             var g = (GroupAddress)a;
             return string.Join(",", g.GetMember().Cast<Address>().Select(x => x.Cn).OrderBy(x => x));
         }
@@ -91,13 +95,22 @@ namespace BelnoTo.Tests
         public void SaveKeepsEveryFieldThatOpenReads()
         {
             AddressList list = Read("Data/every-field.abk", false);
-            Assert.Equal(1, list.GetCountAll());
-
             list.Sort(1);
-            string path = Path.Combine(_dir, "book.abk");
+            string path = Path.Combine(_dir, "book.abk"), again = Path.Combine(_dir, "again.abk");
             Assert.True(new ABKFile().WriteABKFile(path, list, _si, "1"));
 
-            Assert.Equal(Describe(list), Describe(Read(path, false)));
+            AddressList back = Read(path, false);
+            Assert.Equal(string.Join("\n",
+                "EMailAddress|Mail Partial|mailpartial||11|mp@example.com,true",
+                "FaxAddress|G4 Fax|g4fax||33|0312340000,12,34,9600,international1,line3,g4",
+                "FileAddress|SMB Share|smbshare||55|smb,fileserver,\\share\\in,user1,1234,True",
+                "GroupAddress|Everyone|everyone||66|G3 IP Fax,G4 Fax,Mail Partial,SMB Share,本社Iファクス",
+                "IFaxAddress|本社Iファクス|honsha||22|honsha@example.com,定型文 from 本社,Hello,simple,true,mixed,a4+a3,mr+mmr,mono,1,24+66,b4,jpeg,rgb,8,11+44,false",
+                "IPFaxAddress|G3 IP Fax|g3ipfax||44|0311112222,56,78,14400,international2,auto,true,192.0.2.20,ip_gw,g3"), Describe(back));
+
+            back.Sort(1);
+            Assert.True(new ABKFile().WriteABKFile(again, back, _si, "1"));
+            Assert.Equal(File.ReadAllText(path), File.ReadAllText(again));
         }
 
         [Fact]
