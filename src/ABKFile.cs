@@ -3131,8 +3131,8 @@ namespace BelnoTo {
                     SetLongData(line, ref abkList);
                 }
 
-                // URI通信方法
-                if (!string.IsNullOrEmpty(ipfax.Uriflag))
+                // URI通信方法 (the default ip_g3 is written as no line, as Open reads it)
+                if (!string.IsNullOrEmpty(ipfax.Uriflag) && ipfax.Uricommode != this.DEFAULT_URI_COM_MODE)
                 {
                     abkList.Add("uricommode: " + ipfax.Uricommode);
                 }

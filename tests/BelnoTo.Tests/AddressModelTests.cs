@@ -114,6 +114,18 @@ namespace BelnoTo.Tests
         }
 
         [Fact]
+        public void IPFaxWithoutUriModeIsStillThereAfterSave()
+        {
+            string src = Path.Combine(_dir, "nomode.abk"), path = Path.Combine(_dir, "book.abk");
+            File.WriteAllText(src, string.Join("\r\n", File.ReadAllLines("Data/sample-standard.abk").Where(l => l != "uricommode: ip_ngn")));
+            AddressList list = Read(src, false);
+            Assert.Equal("ip_g3", Entry<IPFaxAddress>(list, "Branch IP Fax").Uricommode);
+
+            Assert.True(new ABKFile().WriteABKFile(path, list, _si, "1"));
+            Assert.Equal("0398765432", Entry<IPFaxAddress>(Read(path, false), "Branch IP Fax").Dialdata);
+        }
+
+        [Fact]
         public void OneTouchBookReadsAndWritesTheSameEntries()
         {
             AddressList list = Read("Data/sample-onetouch.abk", true);
