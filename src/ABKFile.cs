@@ -349,7 +349,7 @@ namespace BelnoTo {
 		  do {
 			fleVal = srFile.ReadLine();
 			// dnでデータを再編する
-			if (CommonUtil.HasString(fleVal, "dn:")) {
+			if (CommonUtil.HasString(fleVal, "dn:") && !CommonUtil.HasString(fleVal, "dn: fixed")) {
 			  int chk = GetABKAddress(srFile, fleVal, addrList, sInfo, true);
 			  if (chk == -1) {
 				// 処理中止

@@ -141,6 +141,17 @@ namespace BelnoTo.Tests
         }
 
         [Fact]
+        public void OneTouchBookWithItsGroupFirstOpensWithEveryEntry()
+        {
+            string[] lines = File.ReadAllLines("Data/sample-onetouch.abk");
+            int group = Array.IndexOf(lines, "dn: 10");
+            string path = Path.Combine(_dir, "groupfirst.abk");
+            File.WriteAllLines(path, lines.Take(5).Concat(lines.Skip(group)).Concat(new[] { "" }).Concat(lines.Skip(5).Take(group - 5)));
+
+            Assert.Equal(Describe(Read("Data/sample-onetouch.abk", true)), Describe(Read(path, true)));
+        }
+
+        [Fact]
         public void CsvExportWritesAFilePerKindThatReadsBack()
         {
             AddressList list = Read("Data/sample-standard.abk", false);
