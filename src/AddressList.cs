@@ -963,7 +963,7 @@ namespace BelnoTo
             {
                 DebugLog.WriteTraceLog(DebugLog.TraceLogMode.In, GetType().FullName, MethodBase.GetCurrentMethod().Name);
 
-                if (_freeDnList == null)
+                if (_freeDnList == null || String.IsNullOrEmpty(dn))
                 {
                     return;
                 }
@@ -993,12 +993,11 @@ namespace BelnoTo
         /// <returns>true：OneTouchに指定されているdn false:それ以外dn</returns>
         public bool IsOneTouchForDn(string strdn)
         {
-            //ワンタッチ登録件数
-            MachineGroupInfo mgINfo = _sInfo.GetMachineGroup(MachineId);
-
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
             try
             {
+                //ワンタッチ登録件数
+                MachineGroupInfo mgINfo = _sInfo.GetMachineGroup(MachineId);
                 //標準の宛先表のdnはワンタッチ外
                 if (!IsOneTouch)
                 {
@@ -1030,7 +1029,7 @@ namespace BelnoTo
             catch (Exception ex)
             {
                 DebugLog.ExceptionWriteLog(ex, GetType().FullName, MethodBase.GetCurrentMethod().Name);
-                // Any parse failure is logged and reported as "not one-touch".
+                // Any failure (a parse, or a list with no settings) is logged and reported as "not one-touch".
                 return false;
             }
         }

@@ -152,6 +152,22 @@ namespace BelnoTo.Tests
         }
 
         [Fact]
+        public void ImportedCsvEntryWithNoDnCanBeRemoved()
+        {
+            AddressList list = ImportEMailCsv(false, "Carol,carol@example.com");
+
+            Modal.Run(() => list.RemoveAdress(list.GetAddress(0)));
+
+            Assert.Equal(0, list.GetCountAll());
+        }
+
+        [Fact]
+        public void ListWithNoSettingsAnswersThatADnIsNotOneTouch()
+        {
+            Assert.False(new AddressList { IsOneTouch = true }.IsOneTouchForDn("1"));
+        }
+
+        [Fact]
         public void CsvExportWritesAFilePerKindThatReadsBack()
         {
             AddressList list = Read("Data/sample-standard.abk", false);
