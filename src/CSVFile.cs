@@ -3282,7 +3282,8 @@ namespace BelnoTo
                 s = s.Replace(_CSVFieldEnclosure, _CSVFieldEnclosure + _CSVFieldEnclosure);
 
                 // 区切り文字が含まれてる場合は囲む
-                if (s.Contains(_CSVFieldSeparator))
+                // (a quote or a line break in the value is enclosed too, so that it reads back as one field)
+                if (s.Contains(_CSVFieldSeparator) || s.Contains(_CSVFieldEnclosure) || s.Contains("\r") || s.Contains("\n"))
                 {
                     s = "\"" + s + "\"";
                 }
