@@ -35,6 +35,8 @@ namespace BelnoTo
         private bool _isUpdate;
         //'PageLoad完了フラグ
         private bool _finPageLoad;
+        //'選択中の宛先表番号(コンボのインデックス)
+        private int _addressListNoIndex = -1;
 
         #endregion
 
@@ -1407,6 +1409,11 @@ namespace BelnoTo
             try
             {
                 DebugLog.WriteTraceLog(DebugLog.TraceLogMode.In, GetType().FullName, MethodBase.GetCurrentMethod().Name);
+                // Raised again when a No below puts the previous list number back.
+                if (this.cmbAddressListNo.SelectedIndex == this._addressListNoIndex)
+                {
+                    return;
+                }
                 if (this._finPageLoad == true)
                 {
                     this._isUpdate = true;   //'リストが更新されている
@@ -1421,6 +1428,7 @@ namespace BelnoTo
                     if (Message.ShowMessageDlg("3011") == DialogResult.No)
                     {
                         //' 表切り替えしない
+                        this.cmbAddressListNo.SelectedIndex = this._addressListNoIndex;
                         return;
 
                     }
@@ -1431,6 +1439,7 @@ namespace BelnoTo
                     this.cmbBox.SelectedIndex = 0;
                     //'この宛先表に移動
                 }
+                this._addressListNoIndex = this.cmbAddressListNo.SelectedIndex;
 
             }
             catch (Exception ex)

@@ -206,5 +206,29 @@ namespace BelnoTo.Tests
             Assert.Equal(new Address[] { mail }, group.GetMember().Cast<Address>());
             Assert.Equal("localbox001", group.Localbox);
         }
+
+        [Fact]
+        public void GroupDlg_Edit_ListNumberChangeAnsweredNo_KeepsListNumberWithItsMembers()
+        {
+            AddressList book = AddressModelTests.NewBook(_si, false);
+            EMailAddress mail = InBook(book, new EMailAddress { Cn = "山田", MailAddress = "yamada@example.jp" }, "1");
+            GroupAddress group = InBook(book, new GroupAddress { Cn = "営業部" }, "2");
+            group.SetMember(mail);
+            var dlg = new GroupDlg(book, group, _si, book.MachineId, false, false);
+            int shown = -1;
+
+            var seen = Modal.Run(() => dlg.ShowDialog(), f =>
+            {
+                ComboBox listNo = Modal.Find<ComboBox>(f, "cmbAddressListNo");
+                listNo.SelectedIndex = 1;
+                shown = listNo.SelectedIndex;
+                PressOK(f);
+            }, Modal.Press(DialogResult.No));
+
+            Assert.Equal(Message.GetMessage("3011"), seen[1]);
+            Assert.Equal(0, shown);
+            Assert.Equal("1", group.Subdbid);
+            Assert.Equal(new Address[] { mail }, group.GetMember().Cast<Address>());
+        }
     }
 }
