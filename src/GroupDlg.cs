@@ -123,7 +123,7 @@ namespace BelnoTo
             new string[,] {
                             {"txtName", "[宛先名]"},
                             {"txtFurigana", "[フリガナ]"},
-                            {"txtOneTouch", "[ワンタッチ名称]"},
+                            {"txtOneTouchName", "[ワンタッチ名称]"},
                             {"txtAccessNo", "[アクセス番号]"}}           );
 
         //'引数ありコンストラクタ
