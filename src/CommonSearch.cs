@@ -195,7 +195,10 @@ namespace BelnoTo
                 cellVal = cellVal.Replace(tmpVal, findVal);
 
                 // 全置換
-                cellVal = cellVal.Replace(findVal, replaceVal);
+                // Ignores case as searchDataGridView does, so a mixed-case match such as "Example"
+                // for "example" is replaced too.
+                cellVal = System.Text.RegularExpressions.Regex.Replace(cellVal, System.Text.RegularExpressions.Regex.Escape(findVal),
+                    m => replaceVal, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
             }
             catch
             {

@@ -147,6 +147,19 @@ namespace BelnoTo.Tests
             dlg.Close();
         }
 
+        [Fact]
+        public void ReplaceAll_ReplacesAMatchWhateverItsCase()
+        {
+            Start(Sample());
+            ReplaceDlg dlg = OpenReplace("example", "sample");
+            Modal.Run(() => Modal.Find<Button>(dlg, "btnAllReplace").PerformClick(),
+                Modal.Press(DialogResult.Yes), Modal.Press(DialogResult.OK));
+
+            Assert.Contains("Alice sample", Cells());
+            Assert.Equal("Alice sample", Book.GetAddressFromDn(Dn(0)).Cn);
+            dlg.Close();
+        }
+
         [Theory]
         [InlineData("mnuItemMainToolBar", "toolMain")]
         [InlineData("mnuItemAddressToolBar", "toolAddress")]
