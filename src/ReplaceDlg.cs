@@ -99,7 +99,7 @@ namespace BelnoTo
                 if (m_first)
                 {
                     // 選択行がある場合
-                    if (dgv.CurrentCell.ColumnIndex != -1)
+                    if (dgv.CurrentCell != null && dgv.CurrentCell.ColumnIndex != -1)
                     {
                         // 最初
                         m_p.X = 0;
@@ -186,8 +186,8 @@ namespace BelnoTo
                 // カーソルの座標
                 Point p = new Point();
                 // A column or row of -1 means no grid cell is current. Replace then only searches.
-                p.X = dgv.CurrentCell.ColumnIndex;
-                p.Y = dgv.CurrentCell.RowIndex;
+                p.X = (dgv.CurrentCell == null) ? -1 : dgv.CurrentCell.ColumnIndex;
+                p.Y = (dgv.CurrentCell == null) ? -1 : dgv.CurrentCell.RowIndex;
 
                 // シートの座標が選択されていない場合は次を検索する
                 if (p.X == -1 || p.Y == -1)
@@ -301,6 +301,8 @@ namespace BelnoTo
                 // cannot be undone cell by cell.
                 Message.ShowMessageDlg("2002", iCnt.ToString());
                 ((MainForm)this.Owner).clearPUndo();
+                // The next Find Next anchors again and searches every row, as after a miss.
+                m_first = true;
             }
             catch (Exception ex)
             {
