@@ -517,10 +517,10 @@ namespace BelnoTo
                     SetControlPropBySIVal(this.txtFaxNo, this._sInfo.DialData);
                     SetControlPropBySIVal(this.txtFCode, this._sInfo.FaxSub);
                     SetControlPropBySIVal(this.txtPassword, this._sInfo.FaxPwd);
-                    // A settings value not in the fixed list gives -1, which leaves the combo with
-                    // no selection. Example: "14400" gives 2.
-                    this.cmbSendSpeed.SelectedIndex = this._cmbSendSpeedItems.GetIndexInGroup(this._sInfo.TxStartSpeed);
-                    this.cmbInternational.SelectedIndex = this._cmbInternationalItems.GetIndexInGroup(this._sInfo.ComMode);
+                    // A settings value not in the fixed list gives -1, and the first entry is then
+                    // selected, as in edit mode. Example: "14400" gives 2.
+                    this.cmbSendSpeed.SelectedIndex = Math.Max(this._cmbSendSpeedItems.GetIndexInGroup(this._sInfo.TxStartSpeed), 0);
+                    this.cmbInternational.SelectedIndex = Math.Max(this._cmbInternationalItems.GetIndexInGroup(this._sInfo.ComMode), 0);
                     // A settings value of "0" turns ECM on; any other value turns it off.
                     if (this._sInfo.FaxProtocol.Equals("0"))
                     {

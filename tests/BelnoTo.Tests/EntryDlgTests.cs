@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -67,6 +68,35 @@ namespace BelnoTo.Tests
             Assert.Equal("international1", addr.Commode);
             Assert.Equal("g3", addr.Faxprotocol);
             Assert.True(dlg.IsUpdate);
+        }
+
+        [Fact]
+        public void FaxDlg_Add_InternationalSettingOutsideTheList_StartsAtDomesticAndAddsEntry()
+        {
+            // "01" passes the settings check as international code 1 but is not a code of the list.
+            string key = (string)typeof(SettingInfo).GetField("REG_DEFAULT_KEY", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_si);
+            SettingInfo si;
+            try
+            {
+                CommonUtil.SetRegValue(CommonUtil.RegType.CurrentUser, CommonUtil.RegValueType.String, key, "commode", "01");
+                si = StartupSettingsTests.Load();
+            }
+            finally
+            {
+                _si.UpdateReg();
+            }
+            AddressList book = AddressModelTests.NewBook(si, false);
+            var addr = new FaxAddress();
+            var dlg = new FaxDlg(addr, si, book.MachineId, book.FaxEnable, book.IsOneTouchForDn(addr.Dn), true);
+            DialogResult result = DialogResult.None;
+            Modal.Run(() => { result = dlg.ShowDialog(); }, f =>
+            {
+                Type(f, "txtName", "本社");
+                Type(f, "txtFaxNo", "0312345678");
+                PressOK(f);
+            });
+            Assert.Equal(DialogResult.OK, result);
+            Assert.Equal("domestic", addr.Commode);
         }
 
         [Fact]
