@@ -29,6 +29,7 @@ namespace BelnoTo
         /// </summary>
         private bool _noChange = false;                     //機種グループ変更有無                     
         private bool _accesscodeEnabled = false;            //アクセスコード有効否
+        private bool _boxEnabled = false;                   //ボックス有効否
        
         #endregion
 
@@ -437,6 +438,8 @@ namespace BelnoTo
                 }
                 //アクセスコード
                 _addrList.AccesscodeEnable = _accesscodeEnabled;
+                //ボックス
+                _addrList.BoxEnable = _boxEnabled;
 
                 //トレースログ書込み
                 DebugLog.WriteTraceLog(
@@ -723,7 +726,9 @@ namespace BelnoTo
                     //ボックス
                     else if (strAddrType.Equals("93"))
                     {
-                        _addrList.BoxEnable = true;
+                        // Like the access code, copied to BoxEnable on OK and reset by
+                        // ClearAddressType on every group change.
+                        _boxEnabled = true;
                     }
                 }
 
@@ -1056,6 +1061,8 @@ namespace BelnoTo
                 cmbAddressNoList.Enabled = false;
                 //アクセスコード
                 _accesscodeEnabled = false;
+                //ボックス
+                _boxEnabled = false;
                 //トレースログ書込み
                 DebugLog.WriteTraceLog(
                     DebugLog.TraceLogMode.Out

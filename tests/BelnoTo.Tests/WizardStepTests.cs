@@ -36,6 +36,7 @@ namespace BelnoTo.Tests
             Assert.Equal(1, list.IpfaxEnable);
             Assert.True(list.FileEnable);
             Assert.True(list.GroupEnable);
+            Assert.True(list.BoxEnable);
             Assert.False(list.IsOneTouch);
             Assert.Equal("3", list.AddressNo);
         }
@@ -60,6 +61,19 @@ namespace BelnoTo.Tests
             Assert.Equal(1, list.IpfaxEnable);
             Assert.True(list.IsOneTouch);
             Assert.Equal("0", list.AddressNo);
+        }
+
+        [Fact]
+        public void New_Cancelled_LeavesTheBoxSettingAsItWas()
+        {
+            // Group1 lists the box type (93).
+            var list = new AddressList(_si);
+            var dlg = new SelectModelDlg(list, _si, (int)FormEnum.FILE_STATUS.NEW, "", "1");
+            DialogResult result = DialogResult.None;
+            Modal.Run(() => result = dlg.ShowDialog(), f => Modal.Find<Button>(f, "bntCancel").PerformClick());
+
+            Assert.Equal(DialogResult.Cancel, result);
+            Assert.False(list.BoxEnable);
         }
 
         [Fact]
