@@ -210,8 +210,9 @@ namespace BelnoTo
                 {
                     return;
                 }
-                // Copies the current members so the group can be swapped back to this copy if any
-                // limit is exceeded.
+                // Copies the current members so the caller's group can be put back to this copy if
+                // any limit is exceeded. New members are only appended, so removing everything past
+                // the copy's count restores it.
                 GroupAddress bakGroup = new GroupAddress();
                 List<object> goupList = _groupAddress.GetMember();
                 for (int i = 0; i < goupList.Count; i++)
@@ -241,7 +242,7 @@ namespace BelnoTo
                                 // Abort overrides the button's OK, so the dialog closes with Abort
                                 // and the caller shows the message from MsgCode and its arguments.
                                 DialogResult = DialogResult.Abort;
-                                _groupAddress = bakGroup;
+                                goupList.RemoveRange(bakGroup.GetMember().Count, goupList.Count - bakGroup.GetMember().Count);
                                 _msgCode = "3014";
                                 return;
                             }
@@ -250,7 +251,7 @@ namespace BelnoTo
                             if (_emailMaxCount != 0 && _emailMaxCount < _groupAddress.GetMemberCount(typeof(EMailAddress)))
                             {
                                 DialogResult = DialogResult.Abort;
-                                _groupAddress = bakGroup;
+                                goupList.RemoveRange(bakGroup.GetMember().Count, goupList.Count - bakGroup.GetMember().Count);
                                 _msgCode = "3026";
                                 _msgArg1 = KIND_EMAIL;
                                 _msgArg2 = _emailMaxCount.ToString();
@@ -261,7 +262,7 @@ namespace BelnoTo
                             if (_ifaxMaxCount != 0 && _ifaxMaxCount < _groupAddress.GetMemberCount(typeof(IFaxAddress)))
                             {
                                 DialogResult = DialogResult.Abort;
-                                _groupAddress = bakGroup;
+                                goupList.RemoveRange(bakGroup.GetMember().Count, goupList.Count - bakGroup.GetMember().Count);
                                 _msgCode = "3026";
                                 _msgArg1 = KIND_IFAX;
                                 _msgArg2 = _ifaxMaxCount.ToString();
