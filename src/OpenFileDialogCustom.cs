@@ -427,7 +427,8 @@ namespace BelnoTo
                             NativeMethods.SendMessage(parentHParent, CommonDlgMessage.GetFilePath, _MAX_PATH, buffer);
                             String selectedPath = buffer.ToString();
                             UnicodeEncoding unicode = new UnicodeEncoding();
-                            byte[] bufferSelectedPath = unicode.GetBytes(selectedPath);
+                            // The terminator ends the path where a longer earlier one continued.
+                            byte[] bufferSelectedPath = unicode.GetBytes(selectedPath + "\0");
                             Marshal.Copy(bufferSelectedPath, 0, _fileNameBuffer, bufferSelectedPath.Length);
                         }
                         return IntPtr.Zero;
