@@ -516,6 +516,8 @@ namespace BelnoTo
             Marshal.FreeCoTaskMem(_fileTitleBuffer);
             Marshal.FreeCoTaskMem(_titleBuffer);
             Marshal.FreeCoTaskMem(_ipTemplate);
+            Marshal.FreeCoTaskMem(_ofn.lpstrDefExt);
+            Marshal.FreeCoTaskMem(_ofn.lpstrFilter);
             IsDisposed = true;
         }
 
