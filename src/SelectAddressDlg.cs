@@ -139,30 +139,35 @@ namespace BelnoTo
                     addr = new EMailAddress();
                     EMailDlg dlg = new EMailDlg((EMailAddress)addr, _sInfo, idStr, _isOneTouch, true);
                     result = dlg.ShowDialog();
+                    dlg.Dispose();
                 }
                 else if (typeStr.Equals("Iファクス"))
                 {
                     addr = new IFaxAddress();
                     IFaxDlg dlg = new IFaxDlg((IFaxAddress)addr, _sInfo, idStr, _isOneTouch, true);
                     result = dlg.ShowDialog();
+                    dlg.Dispose();
                 }
                 else if (typeStr.Equals("ファクス"))
                 {
                     addr = new FaxAddress();
                     FaxDlg dlg = new FaxDlg((FaxAddress)addr, _sInfo, idStr, _addrList.FaxEnable, _isOneTouch, true);
                     result = dlg.ShowDialog();
+                    dlg.Dispose();
                 }
                 else if (typeStr.Equals("IPファクス"))
                 {
                     addr = new IPFaxAddress();
                     IPFaxDlg dlg = new IPFaxDlg((IPFaxAddress)addr, _sInfo, idStr, _addrList.IpfaxEnable, _isOneTouch, true);
                     result = dlg.ShowDialog();
+                    dlg.Dispose();
                 }
                 else if (typeStr.Equals("ファイル"))
                 {
                     addr = new FileAddress();
                     FileDlg dlg = new FileDlg((FileAddress)addr, _sInfo, idStr, _isOneTouch, true);
                     result = dlg.ShowDialog();
+                    dlg.Dispose();
                 }
 
                 // The entry is added only on OK. Otherwise Cancel overrides the OK button's own
