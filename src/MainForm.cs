@@ -222,6 +222,7 @@ namespace BelnoTo {
                     // Only after initialisation has finished does a file given at start-up open,
                     // through the same path as a recent file, so no dialog appears.
                     mnuItemOpen_Click(sender, e, true, _argFilePath);
+                    _argFilePath = null;
                 }
                 DebugLog.WriteTraceLog(DebugLog.TraceLogMode.Out, this.GetType().FullName, System.Reflection.MethodBase.GetCurrentMethod().Name);
             } catch(AddressEditorException aEx){

@@ -64,6 +64,18 @@ namespace BelnoTo.Tests
         }
 
         [Fact]
+        public void Start_WithAbkPath_ThenOpenCancelledInModelStep_KeepsEmptyEditor()
+        {
+            Start(Sample());
+
+            Assert.Equal(2, Click("mnuItemOpen", Modal.File(Sample("other.abk")), Modal.Press(DialogResult.Cancel)).Count);
+            Application.DoEvents();
+
+            Assert.False(_form.IsDisposed);
+            Assert.Equal(0, Rows);
+        }
+
+        [Fact]
         public void New_AsksModelAndShowsEmptyBook()
         {
             Start();
