@@ -1105,15 +1105,15 @@ namespace BelnoTo
                                     errMsg = "パスワード";
                                     break;
                                 case "USER_NAME":
-                                    if (mgInfo.Pwd.Enable.Equals(0))
+                                    if (mgInfo.UsernameFile[fileProtocol].Enable.Equals(0))
                                     {
                                         if (fileProtocol.Equals(1) || fileProtocol.Equals(3))
                                         {
-                                            mgInfo.Pwd.MaxLength = 128;
+                                            mgInfo.UsernameFile[fileProtocol].MaxLength = 128;
                                         }
                                         else
                                         {
-                                            mgInfo.Pwd.MaxLength = 24;
+                                            mgInfo.UsernameFile[fileProtocol].MaxLength = 24;
                                         }
                                     }
                                     if (fileProtocol.Equals(1))
@@ -1127,15 +1127,15 @@ namespace BelnoTo
                                     errMsg = "ユーザ名";
                                     break;
                                 case "USER_PASS":
-                                    if (mgInfo.Pwd.Enable.Equals(0))
+                                    if (mgInfo.PwdFile[fileProtocol].Enable.Equals(0))
                                     {
                                         if (fileProtocol.Equals(1))
                                         {
-                                            mgInfo.Pwd.MaxLength = 14;
+                                            mgInfo.PwdFile[fileProtocol].MaxLength = 14;
                                         }
                                         else
                                         {
-                                            mgInfo.Pwd.MaxLength = 24;
+                                            mgInfo.PwdFile[fileProtocol].MaxLength = 24;
                                         }
                                     }
                                     tchk = new TextChecker(localBox, mgInfo.PwdFile[fileProtocol], true);

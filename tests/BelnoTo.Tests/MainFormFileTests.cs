@@ -142,6 +142,27 @@ namespace BelnoTo.Tests
         }
 
         [Fact]
+        public void Save_FileEntryMovedToProtocolWithoutUserNameAndPasswordLimits_ChecksDefaultLengths()
+        {
+            // The SMB share has no user name or password, so only the model's SMB limits apply.
+            string path = Sample();
+            File.WriteAllText(path, File.ReadAllText(path).Replace("username: scanuser\r\npwd: 1234\r\n", ""));
+            Start(path);
+            // As a format file giving -1 for SMB's user name and password: disabled, no length.
+            MachineGroupInfo mg = Field<SettingInfo>("_sInfo").GetMachineGroup(Book.MachineId);
+            mg.UsernameFile[1].Enable = mg.PwdFile[1].Enable = 0;
+            mg.UsernameFile[1].MaxLength = mg.PwdFile[1].MaxLength = 0;
+            Select("tscKind", Field<ToolStripComboBox>("tscKind").Items.IndexOf("ファイル"));
+            DataGridViewRow ftp = _form.dgvMain.Rows.Cast<DataGridViewRow>().Single(r => "ftp.example.com".Equals(r.Cells["HOST_NAME"].Value));
+            Assert.Empty(Modal.Run(() => ftp.Cells["PROTOCOL"].Value = "Windows(SMB)"));
+            File.Delete(path);
+
+            Assert.Equal(new[] { Message.GetMessage("2003", "1") }, Click("mnuItemSave", Modal.Press(DialogResult.OK)));
+
+            Assert.Equal(10, ReadBack(path).GetCountAll());
+        }
+
+        [Fact]
         public void SaveAs_WritesChosenPath()
         {
             Start(Sample());
