@@ -786,8 +786,9 @@ namespace BelnoTo
                 ABKFile abkFile = new ABKFile();
                 
                 // The completion message is shown only when writing succeeds; the file is still
-                // added to the recent list and true is returned whether or not the write succeeds.
-                if (abkFile.WriteABKFile(file, addrList, _sInfo, _addrList.MachineId))
+                // added to the recent list, and the result of the write is returned.
+                bool written = abkFile.WriteABKFile(file, addrList, _sInfo, _addrList.MachineId);
+                if (written)
                 {
                     if (_addrList.IsOneTouch)
                     {
@@ -803,7 +804,7 @@ namespace BelnoTo
                     }
                 }
                 AddRecentFileListMenuItem(file);
-                return true;
+                return written;
             }
             catch
             {
