@@ -984,7 +984,7 @@ namespace BelnoTo
                         else
                         {
                             // アクセスコードのcellを編集状態にする
-                            this.dgvMain.CurrentCell = addrRow.Cells[12 + totalColumns - 4];
+                            this.dgvMain.CurrentCell = addrRow.Cells[12 + totalColumns - 6];
                             this.dgvMain.BeginEdit(true);
 
                             // ここにcellの値をgridの値にする
