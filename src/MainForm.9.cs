@@ -188,6 +188,11 @@ namespace BelnoTo
 
                 // Same undo as for the kind box. The earlier index comes from tscAddressNo_Enter,
                 // and _noCheck is set to mark the nested change caused by setting the index back.
+                if (_noCheck)
+                {
+                    _noCheck = false;
+                    return;
+                }
                 if (tscAddressNo.Enabled && tscAddressNo.Selected && !this.ErrorCheck())
                 {
                     int currentRow = dgvMain.CurrentCell.RowIndex;
