@@ -243,12 +243,10 @@ namespace BelnoTo
                 DebugLog.WriteTraceLog(DebugLog.TraceLogMode.In, this.GetType().FullName, MethodBase.GetCurrentMethod().Name);
                 // Any pending undo is dropped before pasting, so undo after a paste does nothing.
                 m_pUndo = null;
-                // The current cell is read before the RowCount check, so this line runs even when
-                // the grid has no rows.
-                int col = this.dgvMain.CurrentCell.ColumnIndex;
-                int row = this.dgvMain.CurrentCell.RowIndex;
                 if ((dgvMain.RowCount > 0) && dgvMain.CurrentCell.GetType().Name.Equals(DGV_TEXTBOX_CELL))
                 {
+                    int col = this.dgvMain.CurrentCell.ColumnIndex;
+                    int row = this.dgvMain.CurrentCell.RowIndex;
                     string text = Clipboard.GetText();
                     // Text containing CRLF is handled as several rows. Each CRLF is turned into a
                     // single CR before the split, so "a\tb\r\nc" gives the rows "a\tb" and "c".

@@ -295,8 +295,8 @@ namespace BelnoTo
                 // 右クリックされた場合
                 if (e.Button.Equals(MouseButtons.Right))
                 {
-                    // Header clicks have a row index of -1 and get no menu.
-                    if (0 <= e.RowIndex)
+                    // Header clicks have a row or column index of -1 and get no menu.
+                    if (0 <= e.RowIndex && 0 <= e.ColumnIndex)
                     {
                         // コンテキストメニュー表示
                         contextMenuDGV.Show(Control.MousePosition);

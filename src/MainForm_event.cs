@@ -80,6 +80,7 @@ namespace BelnoTo
 								// Answering No restores the previous number and stops. Nothing is
 								// removed from the groups.
 								if(Message.ShowMessageDlg("1002").Equals(System.Windows.Forms.DialogResult.No)){
+									_noChangedAddressNoList = true;
 									dgvMain[2,e.RowIndex].Value = m_oldAddrNo;
 									return;
 								}else{
