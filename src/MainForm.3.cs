@@ -527,16 +527,15 @@ namespace BelnoTo
                 //表示する宛先詳細情報を格納するフォルダ名のインデックスを判別
                 int col = 0;
                 // col indexes the per-protocol UrlFile, PathFile, UsernameFile and PwdFile arrays.
-                // An unknown protocol code falls back to index 0. This mapping treats "80" as FTP,
-                // while the protocol list further down treats "80" as SMB, so the two tables do
-                // not agree.
+                // An unknown protocol code falls back to index 0. As everywhere else, "80" is SMB
+                // (index 1) and "81" is FTP (index 0).
                 switch (_sInfo.FileProtocol)
                 {
                     case "80":
-                        col = 1; //FTP
+                        col = 1; //SMB
                         break;
                     case "81":
-                        col = 0; //SMB
+                        col = 0; //FTP
                         break;
                     case "82":
                         col = 2; //IPX
