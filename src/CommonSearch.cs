@@ -187,13 +187,6 @@ namespace BelnoTo
                 DebugLog.WriteTraceLog(DebugLog.TraceLogMode.In, this.GetType().FullName,
                     System.Reflection.MethodBase.GetCurrentMethod().Name);
 
-                // 大文字を検索文字列に置換
-                string tmpVal = findVal.ToUpper();
-                cellVal = cellVal.Replace(tmpVal, findVal);
-                // 小文字を検索文字列に置換
-                tmpVal = findVal.ToLower();
-                cellVal = cellVal.Replace(tmpVal, findVal);
-
                 // 全置換
                 // Ignores case as searchDataGridView does, so a mixed-case match such as "Example"
                 // for "example" is replaced too.
