@@ -2789,8 +2789,7 @@ namespace BelnoTo
 			// Uses the root of the application's drive, not the application folder. For an app
 			// under "D:\Apps\" the log folder is "D:\" followed by LOG_OUTPUT_PATH.
 			var drive = Directory.GetDirectoryRoot(_appPath);
-			var filePath = LOG_OUTPUT_PATH;
-			return drive + filePath;
+			return drive + LOG_OUTPUT_PATH;
 		}
 
 		/// <summary>
