@@ -155,7 +155,7 @@ namespace BelnoTo
                 {
                     // These five warning codes ask Yes/No with No as the default, so callers must
                     // test for Yes; all other warnings offer OK only.
-                    return (int.Parse(msgCode) != 3001 && int.Parse(msgCode) != 3011 && int.Parse(msgCode) != 3015 && int.Parse(msgCode) != 3018 && int.Parse(msgCode) != 3021) ? MessageBox.Show(strMsg, "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning) : MessageBox.Show(strMsg, "警告", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
+                    return (code != 3001 && code != 3011 && code != 3015 && code != 3018 && code != 3021) ? MessageBox.Show(strMsg, "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning) : MessageBox.Show(strMsg, "警告", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
                 }
                 else
                 {
