@@ -290,17 +290,17 @@ namespace BelnoTo
                 _fileTitleBuffer = Marshal.AllocCoTaskMem(_MAX_PATH * 2);
                 _titleBuffer = Marshal.AllocCoTaskMem(_MAX_PATH * 2);
 
-                byte[] ba = new byte[_MAX_PATH * 2 + 2];
+                byte[] zeroBytes = new byte[_MAX_PATH * 2 + 2];
                 for (int i = 0; i < _MAX_PATH * 2 + 2; i++)
                 {
-                    ba[i] = 0;
+                    zeroBytes[i] = 0;
                 }
 
                 // The buffers are zeroed because the copies below write string bytes without a
                 // terminator. fileName and dlgTitle must therefore stay under 260 characters.
-                Marshal.Copy(ba, 0, _fileNameBuffer, _MAX_PATH * 2);
-                Marshal.Copy(ba, 0, _fileTitleBuffer, _MAX_PATH * 2);
-                Marshal.Copy(ba, 0, _titleBuffer, _MAX_PATH * 2);
+                Marshal.Copy(zeroBytes, 0, _fileNameBuffer, _MAX_PATH * 2);
+                Marshal.Copy(zeroBytes, 0, _fileTitleBuffer, _MAX_PATH * 2);
+                Marshal.Copy(zeroBytes, 0, _titleBuffer, _MAX_PATH * 2);
 
                 _ipTemplate = BuildDialogTemplate();
 
