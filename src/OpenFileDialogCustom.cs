@@ -419,12 +419,12 @@ namespace BelnoTo
                         {
                             FindAndResizePanels(hWnd);
 
-                            IntPtr parentHParent = NativeMethods.GetParent(hWnd);
+                            IntPtr parentWnd = NativeMethods.GetParent(hWnd);
                             var buffer = new StringBuilder(_MAX_PATH);
                             // This fetches at most 260 characters of the current selection.
                             // Copying it into _fileNameBuffer makes SelectedPath follow a clicked
                             // file.
-                            NativeMethods.SendMessage(parentHParent, CommonDlgMessage.GetFilePath, _MAX_PATH, buffer);
+                            NativeMethods.SendMessage(parentWnd, CommonDlgMessage.GetFilePath, _MAX_PATH, buffer);
                             String selectedPath = buffer.ToString();
                             UnicodeEncoding unicode = new UnicodeEncoding();
                             // The terminator ends the path where a longer earlier one continued.
