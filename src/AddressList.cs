@@ -348,8 +348,7 @@ namespace BelnoTo
                 DebugLog.WriteTraceLog(DebugLog.TraceLogMode.In, GetType().FullName, MethodBase.GetCurrentMethod().Name);
 
                 // 0が先頭に入っている場合に取得できないため追加
-                int val = int.Parse(dn);
-                dn = val.ToString();
+                dn = int.Parse(dn).ToString();
                 
                 for (var i = 0; i < _addressList.Count; i++)
                 {
