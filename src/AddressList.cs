@@ -992,7 +992,6 @@ namespace BelnoTo
         /// <returns>true：OneTouchに指定されているdn false:それ以外dn</returns>
         public bool IsOneTouchForDn(string strdn)
         {
-            System.Text.StringBuilder sb = new System.Text.StringBuilder();
             try
             {
                 //ワンタッチ登録件数
