@@ -839,16 +839,16 @@ namespace BelnoTo
 
                 for (int i = 0; i < _addressList.Count; i++)
                 {
-                    bool flg = false;
+                    bool dnUsed = false;
                     foreach (Address item in _addressList)
                     {
                         if (int.Parse(item.Dn) == i + 1)
                         {
-                            flg = true;
+                            dnUsed = true;
                             break;
                         }
                     }
-                    if (flg == false)
+                    if (dnUsed == false)
                     {
                         return (i + 1).ToString();
                     }
