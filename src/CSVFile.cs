@@ -2388,19 +2388,19 @@ namespace BelnoTo
                     // branch is reached only for a protocol outside them.
                     if (sInfo.FileProtocol.Equals("80"))
                     {
-                        file.Protocol = "smb";
+                        file.Protocol = _FileProtocolFileAddressValue.SMB;
                     }
                     else if (sInfo.FileProtocol.Equals("81"))
                     {
-                        file.Protocol = "ftp";
+                        file.Protocol = _FileProtocolFileAddressValue.FTP;
                     }
                     else if (sInfo.FileProtocol.Equals("82"))
                     {
-                        file.Protocol = "ipx";
+                        file.Protocol = _FileProtocolFileAddressValue.IPX;
                     }
                     else if (sInfo.FileProtocol.Equals("83"))
                     {
-                        file.Protocol = "addonprotocol0225";
+                        file.Protocol = _FileProtocolFileAddressValue.WebDAV;
                     }
                 }
 
