@@ -3285,7 +3285,7 @@ namespace BelnoTo
                 // (a quote or a line break in the value is enclosed too, so that it reads back as one field)
                 if (s.Contains(_CSVFieldSeparator) || s.Contains(_CSVFieldEnclosure) || s.Contains("\r") || s.Contains("\n"))
                 {
-                    s = "\"" + s + "\"";
+                    s = _CSVFieldEnclosure + s + _CSVFieldEnclosure;
                 }
 
                 return s;
