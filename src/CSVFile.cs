@@ -2912,8 +2912,7 @@ namespace BelnoTo
                 StringBuilder builder = new StringBuilder("宛先表");
 
                 // {0:00} pads to at least two digits: 3 gives "03" and 10 gives "10".
-                string s = string.Format("{0:00}", subdbid);
-                builder.Append(s);
+                builder.Append(string.Format("{0:00}", subdbid));
 
                 return builder.ToString();
             }
