@@ -563,17 +563,17 @@ namespace BelnoTo
                         parser.SetDelimiters(new string[] { _CSVFieldSeparator });
 
                         // 最大アドレス数
-                        int _maxAddressCount = 0;
+                        int maxAddressCount = 0;
                         MachineGroupInfo mgInfo = sInfo.GetMachineGroup(addrList.MachineId);
                         if (addrList.IsOneTouch)
                         {
                             // The one-touch and sub-address books have separate capacity limits in
                             // the machine group.
-                            _maxAddressCount = int.Parse(mgInfo.MaxAddressCountOneTouch);
+                            maxAddressCount = int.Parse(mgInfo.MaxAddressCountOneTouch);
                         }
                         else
                         {
-                            _maxAddressCount = int.Parse(mgInfo.MaxAddressCount);
+                            maxAddressCount = int.Parse(mgInfo.MaxAddressCount);
                         }
 
                         // The import log must be created before any row is read, because every
@@ -629,9 +629,9 @@ namespace BelnoTo
 
 
                             // アドレス数が保持できる数を超えた場合は処理終了
-                            if (addrList.GetCountAll() >= _maxAddressCount)
+                            if (addrList.GetCountAll() >= maxAddressCount)
                             {
-                                ImportLog.WriteLog(Message.GetMessage("5014", _maxAddressCount.ToString()));
+                                ImportLog.WriteLog(Message.GetMessage("5014", maxAddressCount.ToString()));
                                 break;
                             }
 
