@@ -12,8 +12,8 @@ namespace BelnoTo
         #region Member Variables
 
         /// <summary>
-        /// Mode 1 labels the button 完了, mode 2 is the new-entry mode with 次へ, and any other value
-        /// shows OK. Mode 2 also changes the order and message of the type check in btnOK_Click.
+        /// Mode ABK labels the button 完了, mode CSV is the import mode with 次へ, and any other value
+        /// shows OK. Mode CSV also changes the order and message of the type check in btnOK_Click.
         /// </summary>
         private int _dlgMode;                                //画面の状態
         private SettingInfo _sInfo;                     //設定情報メンバ
@@ -107,11 +107,11 @@ namespace BelnoTo
                 // than from the group.
                 SetAddressType(_sInfo.ModelId);
 
-                if (_dlgMode == 1)
+                if (_dlgMode == (int)FormEnum.FILE_STATUS.ABK)
                 {
                     this.btnOK.Text = "完了";
                 }
-                else if (_dlgMode ==2)
+                else if (_dlgMode == (int)FormEnum.FILE_STATUS.CSV)
                 {
                     this.btnOK.Text = "次へ(&N) ＞";
                 }
@@ -165,10 +165,10 @@ namespace BelnoTo
                     );
 
                 //宛先の種類選択チェック
-                if (!_dlgMode.Equals(2) && !chbEmail.Checked && !chbIfax.Checked && !chbFax.Checked && !chbIpfax.Checked && !chbFile.Checked)
+                if (!_dlgMode.Equals((int)FormEnum.FILE_STATUS.CSV) && !chbEmail.Checked && !chbIfax.Checked && !chbFax.Checked && !chbIpfax.Checked && !chbFile.Checked)
                 {
-                    // Outside mode 2, at least one of Email, Ifax, Fax, IpFax or File is required;
-                    // Group alone does not count. Mode 2 makes the same check, with message 3004,
+                    // Outside CSV mode, at least one of Email, Ifax, Fax, IpFax or File is required;
+                    // Group alone does not count. CSV mode makes the same check, with message 3004,
                     // only after the list-kind check.
                     Message.ShowMessageDlg("3002");
                     return;
@@ -186,9 +186,9 @@ namespace BelnoTo
                 }
                 //新規モード
                 //宛先の種類選択チェック
-                if (_dlgMode.Equals(2) && !chbEmail.Checked && !chbIfax.Checked && !chbFax.Checked && !chbIpfax.Checked && !chbFile.Checked)
+                if (_dlgMode.Equals((int)FormEnum.FILE_STATUS.CSV) && !chbEmail.Checked && !chbIfax.Checked && !chbFax.Checked && !chbIpfax.Checked && !chbFile.Checked)
                 {
-                    // Because it comes after the list-kind check, mode 2 reports a missing list
+                    // Because it comes after the list-kind check, CSV mode reports a missing list
                     // kind or number before a missing type.
                     Message.ShowMessageDlg("3004");
                     return;
