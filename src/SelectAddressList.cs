@@ -51,8 +51,8 @@ namespace BelnoTo
                 //宛先表番号に選択肢を追加する
                 this.SetAddressNoList(cmbAddressList);
 
-                // Mode 2 means another wizard step follows, and any other mode ends the wizard.
-                if (_dlgMode == 2)
+                // CSV mode means another wizard step follows, and any other mode ends the wizard.
+                if (_dlgMode == (int)FormEnum.FILE_STATUS.CSV)
                 {
                     this.btnOK.Text = "次へ(&N) ＞";
                 }
