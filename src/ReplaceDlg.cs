@@ -266,12 +266,12 @@ namespace BelnoTo
                 // 最後
                 m_endRow = dgv.RowCount - 1;
                 // 検索文字列の次の座標を取得する
-                Point endPoint = cs.findNextString(m_p, m_endRow, txtFindValue.Text, dgv);
-                while (endPoint.X != -1)
+                Point foundPt = cs.findNextString(m_p, m_endRow, txtFindValue.Text, dgv);
+                while (foundPt.X != -1)
                 {
-                    m_p = endPoint;
+                    m_p = foundPt;
                     // Each match is made current, so the writes below go through CurrentCell.
-                    dgv.CurrentCell = dgv[endPoint.X, endPoint.Y];
+                    dgv.CurrentCell = dgv[foundPt.X, foundPt.Y];
                     string val = "";
                     if (dgv.CurrentCell.Value != null)
                     {
@@ -295,7 +295,7 @@ namespace BelnoTo
                         iCnt++;
                     }
                     // 検索文字列の次の座標を取得する
-                    endPoint = cs.findNextString(m_p, m_endRow, txtFindValue.Text, dgv);
+                    foundPt = cs.findNextString(m_p, m_endRow, txtFindValue.Text, dgv);
                 }
                 // Reports the written count, then the owner's undo is cleared, so a Replace All
                 // cannot be undone cell by cell.
