@@ -24,7 +24,7 @@ namespace BelnoTo
         /// <summary>
         /// Last match as X = column and Y = row. The next search is started from here.
         /// </summary>
-        private Point m_p;
+        private Point m_startPt;
         #endregion
 
         #region コンストラクタ
@@ -102,15 +102,15 @@ namespace BelnoTo
                     if (dgv.CurrentCell != null && dgv.CurrentCell.ColumnIndex != -1)
                     {
                         // 最初
-                        m_p.X = 0;
+                        m_startPt.X = 0;
                         // カレントのY座標
-                        m_p.Y = dgv.CurrentCell.RowIndex;
+                        m_startPt.Y = dgv.CurrentCell.RowIndex;
                     }
                     else
                     {
                         // 最初
-                        m_p.X = 0;
-                        m_p.Y = 0;
+                        m_startPt.X = 0;
+                        m_startPt.Y = 0;
                     }
 
                     // The anchor is fixed here until a miss or a change of find text sets m_first
@@ -118,7 +118,7 @@ namespace BelnoTo
                     m_first = false;
                     m_oldFind = txtFindValue.Text;
                     // １つ前の行までを終端にする
-                    m_endRow = m_p.Y - 1;
+                    m_endRow = m_startPt.Y - 1;
                     // The end row is the row before the start, so the search covers every row
                     // once. Starting at row 5 ends at row 4. Starting at row 0 gives -1, which
                     // becomes the last row (9 for 10 rows).
@@ -129,11 +129,11 @@ namespace BelnoTo
                 }
 
                 // 検索文字列の次の座標を取得する
-                Point p = cs.findNextString(m_p, m_endRow, txtFindValue.Text, dgv);
+                Point p = cs.findNextString(m_startPt, m_endRow, txtFindValue.Text, dgv);
                 // X of -1 means no further match up to the end row.
                 if (p.X != -1)
                 {
-                    m_p = p;
+                    m_startPt = p;
                     // Moving the current cell selects the match, which Replace then edits.
                     dgv.CurrentCell = dgv[p.X, p.Y];
                     //検索した内容が選択されていることを分かりやすく表示させるために、
@@ -149,8 +149,8 @@ namespace BelnoTo
                     // 次を検索にて検索文字列が見つかりません。
                     Message.ShowMessageDlg("2001");
                     // After a miss, the next Find Next re-anchors from the current row.
-                    m_p.X = 0;
-                    m_p.Y = 0;
+                    m_startPt.X = 0;
+                    m_startPt.Y = 0;
                     m_first = true;
                 } 
             }
@@ -256,20 +256,20 @@ namespace BelnoTo
                 }
 
                 // 最初
-                m_p.X = 0;
+                m_startPt.X = 0;
                 // Replace All always scans the whole grid from the top-left cell to the last row,
                 // whatever cell is current.
-                m_p.Y = 0;
+                m_startPt.Y = 0;
                 // Counts only cells actually written. Read-only matches are passed over and not
                 // counted.
                 int iCnt = 0;
                 // 最後
                 m_endRow = dgv.RowCount - 1;
                 // 検索文字列の次の座標を取得する
-                Point foundPt = cs.findNextString(m_p, m_endRow, txtFindValue.Text, dgv);
+                Point foundPt = cs.findNextString(m_startPt, m_endRow, txtFindValue.Text, dgv);
                 while (foundPt.X != -1)
                 {
-                    m_p = foundPt;
+                    m_startPt = foundPt;
                     // Each match is made current, so the writes below go through CurrentCell.
                     dgv.CurrentCell = dgv[foundPt.X, foundPt.Y];
                     string val = "";
@@ -295,7 +295,7 @@ namespace BelnoTo
                         iCnt++;
                     }
                     // 検索文字列の次の座標を取得する
-                    foundPt = cs.findNextString(m_p, m_endRow, txtFindValue.Text, dgv);
+                    foundPt = cs.findNextString(m_startPt, m_endRow, txtFindValue.Text, dgv);
                 }
                 // Reports the written count, then the owner's undo is cleared, so a Replace All
                 // cannot be undone cell by cell.
