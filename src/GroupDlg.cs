@@ -507,7 +507,7 @@ namespace BelnoTo
                 // The members are checked before _group is changed, so a type rejection below
                 // leaves the group as it was.
                 List<Address> members = new List<Address>();
-                Address tmp = null;
+                Address firstMember = null;
 
                 for (int i = 0; i < lsvMember.Items.Count; i++)
                 {
@@ -524,7 +524,7 @@ namespace BelnoTo
 
                             // Members are looked up by Dn, the text of the hidden first column.
                             // The first row fixes the reference type.
-                            tmp = this._addrList.GetAddressFromDn(lsvMember.Items[i].SubItems[0].Text);
+                            firstMember = this._addrList.GetAddressFromDn(lsvMember.Items[i].SubItems[0].Text);
 
                         }
 
@@ -532,7 +532,7 @@ namespace BelnoTo
                         {
 
                             if
-                                (this._addrList.GetAddressFromDn(lsvMember.Items[i].SubItems[0].Text).GetType().Equals(tmp.GetType()) == false)
+                                (this._addrList.GetAddressFromDn(lsvMember.Items[i].SubItems[0].Text).GetType().Equals(firstMember.GetType()) == false)
                             {
                                 Message.ShowMessageDlg("3024");
                                 //' 選択値と異なる種類の宛先が登録済みです。
