@@ -298,11 +298,11 @@ namespace BelnoTo
                     for (int i = 0; i <= 99; i++)
                     {
 
-                        StringBuilder dWk = new StringBuilder();
+                        StringBuilder boxNo = new StringBuilder();
                         // Two-digit padding keeps Localbox at 11 characters ("localbox0" plus
                         // "00".."99"), which is the length the edit path checks for.
-                        dWk.AppendFormat("{0:00}", i);
-                        cmbBox.Items.Add(dWk.ToString());
+                        boxNo.AppendFormat("{0:00}", i);
+                        cmbBox.Items.Add(boxNo.ToString());
 
                     }
 
