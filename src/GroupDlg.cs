@@ -268,8 +268,7 @@ namespace BelnoTo
                     // equals list number minus 1.
                     for (int i = 0; i < 10; i++)
                     {
-                        string tmp = "宛先表" + (i + 1).ToString();
-                        this.cmbAddressListNo.Items.Add(tmp);
+                        this.cmbAddressListNo.Items.Add("宛先表" + (i + 1).ToString());
                     }
 
                     // This runs before SetAddressList fills lsvMember and before chkMoveBox can be
