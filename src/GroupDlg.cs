@@ -1338,10 +1338,8 @@ namespace BelnoTo
         {
             try
             {
-                ListViewItemComparer compClass = new ListViewItemComparer(col, sortOrder);
-
                 //'リストビューの並べ替えに使用するリストビューの並べ替え処理の値を取得
-                lsvMember.ListViewItemSorter = compClass;
+                lsvMember.ListViewItemSorter = new ListViewItemComparer(col, sortOrder);
                 //'リストビューの並べ替えを行う
                 lsvMember.Sort();
             }
