@@ -743,7 +743,7 @@ namespace BelnoTo
 
                 // This walks from the end so that RemoveAt does not shift the rows still to be
                 // visited. Going forward would skip the row after each removed one.
-                for (int i = lsvMember.Items.Count - 1; 0 <= i; i += -1)
+                for (int i = lsvMember.Items.Count - 1; 0 <= i; i--)
                 {
 
 
