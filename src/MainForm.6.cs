@@ -641,7 +641,7 @@ namespace BelnoTo
                     MethodBase.GetCurrentMethod().Name);
                 Message.ShowMessageDlg("9999");
             }
-        } // IN_EVENT
+        }
 
         /// <summary>
         /// メニューアイテムPaintイベント
@@ -669,7 +669,7 @@ namespace BelnoTo
                     MethodBase.GetCurrentMethod().Name);
                 Message.ShowMessageDlg("9999");
             }
-        } // IN_EVENT
+        }
 
         /// <summary>
         /// ツールボタンMouseEnterイベント
@@ -692,7 +692,7 @@ namespace BelnoTo
                     MethodBase.GetCurrentMethod().Name);
                 Message.ShowMessageDlg("9999");
             }
-        } // IN_EVENT
+        }
 
         /// <summary>
         /// メニューアイテムPaintイベント
@@ -718,7 +718,7 @@ namespace BelnoTo
                     MethodBase.GetCurrentMethod().Name);
                 Message.ShowMessageDlg("9999");
             }
-        } // IN_EVENT
+        }
 
         /// <summary>
         /// ツールボタンMouseEnterイベント
@@ -741,7 +741,7 @@ namespace BelnoTo
                     MethodBase.GetCurrentMethod().Name);
                 Message.ShowMessageDlg("9999");
             }
-        } // IN_EVENT
+        }
 
         /// <summary>
         /// メニューアイテムPaintイベント
@@ -767,7 +767,7 @@ namespace BelnoTo
                     MethodBase.GetCurrentMethod().Name);
                 Message.ShowMessageDlg("9999");
             }
-        } // IN_EVENT
+        }
 
         /// <summary>
         /// ツールボタンMouseEnterイベント
@@ -790,7 +790,7 @@ namespace BelnoTo
                     MethodBase.GetCurrentMethod().Name);
                 Message.ShowMessageDlg("9999");
             }
-        } // IN_EVENT
+        }
 
         /// <summary>
         /// メニューアイテムPaintイベント
@@ -816,7 +816,7 @@ namespace BelnoTo
                     MethodBase.GetCurrentMethod().Name);
                 Message.ShowMessageDlg("9999");
             }
-        } // IN_EVENT
+        }
 
         /// <summary>
         /// ツールボタンMouseEnterイベント
@@ -839,7 +839,7 @@ namespace BelnoTo
                     MethodBase.GetCurrentMethod().Name);
                 Message.ShowMessageDlg("9999");
             }
-        } // IN_GROUP
+        }
 
         /// <summary>
         /// メニューアイテムPaintイベント
@@ -865,7 +865,7 @@ namespace BelnoTo
                     MethodBase.GetCurrentMethod().Name);
                 Message.ShowMessageDlg("9999");
             }
-        } // IN_EVENT
+        }
 
         /// <summary>
         /// ツールボタンMouseEnterイベント
@@ -888,7 +888,7 @@ namespace BelnoTo
                     MethodBase.GetCurrentMethod().Name);
                 Message.ShowMessageDlg("9999");
             }
-        } // IN_EVENT
+        }
 
         /// <summary>
         /// メニューアイテムPaintイベント
@@ -914,7 +914,7 @@ namespace BelnoTo
                     MethodBase.GetCurrentMethod().Name);
                 Message.ShowMessageDlg("9999");
             }
-        } // IN_EVENT
+        }
 
         /// <summary>
         /// ツールボタンMouseEnterイベント
@@ -937,7 +937,7 @@ namespace BelnoTo
                     MethodBase.GetCurrentMethod().Name);
                 Message.ShowMessageDlg("9999");
             }
-        } // IN_EVENT
+        }
 
         /// <summary>
         /// メニューアイテムPaintイベント
@@ -963,7 +963,7 @@ namespace BelnoTo
                     MethodBase.GetCurrentMethod().Name);
                 Message.ShowMessageDlg("9999");
             }
-        } // IN_EVENT
+        }
 
         /// <summary>
         /// ツールボタンMouseEnterイベント
@@ -986,7 +986,7 @@ namespace BelnoTo
                     MethodBase.GetCurrentMethod().Name);
                 Message.ShowMessageDlg("9999");
             }
-        } // IN_EVENT
+        }
 
         /// <summary>
         /// メニューアイテムPaintイベント
@@ -1012,7 +1012,7 @@ namespace BelnoTo
                     MethodBase.GetCurrentMethod().Name);
                 Message.ShowMessageDlg("9999");
             }
-        } // IN_EVENT
+        }
 
         /// <summary>
         /// MouseEnterイベント
@@ -1035,7 +1035,7 @@ namespace BelnoTo
                     MethodBase.GetCurrentMethod().Name);
                 Message.ShowMessageDlg("9999");
             }
-        } // IN_COMBO
+        }
 
         /// <summary>
         /// MouseEnterイベント
@@ -1058,7 +1058,7 @@ namespace BelnoTo
                     MethodBase.GetCurrentMethod().Name);
                 Message.ShowMessageDlg("9999");
             }
-        } // IN_COMBO
+        }
 
         /// <summary>
         /// MouseEnterイベント
@@ -1081,7 +1081,7 @@ namespace BelnoTo
                     MethodBase.GetCurrentMethod().Name);
                 Message.ShowMessageDlg("9999");
             }
-        } // IN_MENU
+        }
 
         /// <summary>
         /// メニューアイテムPaintイベント
@@ -1107,7 +1107,7 @@ namespace BelnoTo
                     MethodBase.GetCurrentMethod().Name);
                 Message.ShowMessageDlg("9999");
             }
-        } // IN_EVENT
+        }
 
         /// <summary>
         /// MouseEnterイベント
@@ -1130,7 +1130,7 @@ namespace BelnoTo
                     MethodBase.GetCurrentMethod().Name);
                 Message.ShowMessageDlg("9999");
             }
-        } // IN_MENU
+        }
 
         /// <summary>
         /// メニューアイテムPaintイベント
@@ -1156,7 +1156,7 @@ namespace BelnoTo
                     MethodBase.GetCurrentMethod().Name);
                 Message.ShowMessageDlg("9999");
             }
-        } // IN_EVENT
+        }
 
         /// <summary>
         /// MouseEnterイベント
@@ -1179,7 +1179,7 @@ namespace BelnoTo
                     MethodBase.GetCurrentMethod().Name);
                 Message.ShowMessageDlg("9999");
             }
-        } // IN_MENU
+        }
 
         /// <summary>
         /// メニューアイテムPaintイベント
@@ -1205,7 +1205,7 @@ namespace BelnoTo
                     MethodBase.GetCurrentMethod().Name);
                 Message.ShowMessageDlg("9999");
             }
-        } // IN_EVENT
+        }
 
         /// <summary>
         /// MouseEnterイベント
@@ -1228,7 +1228,7 @@ namespace BelnoTo
                     MethodBase.GetCurrentMethod().Name);
                 Message.ShowMessageDlg("9999");
             }
-        } // IN_MENU
+        }
 
         /// <summary>
         /// メニューアイテムPaintイベント
@@ -1254,7 +1254,7 @@ namespace BelnoTo
                     MethodBase.GetCurrentMethod().Name);
                 Message.ShowMessageDlg("9999");
             }
-        } // IN_EVENT
+        }
 
         /// <summary>
         /// MouseEnterイベント
@@ -1277,7 +1277,7 @@ namespace BelnoTo
                     MethodBase.GetCurrentMethod().Name);
                 Message.ShowMessageDlg("9999");
             }
-        } // IN_MENU
+        }
 
         /// <summary>
         /// メニューアイテムPaintイベント
@@ -1303,7 +1303,7 @@ namespace BelnoTo
                     MethodBase.GetCurrentMethod().Name);
                 Message.ShowMessageDlg("9999");
             }
-        } // IN_EVENT
+        }
 
         /// <summary>
         /// MouseEnterイベント
@@ -1326,7 +1326,7 @@ namespace BelnoTo
                     MethodBase.GetCurrentMethod().Name);
                 Message.ShowMessageDlg("9999");
             }
-        } // IN_MENU
+        }
 
         /// <summary>
         /// メニューアイテムPaintイベント
@@ -1352,7 +1352,7 @@ namespace BelnoTo
                     MethodBase.GetCurrentMethod().Name);
                 Message.ShowMessageDlg("9999");
             }
-        } // IN_EVENT
+        }
 
         /// <summary>
         /// MouseEnterイベント
@@ -1375,7 +1375,7 @@ namespace BelnoTo
                     MethodBase.GetCurrentMethod().Name);
                 Message.ShowMessageDlg("9999");
             }
-        } // IN_MENU
+        }
 
         /// <summary>
         /// メニューアイテムPaintイベント
@@ -1401,7 +1401,7 @@ namespace BelnoTo
                     MethodBase.GetCurrentMethod().Name);
                 Message.ShowMessageDlg("9999");
             }
-        } // IN_EVENT
+        }
 
         /// <summary>
         /// MouseEnterイベント
@@ -1424,7 +1424,7 @@ namespace BelnoTo
                     MethodBase.GetCurrentMethod().Name);
                 Message.ShowMessageDlg("9999");
             }
-        } // IN_MENU
+        }
 
         /// <summary>
         /// メニューアイテムPaintイベント
@@ -1450,7 +1450,7 @@ namespace BelnoTo
                     MethodBase.GetCurrentMethod().Name);
                 Message.ShowMessageDlg("9999");
             }
-        } // IN_EVENT
+        }
 
         /// <summary>
         /// MouseEnterイベント
@@ -1473,7 +1473,7 @@ namespace BelnoTo
                     MethodBase.GetCurrentMethod().Name);
                 Message.ShowMessageDlg("9999");
             }
-        } // IN_MENU
+        }
 
         #endregion
     }
