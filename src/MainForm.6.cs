@@ -70,11 +70,11 @@ namespace BelnoTo
                             }
                             if (dgvMain[1, i].Value.ToString().Equals(tscKind.SelectedItem.ToString()))
                             {
-                                // flag marks the candidate number as unusable: above maxCount,
+                                // unusable is set when the candidate number is above maxCount,
                                 // already registered in the address list, or already shown in
                                 // another grid row.
-                                bool flag = false;
-                                string midLimit;
+                                bool unusable = false;
+                                string baseNumber;
 
                                 // 一番下の行の番号に１を足した物を候補番号にする。
                                 addCandidateDn = (
@@ -82,18 +82,18 @@ namespace BelnoTo
                                 if (maxCount < int.Parse(addCandidateDn))
                                 {
                                     // OverFlow対策
-                                    flag = true;
+                                    unusable = true;
                                 }
-                                // midLimit keeps the base row's number as a plain integer string
+                                // baseNumber keeps the base row's number as a plain integer string
                                 // so the search below can compare it with x.ToString() without
                                 // padding.
-                                midLimit = int.Parse(getDnNumber(dgvMain[2, i].Value.ToString())).ToString(); // 基にした行の番号
+                                baseNumber = int.Parse(getDnNumber(dgvMain[2, i].Value.ToString())).ToString(); // 基にした行の番号
                                 // 候補番号が登録済みかチェック
                                 if (_addrList.GetAddressFromDn(addCandidateDn) != null)
                                 {
-                                    flag = true;
+                                    unusable = true;
                                 }
-                                if (!flag)
+                                if (!unusable)
                                 {
                                     // 表示中行以外の全ての行のDN番号と候補番号が一致するかチェック(文字列比較)
                                     for (int y = 0; y < dgvMain.RowCount; y++)
@@ -104,12 +104,12 @@ namespace BelnoTo
                                             && dgvMain[2, y].Value != null
                                             && setDnNumber(int.Parse(addCandidateDn)).Equals(dgvMain[2, y].Value.ToString()))
                                         {
-                                            flag = true;
+                                            unusable = true;
                                             break;
                                         }
                                     }
                                 }
-                                if (!flag)
+                                if (!unusable)
                                 {
                                     // _noChange is set before each cell write so the change
                                     // handler treats the write as a default rather than a user
@@ -123,13 +123,13 @@ namespace BelnoTo
                                 {
                                     addCandidateDn = x.ToString();
                                     // 割り当てる番号が、登録されているかどうかしらべる
-                                    bool tmpflag = true;
+                                    bool isFree = true;
                                     if ((_addrList.GetAddressFromDn(addCandidateDn) != null)
-                                         || midLimit.Equals(addCandidateDn))
+                                         || baseNumber.Equals(addCandidateDn))
                                     {
-                                        tmpflag = false;
+                                        isFree = false;
                                     }
-                                    if (tmpflag)
+                                    if (isFree)
                                     {
                                         // 割り当てられていなかったので新しい番号で追加する
                                         _noChange = true;
