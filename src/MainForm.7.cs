@@ -340,26 +340,26 @@ namespace BelnoTo
                     }
 
                     // Iファクス白黒用紙サイズの値を反映する
-                    string[] bwpapersiz = this._sInfo.BwPaperSize;
+                    string[] bwpapersize = this._sInfo.BwPaperSize;
                     // Each entry is passed to the setter in turn; an empty array leaves the paper
                     // size unchanged.
-                    for (int i = 0; i < bwpapersiz.Length; i++)
+                    for (int i = 0; i < bwpapersize.Length; i++)
                     {
-                        ifax.SetBwpapersize(bwpapersiz[i]);
+                        ifax.SetBwpapersize(bwpapersize[i]);
                     }
 
                     // Iファクス白黒圧縮方式の値を反映する
-                    string[] bwcompressiontyp = this._sInfo.BwCompressionType;
-                    for (int i = 0; i < bwcompressiontyp.Length; i++)
+                    string[] bwcompressiontype = this._sInfo.BwCompressionType;
+                    for (int i = 0; i < bwcompressiontype.Length; i++)
                     {
-                        ifax.SetBwcompressiontype(bwcompressiontyp[i]);
+                        ifax.SetBwcompressiontype(bwcompressiontype[i]);
                     }
 
                     // Iファクス白黒解像度の値を反映する
-                    string[] bwresolutio = this._sInfo.BwResolution;
-                    for (int i = 0; i < bwresolutio.Length; i++)
+                    string[] bwresolution = this._sInfo.BwResolution;
+                    for (int i = 0; i < bwresolution.Length; i++)
                     {
-                        ifax.SetBwresolution(bwresolutio[i]);
+                        ifax.SetBwresolution(bwresolution[i]);
                     }
 
                     // Colour paper size and resolution apply only to mixed documents.
@@ -379,10 +379,10 @@ namespace BelnoTo
                         // Iファクスカラー解像度の値を反映する
                         if (info.Clresolution.Enable != 0)
                         {
-                            string[] clresolutio = this._sInfo.ClResolution;
-                            for (int i = 0; i < clresolutio.Length; i++)
+                            string[] clresolution = this._sInfo.ClResolution;
+                            for (int i = 0; i < clresolution.Length; i++)
                             {
-                                ifax.SetClresolution(clresolutio[i]);
+                                ifax.SetClresolution(clresolution[i]);
                             }
                         }
                     }
