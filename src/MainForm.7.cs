@@ -26,18 +26,18 @@ namespace BelnoTo
                     System.Reflection.MethodBase.GetCurrentMethod().Name);
 
                 // 1タッチ以外時表示
-                string strFno = NORMAL_NAME;
+                string bookTypeName = NORMAL_NAME;
                 // A one-touch address list shows ONETOUCH_NAME in the title; every other list
                 // keeps NORMAL_NAME.
                 if (this._addrList.IsOneTouch == true)
                 {
-                    strFno = ONETOUCH_NAME;
+                    bookTypeName = ONETOUCH_NAME;
                 }
                 // The group name is looked up from the list's MachineId, so the title changes when
                 // a list for another machine is loaded.
                 this.Text = TOOL_NAME + " - " + "[" + 
                     this._sInfo.GetMachineGroup(_addrList.MachineId).MachineGroupName + " : " +
-                    strFno + "]";
+                    bookTypeName + "]";
             }
             catch (Exception ex)
             {
