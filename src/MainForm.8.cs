@@ -621,15 +621,15 @@ namespace BelnoTo
                 txtTitleAddressBook.MaxLength = 16;
 
                 string title = "";
-                string filter = "";
+                string defaultFileName = "";
                 string file = "";
-                bool flg = false;
-                // Overwrite save with a known path writes straight to it with no dialog; flg then
-                // also skips the overwrite question below.
+                bool hasKnownPath = false;
+                // Overwrite save with a known path writes straight to it with no dialog;
+                // hasKnownPath then also skips the overwrite question below.
                 if (!string.IsNullOrEmpty(addrList.FilePath) && saveType.Equals("0"))
                 {
                     file = addrList.FilePath;
-                    flg = true;
+                    hasKnownPath = true;
                 }
                 else
                 {
@@ -639,20 +639,20 @@ namespace BelnoTo
                         // The suggested file name defaults to "adrs_book.abk" for the one-touch
                         // list or "abook_" plus the book number, such as "abook_3.abk", unless a
                         // path was already chosen before.
-                        filter = "adrs_book.abk";
+                        defaultFileName = "adrs_book.abk";
                         if (!string.IsNullOrEmpty(_addrListFilePathOneTouch))
                         {
-                            filter = System.IO.Path.GetFileName(_addrListFilePathOneTouch);
+                            defaultFileName = System.IO.Path.GetFileName(_addrListFilePathOneTouch);
                         }
                     }
                     else
                     {
                         title = "宛先表" + addrNo + "の保存";
-                        filter = "abook_" + addrNo + ".abk";
+                        defaultFileName = "abook_" + addrNo + ".abk";
                         string path = GetFilePath(addrNo);
                         if (!string.IsNullOrEmpty(path))
                         {
-                            filter = System.IO.Path.GetFileName(path);
+                            defaultFileName = System.IO.Path.GetFileName(path);
                         }
                     }
                     if (!_addrList.IsOneTouch)
@@ -663,7 +663,7 @@ namespace BelnoTo
                         if (subaddrEnable.Equals(1))
                         {
                             OpenFileDialogCustom openFileDlg = new OpenFileDialogCustom(".abk", 
-                                filter, 
+                                defaultFileName, 
                                 "アドレス帳データファイル (*.abk)\0*.abk\0", 
                                 title, 
                                 lblTitleAddressBook, 
@@ -681,7 +681,7 @@ namespace BelnoTo
 
                                 if (CommonUtil.ChkStringBytes(txtTitleAddressBook.Text, 0, 16))
                                 {
-                                    if (System.IO.File.Exists(openFileDlg.SelectedPath) && !flg)
+                                    if (System.IO.File.Exists(openFileDlg.SelectedPath) && !hasKnownPath)
                                     {
                                         result = MessageBox.Show(
                                             openFileDlg.SelectedPath + "は既に存在します。\r\n上書きしますか？",
@@ -707,7 +707,7 @@ namespace BelnoTo
                         {
                             System.Windows.Forms.SaveFileDialog sfd = new System.Windows.Forms.SaveFileDialog();
                             sfd.Title = title;
-                            sfd.FileName = filter;
+                            sfd.FileName = defaultFileName;
                             sfd.DefaultExt = ".abk";
                             sfd.Filter = "アドレス帳データファイル (*.abk)|*.abk;";
                             DialogResult result;
@@ -723,7 +723,7 @@ namespace BelnoTo
                     {
                         System.Windows.Forms.SaveFileDialog sfd = new System.Windows.Forms.SaveFileDialog();
                         sfd.Title = title;
-                        sfd.FileName = filter;
+                        sfd.FileName = defaultFileName;
                         sfd.DefaultExt = ".abk";
                         sfd.Filter = "アドレス帳データファイル (*.abk)|*.abk;";
                         DialogResult result;
