@@ -1314,7 +1314,7 @@ namespace BelnoTo
                 DebugLog.WriteTraceLog(DebugLog.TraceLogMode.In, this.GetType().FullName,
                     System.Reflection.MethodBase.GetCurrentMethod().Name);
 
-                bool flg = false;
+                bool found = false;
                 // Every group that has addr as a member is collected in groupNameList; true means
                 // at least one was found.
                 for (int i = 0; i < addrList.GetCountAll(); i++)
@@ -1330,7 +1330,7 @@ namespace BelnoTo
                             if (member[j].Equals(addr))
                             {
                                 groupNameList.Add(group);
-                                flg = true;
+                                found = true;
                                 // Stopping here moves on to the next group, not out of the outer
                                 // loop.
                                 break;
@@ -1338,7 +1338,7 @@ namespace BelnoTo
                         }
                     }
                 }
-                return flg;
+                return found;
             }
             catch
             {
