@@ -646,10 +646,10 @@ namespace BelnoTo
                             // A numeric access code is stored without leading zeros, so "0012"
                             // becomes "12". Text that does not parse is stored as typed. An empty
                             // cell gives an empty code.
-                            int _wk_intNum = 0;
-                            if (int.TryParse(dgvMain[col, row].Value.ToString(), out _wk_intNum))
+                            int accessNo = 0;
+                            if (int.TryParse(dgvMain[col, row].Value.ToString(), out accessNo))
                             {
-                                addr.Accesscode = _wk_intNum.ToString();
+                                addr.Accesscode = accessNo.ToString();
                                 // Mono raises CellValueChanged again for the same text, so only a
                                 // changed code is written back.
                                 if (!addr.Accesscode.Equals(dgvMain[col, row].Value))
