@@ -564,15 +564,15 @@ namespace BelnoTo
                     case "ONE_TOUCH_NO":
                         //ワンタッチNo
 
-                        bool boolOut = false;
+                        bool dnInUse = false;
                         //既に同じ宛先番号が存在していないかをチェックする
                         if (_addrList.GetAddressFromDn(getDnNumber(dgvMain[col, row].Value.ToString())) != null)
                         {
-                            boolOut = true;
+                            dnInUse = true;
                         }
 
                         //再度、グリッド上に同じ値が存在していないかをチェックする
-                        if (!boolOut)
+                        if (!dnInUse)
                         {
                             for (int i = 0; i < dgvMain.RowCount; i++)
                             {
@@ -580,14 +580,14 @@ namespace BelnoTo
                                 {
                                     if (dgvMain[col, row].Value.ToString().Equals(dgvMain[col, i].Value.ToString()))
                                     {
-                                        boolOut = true;
+                                        dnInUse = true;
                                         break;
                                     }
                                 }
                             }
                         }
 
-                        if (boolOut)
+                        if (dnInUse)
                         {
                             //存在している場合は警告を出して、古い値に戻す
                             Message.ShowMessageDlg("3017");
