@@ -731,8 +731,8 @@ namespace BelnoTo
                 else if (addr.GetType().Equals(typeof(FileAddress)))
                 {
                     // 共有フォルダ
-                    FileAddress IPFaxAddr = (FileAddress)_addrList.GetAddressFromDn(dgvMain[0, row].Value.ToString());
-                    SetFile(row, col, IPFaxAddr, 1);
+                    FileAddress fileAddr = (FileAddress)_addrList.GetAddressFromDn(dgvMain[0, row].Value.ToString());
+                    SetFile(row, col, fileAddr, 1);
                 }
                 else if (addr.GetType().Equals(typeof(GroupAddress)))
                 {
