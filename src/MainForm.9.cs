@@ -1127,18 +1127,18 @@ namespace BelnoTo
                         // columns give 12 slots. clearPUndo resets them.
                         if (m_pUndo == null)
                         {
-                            int tabArrLength = 1;
+                            int lineCount = 1;
                             if (lineArr != null)
                             {
-                                tabArrLength = lineArr.Length;
+                                lineCount = lineArr.Length;
                             }
-                            int lineArrLength = 1;
+                            int tabCount = 1;
                             if (tabArr != null)
                             {
-                                lineArrLength = tabArr.Length;
+                                tabCount = tabArr.Length;
                             }
-                            m_pUndo = new System.Drawing.Point[tabArrLength * lineArrLength];
-                            this.m_undoVal = new string[tabArrLength * lineArrLength];
+                            m_pUndo = new System.Drawing.Point[lineCount * tabCount];
+                            this.m_undoVal = new string[lineCount * tabCount];
                         }
                         while (true)
                         {
