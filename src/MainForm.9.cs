@@ -38,7 +38,7 @@ namespace BelnoTo
                     return;
                 }
 
-                // Setting the index back at line 56 raises this event again, and this flag makes
+                // Setting the index back below raises this event again, and this flag makes
                 // that second call return without rerunning the check or reloading the grid.
                 if (_noCheck)
                 {
