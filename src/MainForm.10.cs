@@ -24,7 +24,7 @@ namespace BelnoTo
 
         /// <summary>
         /// Resets the last column to its base width for its name before filling the gap, so the
-        /// widening below starts fresh on each resize and the column can shrink again. 43: Base
+        /// widening below starts fresh on each resize and the column can shrink again. Base
         /// widths are scaled by Magnification1/Magnification2 with integer division; at 4/5, 360
         /// becomes 288.
         /// </summary>
