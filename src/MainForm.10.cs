@@ -32,8 +32,8 @@ namespace BelnoTo
 		{
 			try
 			{
-				int height = Screen.AllScreens[0].Bounds.Width;
-				int width = Screen.AllScreens[0].Bounds.Height;
+				int width = Screen.AllScreens[0].Bounds.Width;
+				int height = Screen.AllScreens[0].Bounds.Height;
 
 				if (dgvMain.ColumnCount.Equals(0))
 				{
