@@ -2391,15 +2391,15 @@ namespace BelnoTo {
 				// smaller of the next free one-touch DN and the count plus one. For example, with
 				// a free DN of 5 and 3 entries loaded, the new DN is "4". The old DN is mapped to
 				// it so that group members written with the old DN still resolve.
-				string val1= chkVal;
-				int inta= int.Parse(addrList.GetFreeDnOntouch());
-				int intb= addrList.GetCountAll()+1;
-				if (intb>inta) {
-				  chkVal= inta.ToString();
+				string oldDn= chkVal;
+				int freeDn= int.Parse(addrList.GetFreeDnOntouch());
+				int nextDn= addrList.GetCountAll()+1;
+				if (nextDn>freeDn) {
+				  chkVal= freeDn.ToString();
 				}else{
-				  chkVal= intb.ToString();
+				  chkVal= nextDn.ToString();
 				}
-				this._htOldDn[val1]= chkVal;
+				this._htOldDn[oldDn]= chkVal;
 				// Tells the caller that the file was opened as a one-touch book. It is handed back
 				// through the out parameter in ReadABKFile's finally block.
 				this._openAsOneTouch= true;
