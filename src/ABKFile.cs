@@ -2239,7 +2239,7 @@ namespace BelnoTo {
 				{
 				  // A DN already in the group is skipped silently, so duplicate member lines add
 				  // it only once.
-				  bool hasMember= true;
+				  bool isNewMember= true;
 				  for (int i= 0; i< groupAddr.GetMember().Count; i++){
 					Address adr= (Address)groupAddr.GetMember()[i];
 					if (addrList.IsOneTouch){
@@ -2256,18 +2256,18 @@ namespace BelnoTo {
 					  }
 					  if (adr.Dn.Equals(memberDn))
 					  {
-						hasMember= false;
+						isNewMember= false;
 						break;
 					  }
 					}else{
 					  if (adr.Dn.Equals(errValue))
 					  {
-						hasMember= false;
+						isNewMember= false;
 						break;
 					  }
 					}
 				  }
-				  if (hasMember){
+				  if (isNewMember){
 					if (addrList.IsOneTouch)
 					{
 					  // ワンタッチは文字コード再変換するとき、DNの値を変更されたとき、変更した後のDNを格納する
