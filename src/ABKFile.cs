@@ -2579,16 +2579,16 @@ namespace BelnoTo {
 			// bool型が大文字小文字が区別されないため、わざと落とす
 			bool isOver = false;
 			bool isErr = false;
-			int outInt = 0;
+			int accessCode = 0;
 			if (!string.IsNullOrEmpty(chkVal)) {
 			  // 格納元情報が０～９９９９９９９のいずれか以外の場合エラーにする
-			  if (!int.TryParse(chkVal, out outInt)) {
+			  if (!int.TryParse(chkVal, out accessCode)) {
 				isErr= true;
 			  }else{
-				if (outInt<0) {
+				if (accessCode<0) {
 				  isErr= true;
 				}
-				if (9999999 < outInt) {
+				if (9999999 < accessCode) {
 				  isOver = true;
 				}
 			  }
