@@ -674,8 +674,7 @@ namespace BelnoTo {
 	  }
 	  // ワンタッチは空いてるDNを取得
 	  if (addrList.IsOneTouch && addrList.GetAddressFromDn(mailAddr.Dn) != null) {
-		string newDn = "1";
-		newDn = addrList.GetFreeDnOntouch();
+		string newDn = addrList.GetFreeDnOntouch();
 		if (this._saveAsOneTouch) {
 		  // The new DN is shown padded to three digits, for example "7" becomes 007. The message
 		  // appears only when the file declared itself one-touch.
@@ -1092,8 +1091,7 @@ namespace BelnoTo {
 
 		// ワンタッチは空いてるDNを取得
 		if (addrList.IsOneTouch && addrList.GetAddressFromDn(ifaxAddr.Dn) != null) {
-		  string newDn = "1";
-		  newDn = addrList.GetFreeDnOntouch();
+		  string newDn = addrList.GetFreeDnOntouch();
 		  if (this._saveAsOneTouch) {
 			ImportLog.WriteLog(Message.GetMessage("5015", "[" + ifaxAddr.Cn + "]", "[" + string.Format("ﾜﾝﾀｯﾁ{0:000}", int.Parse(newDn)) + "]"));
 		  }
@@ -1386,8 +1384,7 @@ namespace BelnoTo {
 
 		// ワンタッチは空いてるDNを取得
 		if (addrList.IsOneTouch && addrList.GetAddressFromDn(faxAddr.Dn) != null) {
-		  string newDn = "1";
-		  newDn = addrList.GetFreeDnOntouch();
+		  string newDn = addrList.GetFreeDnOntouch();
 		  if (this._saveAsOneTouch) {
 			ImportLog.WriteLog(Message.GetMessage("5015", "[" + faxAddr.Cn + "]", "[" + string.Format("ﾜﾝﾀｯﾁ{0:000}", int.Parse(newDn)) + "]"));
 		  }
@@ -1773,8 +1770,7 @@ namespace BelnoTo {
             // ワンタッチは空いてるDNを取得
             if (addrList.IsOneTouch && addrList.GetAddressFromDn(ipfaxAddr.Dn) != null)
             {
-                string newDn = "1";
-                newDn = addrList.GetFreeDnOntouch();
+                string newDn = addrList.GetFreeDnOntouch();
                 if (this._saveAsOneTouch) {
                   ImportLog.WriteLog(Message.GetMessage("5015", "[" + ipfaxAddr.Cn + "]", "[" + string.Format("ﾜﾝﾀｯﾁ{0:000}", int.Parse(newDn)) + "]"));
                 }
@@ -2114,8 +2110,7 @@ namespace BelnoTo {
 
 		// ワンタッチは空いてるDNを取得
 		if (addrList.IsOneTouch && addrList.GetAddressFromDn(fileAddr.Dn) != null) {
-		  string newDn = "1";
-		  newDn = addrList.GetFreeDnOntouch();
+		  string newDn = addrList.GetFreeDnOntouch();
 		  if (this._saveAsOneTouch) {
 			ImportLog.WriteLog(Message.GetMessage("5015", "[" + fileAddr.Cn + "]", "[" + string.Format("ﾜﾝﾀｯﾁ{0:000}", int.Parse(newDn)) + "]"));
 		  }
@@ -2314,8 +2309,7 @@ namespace BelnoTo {
 
 		// ワンタッチは空いてるDNを取得
 		if (addrList.IsOneTouch && addrList.GetAddressFromDn(groupAddr.Dn) != null) {
-		  string newDn = "1";
-		  newDn = addrList.GetFreeDnOntouch();
+		  string newDn = addrList.GetFreeDnOntouch();
 		  if (this._saveAsOneTouch) {
 			ImportLog.WriteLog(Message.GetMessage("5015", "[" + groupAddr.Cn + "]", "[" + string.Format("ﾜﾝﾀｯﾁ{0:000}", int.Parse(newDn)) + "]"));
 		  }
