@@ -221,8 +221,7 @@ namespace BelnoTo {
 		try {
 		  this._maxCount = 0;
 
-                  string machineId = addrList.MachineId;
-                  MachineGroupInfo mGroup = sInfo.GetMachineGroup(machineId);
+                  MachineGroupInfo mGroup = sInfo.GetMachineGroup(addrList.MachineId);
 		  // ソート表設定ファイルから数量を取得する
 		  this._maxCount = int.Parse(_MgInfo.MaxAddressCount);
 		  // For a one-touch list the one-touch maximum replaces the normal one.
@@ -3310,28 +3309,19 @@ namespace BelnoTo {
 
 		// 宛先名
 		if (!string.IsNullOrEmpty(address.Cn)) {
-		  string wCn = address.Cn;
-		  string lineCn = "";
 		  // Names are always Base64 encoded, even when they are ASCII.
-		  lineCn = "cn:: " + CommonUtil.Base64Encode(wCn, this._wtCharSetFlag);
-		  SetLongData(lineCn, ref abkList);
+		  SetLongData("cn:: " + CommonUtil.Base64Encode(address.Cn, this._wtCharSetFlag), ref abkList);
 		}
 
 		// 宛先名:フリガナ
 		if (!string.IsNullOrEmpty(address.Cnread)) {
-		  string wCnread = address.Cnread;
-		  string lineCnread = "";
-		  lineCnread = "cnread:: " + CommonUtil.Base64Encode(wCnread, this._wtCharSetFlag);
-		  SetLongData(lineCnread, ref abkList);
+		  SetLongData("cnread:: " + CommonUtil.Base64Encode(address.Cnread, this._wtCharSetFlag), ref abkList);
 		}
 		
 		// ワンタッチ名称(アドレス帳番号が０の場合のみ)
 		if (addrNo.Equals("0")){
 		  if (!string.IsNullOrEmpty(address.Cnshort)) {
-			string wCnshort = address.Cnshort;
-			string lineCnshort = "";
-			lineCnshort = "cnshort:: " + CommonUtil.Base64Encode(wCnshort, this._wtCharSetFlag);
-			SetLongData(lineCnshort, ref abkList);
+			SetLongData("cnshort:: " + CommonUtil.Base64Encode(address.Cnshort, this._wtCharSetFlag), ref abkList);
 		  }
 		}
 		// アクセスコード
@@ -3354,10 +3344,9 @@ namespace BelnoTo {
 		DebugLog.WriteTraceLog(DebugLog.TraceLogMode.In, this.GetType().FullName, System.Reflection.MethodBase.GetCurrentMethod().Name);
 
                 // 格納値を取得する
-                string data = val;
 
                 // 格納値を取得
-                abkList.Add(data);
+                abkList.Add(val);
                 DebugLog.WriteTraceLog(DebugLog.TraceLogMode.Out, this.GetType().FullName, System.Reflection.MethodBase.GetCurrentMethod().Name);
         }
         catch {
