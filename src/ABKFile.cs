@@ -604,7 +604,7 @@ namespace BelnoTo {
 			// When the model leaves this field undefined, a fixed byte limit is used instead. It
 			// is written onto the shared machine group info, so later entries in the same import
 			// see the same limit.
-			_MgInfo.Mailaddress.MaxLength = 128;
+			_MgInfo.Mailaddress.MaxLength = CommonUtil.REG_DEFAULT_MAILADDRESS_MAXBYTES;
 		  }
 		  if (_MgInfo.Mailaddress.MaxLength < CommonUtil.GetBytes(errValue)) {
 			// 文字列をソート表設定ファイルから取得した最大値で切る
@@ -753,7 +753,7 @@ namespace BelnoTo {
 			// ソート表設定ファイルから宛先文字数最大値を取得する
 			// 機種識別情報の宛先情報にアカウントが無効されたときには文字数のMaxは128を設定
 			if (_MgInfo.MailaddressIfax.Enable != 1) {
-			  _MgInfo.MailaddressIfax.MaxLength = 128;
+			  _MgInfo.MailaddressIfax.MaxLength = CommonUtil.REG_DEFAULT_IFAXADDRESS_MAXBYTES;
 			}
 
 			if (_MgInfo.MailaddressIfax.MaxLength < CommonUtil.GetBytes(errValue)) {
@@ -795,7 +795,7 @@ namespace BelnoTo {
 			bool isCut = false;
 			// ソート表設定ファイルから宛先件名文字数最大値を取得する
 			if (_MgInfo.Transsvcstr1.Enable != 1) {
-			  _MgInfo.Transsvcstr1.MaxLength = 40;
+			  _MgInfo.Transsvcstr1.MaxLength = CommonUtil.REG_DEFAULT_TRANSSVCSTR1_MAXBYTES;
 			}
 			if (_MgInfo.Transsvcstr1.MaxLength < CommonUtil.GetBytes(errValue)) {
 			  // 文字列をソート表設定ファイルから取得した最大値で切る
@@ -836,7 +836,7 @@ namespace BelnoTo {
 			bool isCut = false;
 			// ソート表設定ファイルから宛先件名文字数最大値を取得する
 			if (_MgInfo.Transsvcstr2.Enable != 1) {
-			  _MgInfo.Transsvcstr2.MaxLength = 16;
+			  _MgInfo.Transsvcstr2.MaxLength = CommonUtil.REG_DEFAULT_TRANSSVCSTR2_MAXBYTES;
 			}
 			if (_MgInfo.Transsvcstr2.MaxLength < CommonUtil.GetBytes(errValue)) {
 			  // 文字列をソート表設定ファイルから取得した最大値で切る
@@ -1203,7 +1203,7 @@ namespace BelnoTo {
 			bool isCut = false;
 			// ソート表設定ファイルから宛先文字数最大値を取得する
 			if (_MgInfo.Sub.Enable != 1) {
-			  _MgInfo.Sub.MaxLength = 20;
+			  _MgInfo.Sub.MaxLength = CommonUtil.REG_DEFAULT_FAXSUB_MAXBYTES;
 			}
 			if (_MgInfo.Sub.MaxLength < CommonUtil.GetBytes(errValue)) {
 			  // 文字列をソート表設定ファイルから取得した最大値で切る
@@ -1239,7 +1239,7 @@ namespace BelnoTo {
 			bool isCut = false;
 			// ソート表設定ファイルから宛先文字数最大値を取得する
 			if (_MgInfo.Pwd.Enable != 1) {
-			  _MgInfo.Pwd.MaxLength = 20;
+			  _MgInfo.Pwd.MaxLength = CommonUtil.REG_DEFAULT_FAXPWD_MAXBYTES;
 			}
 			if (_MgInfo.Pwd.MaxLength < CommonUtil.GetBytes(errValue)) {
 			  // 文字列をソート表設定ファイルから取得した最大値で切る
@@ -1511,7 +1511,7 @@ namespace BelnoTo {
                   bool isCut = false;
                   // ソート表設定ファイルから宛先文字数最大値を取得する
                   if (_MgInfo.Sub_ip.Enable != 1) {
-                    _MgInfo.Sub_ip.MaxLength = 20;
+                    _MgInfo.Sub_ip.MaxLength = CommonUtil.REG_DEFAULT_FAXSUB_MAXBYTES;
                   }
                   if (_MgInfo.Sub_ip.MaxLength < CommonUtil.GetBytes(errValue)) {
                     // 文字列をソート表設定ファイルから取得した最大値で切る
@@ -1549,7 +1549,7 @@ namespace BelnoTo {
                     // ソート表設定ファイルから宛先文字数最大値を取得する
                     if (_MgInfo.Pwd_ip.Enable != 1)
                     {
-                        _MgInfo.Pwd_ip.MaxLength = 20;
+                        _MgInfo.Pwd_ip.MaxLength = CommonUtil.REG_DEFAULT_FAXPWD_MAXBYTES;
                     }
                     if (_MgInfo.Pwd_ip.MaxLength < CommonUtil.GetBytes(errValue))
                     {
@@ -1668,7 +1668,7 @@ namespace BelnoTo {
                     bool isCut = false;
                     // ソート表設定ファイルから宛先文字数最大値を取得する
                     if (_MgInfo.Uri_ip.Enable != 1) {
-                    _MgInfo.Uri_ip.MaxLength = 120;
+                    _MgInfo.Uri_ip.MaxLength = CommonUtil.REG_DEFAULT_URI_MAXBYTES;
                     }
                     if (_MgInfo.Uri_ip.MaxLength < CommonUtil.GetBytes(errValue))
                     {
@@ -1919,7 +1919,7 @@ namespace BelnoTo {
 			bool isCut = false;
 			// ソート表設定ファイルから宛先文字数最大値を取得する
 			if (_MgInfo.UrlFile[protocol].Enable != 1) {
-			  _MgInfo.UrlFile[protocol].MaxLength = 128;
+			  _MgInfo.UrlFile[protocol].MaxLength = CommonUtil.REG_DEFAULT_FILEHOST_MAXBYTES;
 			}
 			if (_MgInfo.UrlFile[protocol].MaxLength < CommonUtil.GetBytes(errValue)) {
 			  // 文字列をソート表設定ファイルから取得した最大値で切る
@@ -1961,7 +1961,7 @@ namespace BelnoTo {
 			bool isCut = false;
 			// ソート表設定ファイルから宛先文字数最大値を取得する
 			if (_MgInfo.PathFile[protocol].Enable != 1) {
-			  _MgInfo.PathFile[protocol].MaxLength = 255;
+			  _MgInfo.PathFile[protocol].MaxLength = CommonUtil.REG_DEFAULT_FILEPATH_MAXBYTES;
 			}
 			if (_MgInfo.PathFile[protocol].MaxLength < CommonUtil.GetBytes(errValue)) {
 			  // 文字列をソート表設定ファイルから取得した最大値で切る
@@ -2008,7 +2008,7 @@ namespace BelnoTo {
 				_MgInfo.UsernameFile[protocol].MaxLength = 24;
 			  }
 			  else {
-				_MgInfo.UsernameFile[protocol].MaxLength = 128;
+				_MgInfo.UsernameFile[protocol].MaxLength = CommonUtil.REG_DEFAULT_FILEUSER_MAXBYTES;
 			  }
 			}
 			if (_MgInfo.UsernameFile[protocol].MaxLength < CommonUtil.GetBytes(errValue)) {
@@ -2057,7 +2057,7 @@ namespace BelnoTo {
 				_MgInfo.PwdFile[protocol].MaxLength = 14;
 			  }
 			  else {
-				_MgInfo.PwdFile[protocol].MaxLength = 24;
+				_MgInfo.PwdFile[protocol].MaxLength = CommonUtil.REG_DEFAULT_FILEPWD_MAXBYTES;
 			  }
 			}
 			if (_MgInfo.PwdFile[protocol].MaxLength < CommonUtil.GetBytes(errValue)) {
