@@ -970,7 +970,7 @@ namespace BelnoTo
                                     {
                                         if (mgInfo.Mailaddress.Enable.Equals(0))
                                         {
-                                            mgInfo.Mailaddress.MaxLength = 128;
+                                            mgInfo.Mailaddress.MaxLength = CommonUtil.REG_DEFAULT_MAILADDRESS_MAXBYTES;
                                         }
                                         tchk = new TextChecker(localBox, mgInfo.Mailaddress, false);
                                         errMsg = "Eメールアドレス";
@@ -979,7 +979,7 @@ namespace BelnoTo
                                     {
                                         if (mgInfo.MailaddressIfax.Enable.Equals(0))
                                         {
-                                            mgInfo.MailaddressIfax.MaxLength = 128;
+                                            mgInfo.MailaddressIfax.MaxLength = CommonUtil.REG_DEFAULT_IFAXADDRESS_MAXBYTES;
                                         }
                                         tchk = new TextChecker(localBox, mgInfo.MailaddressIfax, false);
                                         errMsg = "Iファクスアドレス";
@@ -1005,7 +1005,7 @@ namespace BelnoTo
                                         {
                                             if (mgInfo.Uri_ip.Enable.Equals(0))
                                             {
-                                                mgInfo.Uri_ip.MaxLength = 120;
+                                                mgInfo.Uri_ip.MaxLength = CommonUtil.REG_DEFAULT_URI_MAXBYTES;
                                             }
                                             tchk = new TextChecker(localBox, mgInfo.Uri_ip.MaxLength, TextChecker.CheckType.Ascii, false);
                                             errMsg = "URI";
@@ -1024,7 +1024,7 @@ namespace BelnoTo
                                     {
                                         if (mgInfo.UrlFile[fileProtocol].Enable.Equals(0))
                                         {
-                                            mgInfo.UrlFile[fileProtocol].MaxLength = 128;
+                                            mgInfo.UrlFile[fileProtocol].MaxLength = CommonUtil.REG_DEFAULT_FILEHOST_MAXBYTES;
                                         }
                                         // SMB host names are checked as host names by length only;
                                         // the other protocols use their full field setting.
@@ -1058,7 +1058,7 @@ namespace BelnoTo
                                 case "TRANS_STR1":
                                     if (mgInfo.Transsvcstr1.Enable.Equals(0))
                                     {
-                                        mgInfo.Transsvcstr1.MaxLength = 40;
+                                        mgInfo.Transsvcstr1.MaxLength = CommonUtil.REG_DEFAULT_TRANSSVCSTR1_MAXBYTES;
                                     }
                                     tchk = new TextChecker(localBox, mgInfo.Transsvcstr1, true);
                                     errMsg = "定型文１";
@@ -1066,7 +1066,7 @@ namespace BelnoTo
                                 case "TRANS_STR2":
                                     if (mgInfo.Transsvcstr2.Enable.Equals(0))
                                     {
-                                        mgInfo.Transsvcstr2.MaxLength = 16;
+                                        mgInfo.Transsvcstr2.MaxLength = CommonUtil.REG_DEFAULT_TRANSSVCSTR2_MAXBYTES;
                                     }
                                     tchk = new TextChecker(localBox, mgInfo.Transsvcstr2, true);
                                     errMsg = "定型文２";
@@ -1074,7 +1074,7 @@ namespace BelnoTo
                                 case "F_CODE":
                                     if (mgInfo.Sub.Enable.Equals(0))
                                     {
-                                        mgInfo.Sub.MaxLength = 20;
+                                        mgInfo.Sub.MaxLength = CommonUtil.REG_DEFAULT_FAXSUB_MAXBYTES;
                                     }
                                     tchk = new TextChecker(localBox, mgInfo.Sub.MaxLength, TextChecker.CheckType.FaxPass, true);
                                     errMsg = "Fコード";
@@ -1082,7 +1082,7 @@ namespace BelnoTo
                                 case "PATH":
                                     if (mgInfo.PathFile[fileProtocol].Enable.Equals(0))
                                     {
-                                        mgInfo.PathFile[fileProtocol].MaxLength = 255;
+                                        mgInfo.PathFile[fileProtocol].MaxLength = CommonUtil.REG_DEFAULT_FILEPATH_MAXBYTES;
                                     }
                                     // NetWare paths are checked with false as the last argument,
                                     // the other protocols with true, so the path rules differ for
@@ -1100,7 +1100,7 @@ namespace BelnoTo
                                 case "PASS_WORD":
                                     if (mgInfo.Pwd.Enable.Equals(0))
                                     {
-                                        mgInfo.Pwd.MaxLength = 20;
+                                        mgInfo.Pwd.MaxLength = CommonUtil.REG_DEFAULT_FAXPWD_MAXBYTES;
                                     }
                                     tchk = new TextChecker(localBox, mgInfo.Pwd.MaxLength, TextChecker.CheckType.FaxPass, true);
                                     errMsg = "パスワード";
@@ -1110,7 +1110,7 @@ namespace BelnoTo
                                     {
                                         if (fileProtocol.Equals(1) || fileProtocol.Equals(3))
                                         {
-                                            mgInfo.UsernameFile[fileProtocol].MaxLength = 128;
+                                            mgInfo.UsernameFile[fileProtocol].MaxLength = CommonUtil.REG_DEFAULT_FILEUSER_MAXBYTES;
                                         }
                                         else
                                         {
@@ -1136,7 +1136,7 @@ namespace BelnoTo
                                         }
                                         else
                                         {
-                                            mgInfo.PwdFile[fileProtocol].MaxLength = 24;
+                                            mgInfo.PwdFile[fileProtocol].MaxLength = CommonUtil.REG_DEFAULT_FILEPWD_MAXBYTES;
                                         }
                                     }
                                     tchk = new TextChecker(localBox, mgInfo.PwdFile[fileProtocol], true);
