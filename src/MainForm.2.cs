@@ -484,7 +484,7 @@ namespace BelnoTo
                 {
                     addr.Subdbid = _addrList.AddressNo;
                 }
-                this.SetFormItem(1);
+                this.SetFormItem((int)FormEnum.TOOL_STATUS.OPEN);
                 EditMode();
                 AllowAddRows();
             }
@@ -595,7 +595,7 @@ namespace BelnoTo
                     addr.Subdbid = dn;
                 }
 
-                this.SetFormItem(1);
+                this.SetFormItem((int)FormEnum.TOOL_STATUS.OPEN);
                 EditMode();
                 AllowAddRows();
             }
