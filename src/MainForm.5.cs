@@ -408,7 +408,7 @@ namespace BelnoTo
                         string kind = this.dgvMain.Rows[yRow].Cells[1].Value.ToString();
 
                         // Eメール
-                        if (kind.Equals("Eメール"))
+                        if (kind.Equals(KIND_EMAIL))
                         {
                             addr = new EMailAddress();
 
@@ -454,7 +454,7 @@ namespace BelnoTo
                             this.SetAddressListEmail((EMailAddress)addr, Int32.Parse(seqNo), addr.Subdbid, yRow);
                             this._addrList.AddAdress(addr);
                         }
-                        else if (kind.Equals("Iファクス"))
+                        else if (kind.Equals(KIND_IFAX))
                         {
                             // Iファクス
                             addr = new IFaxAddress();
@@ -489,7 +489,7 @@ namespace BelnoTo
                             this.SetAddressListIfax((IFaxAddress)addr, Int32.Parse(seqNo), addr.Subdbid, yRow);
                             this._addrList.AddAdress(addr);
                         }
-                        else if (kind.Equals("ファクス"))
+                        else if (kind.Equals(KIND_FAX))
                         {
                             // ファクス
                             addr = new FaxAddress();
@@ -524,7 +524,7 @@ namespace BelnoTo
                             this.SetAddressListFax((FaxAddress)addr, Int32.Parse(seqNo), addr.Subdbid, yRow);
                             this._addrList.AddAdress(addr);
                         }
-                        else if (kind.Equals("IPファクス"))
+                        else if (kind.Equals(KIND_IPFAX))
                         {
                             // IPファクス
                             addr = new IPFaxAddress();
@@ -559,7 +559,7 @@ namespace BelnoTo
                             this.SetAddressListIPFax((IPFaxAddress)addr, Int32.Parse(seqNo), addr.Subdbid, yRow);
                             this._addrList.AddAdress(addr);
                         }
-                        else if (kind.Equals("ファイル"))
+                        else if (kind.Equals(KIND_FILE))
                         {
                             // ファイル
                             addr = new FileAddress();
