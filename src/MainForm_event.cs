@@ -449,25 +449,25 @@ namespace BelnoTo
 									fileAddress.Dn = fileAddress.Subdbid;
 									dgvMain[0,e.RowIndex].Value = fileAddress.Dn;
 								}
-								string sakiKind = "";
+								string protocol = "";
 								// The protocol labels map to stored protocol names. WebDAV is
 								// stored under its own protocol key.
 								switch (dgvMain[7+offset,e.RowIndex].Value.ToString())
 								{
 									case "Windows(SMB)":
-										sakiKind = "smb";
+										protocol = "smb";
 										break;
 									case "FTP":
-										sakiKind = "ftp";
+										protocol = "ftp";
 										break;
 									case "NetWare(IPX)":
-										sakiKind = "ipx";
+										protocol = "ipx";
 										break;
 									case "WebDAV":
-										sakiKind = "addonprotocol0225";
+										protocol = "addonprotocol0225";
 										break;
 								}
-								fileAddress.Protocol = sakiKind;
+								fileAddress.Protocol = protocol;
 								if(dgvMain[5+offset,e.RowIndex].Value!=null){
 									fileAddress.Url = dgvMain[5+offset,e.RowIndex].Value.ToString();
 								}
@@ -547,50 +547,50 @@ namespace BelnoTo
 				if(dgvMain[1,e.RowIndex].Value.ToString().Equals(KIND_FILE)){
 					if(e.ColumnIndex.Equals(7+offset)){
 						MachineGroupInfo machineGroupInfo = _sInfo.GetMachineGroup(_addrList.MachineId);
-						Int32 ctrl = 0;
+						Int32 protocolIndex = 0;
 						// This index selects the limit entry for the protocol, so the order FTP=0,
 						// SMB=1, IPX=2, WebDAV=3 must match the machine group arrays. An unmatched
 						// label falls back to index 0.
 						switch (((DataGridViewEx)sender)[7+offset,e.RowIndex].Value.ToString()){
 							case "FTP":
-								ctrl = 0;
+								protocolIndex = 0;
 								break;
 							case "Windows(SMB)":
-								ctrl = 1;
+								protocolIndex = 1;
 								break;
 							case "NetWare(IPX)":
-								ctrl = 2;
+								protocolIndex = 2;
 								break;
 							case "WebDAV":
-								ctrl = 3;
+								protocolIndex = 3;
 								break;						
 						}
 						DataGridViewTextBoxCell cell = (DataGridViewTextBoxCell)((DataGridViewEx)sender)[5+offset,e.RowIndex];
-						cell.MaxInputLength = machineGroupInfo.UrlFile[ctrl].MaxLength;
+						cell.MaxInputLength = machineGroupInfo.UrlFile[protocolIndex].MaxLength;
 						// An Enable value of 0 makes the cell read-only. Any other value makes it
 						// editable.
-						if(machineGroupInfo.UrlFile[ctrl].Enable.Equals(0)){
+						if(machineGroupInfo.UrlFile[protocolIndex].Enable.Equals(0)){
 							cell.ReadOnly = true;
 						}else{
 							cell.ReadOnly = false;
 						}
 						cell = (DataGridViewTextBoxCell)((DataGridViewEx)sender)[6+offset,e.RowIndex];
-						cell.MaxInputLength = machineGroupInfo.PathFile[ctrl].MaxLength;
-						if(machineGroupInfo.PathFile[ctrl].Enable.Equals(0)){
+						cell.MaxInputLength = machineGroupInfo.PathFile[protocolIndex].MaxLength;
+						if(machineGroupInfo.PathFile[protocolIndex].Enable.Equals(0)){
 							cell.ReadOnly = true;
 						}else{
 							cell.ReadOnly = false;
 						}
 						cell = (DataGridViewTextBoxCell)((DataGridViewEx)sender)[8+offset,e.RowIndex];
-						cell.MaxInputLength = machineGroupInfo.UsernameFile[ctrl].MaxLength;
-						if(machineGroupInfo.UsernameFile[ctrl].Enable.Equals(0)){
+						cell.MaxInputLength = machineGroupInfo.UsernameFile[protocolIndex].MaxLength;
+						if(machineGroupInfo.UsernameFile[protocolIndex].Enable.Equals(0)){
 							cell.ReadOnly = true;
 						}else{
 							cell.ReadOnly = false;
 						}
 						cell = (DataGridViewTextBoxCell)((DataGridViewEx)sender)[9+offset,e.RowIndex];
-						cell.MaxInputLength = machineGroupInfo.PwdFile[ctrl].MaxLength;
-						if(machineGroupInfo.PwdFile[ctrl].Enable.Equals(0)){
+						cell.MaxInputLength = machineGroupInfo.PwdFile[protocolIndex].MaxLength;
+						if(machineGroupInfo.PwdFile[protocolIndex].Enable.Equals(0)){
 							cell.ReadOnly = true;
 						}else{
 							cell.ReadOnly = false;
