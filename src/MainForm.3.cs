@@ -381,7 +381,7 @@ namespace BelnoTo
                     string strGroupNameList = "";
                     for (int i = 0; i < groups.Count; i++)
                     {
-                        GroupAddress group = (GroupAddress)groups[i];
+                        GroupAddress group = groups[i];
                         if (string.IsNullOrEmpty(strGroupNameList))
                         {
                             strGroupNameList = "[" + group.Cn + "]";
@@ -403,7 +403,7 @@ namespace BelnoTo
                     for (int j = 0; j < groups.Count; j++)
                     {
                         //グループメンバを削除
-                        GroupAddress group = (GroupAddress)groups[j];
+                        GroupAddress group = groups[j];
                         group.RemoveMember(addr);
 
                         //表示行を検索して、メンバー数を再表示する
