@@ -442,12 +442,12 @@ namespace BelnoTo {
                     // Import形式選択ダイアログで「キャンセル」が押された場合は、残りの処理を飛ばす
                     while (!importCSVReOpenCheck) {
 
-                        SelectModelDlg dlg02 = new SelectModelDlg(_addrList, _sInfo, (int)FormEnum.FILE_STATUS.CSV, selectFilePath, csvFileType);
-                        if (dlg02.ShowDialog().Equals(DialogResult.OK)) {
+                        SelectModelDlg modelDlg = new SelectModelDlg(_addrList, _sInfo, (int)FormEnum.FILE_STATUS.CSV, selectFilePath, csvFileType);
+                        if (modelDlg.ShowDialog().Equals(DialogResult.OK)) {
                             // 選択対象が選択された場合
-                            SelectCsvDataDlg dlg03 = new SelectCsvDataDlg(_addrList, _sInfo, (int)FormEnum.IMPORT_EXTENSION.NON_EXT, selectFilePath);
+                            SelectCsvDataDlg csvDataDlg = new SelectCsvDataDlg(_addrList, _sInfo, (int)FormEnum.IMPORT_EXTENSION.NON_EXT, selectFilePath);
 
-                            DialogResult retDialog = dlg03.ShowDialog();
+                            DialogResult retDialog = csvDataDlg.ShowDialog();
                             // 対象データ選択ダイアログで「OK」が押された場合
                             if (retDialog.Equals(DialogResult.OK)) {
                                 importCSVReOpenCheck = true;
@@ -509,8 +509,8 @@ namespace BelnoTo {
                         }
                     }
                 } else if (importFileType.Equals(".abk")) {
-                    SelectModelDlg dlg02 = new SelectModelDlg(_addrList, _sInfo, (int)FormEnum.FILE_STATUS.ABK, selectFilePath, "1");
-                    if (dlg02.ShowDialog().Equals(DialogResult.OK)) {
+                    SelectModelDlg modelDlg = new SelectModelDlg(_addrList, _sInfo, (int)FormEnum.FILE_STATUS.ABK, selectFilePath, "1");
+                    if (modelDlg.ShowDialog().Equals(DialogResult.OK)) {
                         // ReadABKFile may set _openAsOneTouch and fill _ht through the refs; both
                         // are reset in finally, so neither state survives past this call.
                         int readResult = af.ReadABKFile(selectFilePath, _addrList, _sInfo ,ref _openAsOneTouch , ref _ht);
@@ -739,14 +739,14 @@ namespace BelnoTo {
                     // WAVE_EXT extension type; a normal list first asks which address list to
                     // target.
                     if (_addrList.IsOneTouch) {
-                        SelectCsvDataDlg dlg04 = new SelectCsvDataDlg(_addrList, _sInfo, (int)FormEnum.IMPORT_EXTENSION.WAVE_EXT, selectedFile);
+                        SelectCsvDataDlg csvDataDlg = new SelectCsvDataDlg(_addrList, _sInfo, (int)FormEnum.IMPORT_EXTENSION.WAVE_EXT, selectedFile);
 
-                        DialogResult retDialog = dlg04.ShowDialog();
+                        DialogResult retDialog = csvDataDlg.ShowDialog();
                         // 対象データ選択ダイアログで「OK」が押された場合
                         if (retDialog.Equals(DialogResult.OK)) {
-                            LogDlg dlg01 = new LogDlg(this);
-                            dlg01.ImportResultShow(ImportLog._logFilePath);
-                            dlg01.Show(this);
+                            LogDlg logDlg = new LogDlg(this);
+                            logDlg.ImportResultShow(ImportLog._logFilePath);
+                            logDlg.Show(this);
                         }else if(retDialog.Equals(DialogResult.Cancel)){
                             // 対象データ選択ダイアログで「キャンセル」が押された場合
                             return;
@@ -758,19 +758,19 @@ namespace BelnoTo {
                         //ファイル選択 → Import形式選択 → 対象データ選択と戻る可能性がある為、ループ処理
                         // Import形式選択ダイアログで「キャンセル」が押された場合は、残りの処理を飛ばす
                         while (!importCSVReOpenCheck) {
-                            SelectAddressList dlg01 = new SelectAddressList(_addrList, _sInfo, (int)FormEnum.FILE_STATUS.CSV, selectedFile, csvFileType);
-                            if (dlg01.ShowDialog().Equals(DialogResult.OK)) {
+                            SelectAddressList addressListDlg = new SelectAddressList(_addrList, _sInfo, (int)FormEnum.FILE_STATUS.CSV, selectedFile, csvFileType);
+                            if (addressListDlg.ShowDialog().Equals(DialogResult.OK)) {
                                 // 選択対象が選択された場合
-                                SelectCsvDataDlg dlg04 = new SelectCsvDataDlg(_addrList, _sInfo, (int)FormEnum.IMPORT_EXTENSION.NON_EXT, selectedFile);
+                                SelectCsvDataDlg csvDataDlg = new SelectCsvDataDlg(_addrList, _sInfo, (int)FormEnum.IMPORT_EXTENSION.NON_EXT, selectedFile);
 
-                                DialogResult retDialog = dlg04.ShowDialog();
+                                DialogResult retDialog = csvDataDlg.ShowDialog();
                                 // 対象データ選択ダイアログで「OK」が押された場合
                                 if (retDialog.Equals(DialogResult.OK)) {
                                     importCSVReOpenCheck = true;
 
-                                    LogDlg dlg02 = new LogDlg(this);
-                                    dlg02.ImportResultShow(ImportLog._logFilePath);
-                                    dlg02.Show(this);
+                                    LogDlg logDlg = new LogDlg(this);
+                                    logDlg.ImportResultShow(ImportLog._logFilePath);
+                                    logDlg.Show(this);
 
                                 } else if (retDialog.Equals(DialogResult.Cancel)) {
                                     // 対象データ選択ダイアログで「キャンセル」が押された場合
@@ -808,12 +808,12 @@ namespace BelnoTo {
                         // 項目番号を再割り当て（ワンタッチ用）
                         _addrList.SortOneTouch(1);
 
-                        LogDlg dlg02 = new LogDlg(this);
-                        dlg02.ImportResultShow(ImportLog._logFilePath);
-                        dlg02.Show(this);
+                        LogDlg logDlg = new LogDlg(this);
+                        logDlg.ImportResultShow(ImportLog._logFilePath);
+                        logDlg.Show(this);
                     } else {
-                        SelectAddressList dlg01 = new SelectAddressList(_addrList, _sInfo, (int)FormEnum.FILE_STATUS.ABK, selectedFile, "1");
-                        if (dlg01.ShowDialog().Equals(DialogResult.OK)) {
+                        SelectAddressList addressListDlg = new SelectAddressList(_addrList, _sInfo, (int)FormEnum.FILE_STATUS.ABK, selectedFile, "1");
+                        if (addressListDlg.ShowDialog().Equals(DialogResult.OK)) {
                             int readResult = af.ReadABKFile(selectedFile, _addrList, _sInfo, ref _openAsOneTouch, ref _ht);
                             if ((readResult == 9007) ||
                                 (readResult == 9008)
@@ -824,9 +824,9 @@ namespace BelnoTo {
                                 return;
                             }
 
-                            LogDlg dlg02 = new LogDlg(this);
-                            dlg02.ImportResultShow(ImportLog._logFilePath);
-                            dlg02.Show(this);
+                            LogDlg logDlg = new LogDlg(this);
+                            logDlg.ImportResultShow(ImportLog._logFilePath);
+                            logDlg.Show(this);
 
                         } else {
                             return;
