@@ -92,10 +92,10 @@ namespace BelnoTo
                             }
 
                             // 変更前の値を設定
-                            string tmp = m_undoVal[j];
+                            string oldValue = m_undoVal[j];
 
                             // 変更前の値が空文字かつ現在の値が空文字の場合は次のセルを見に行く
-                            if (String.IsNullOrEmpty(tmp) && (this.dgvMain[m_pUndo[i].X, m_pUndo[i].Y].Value != null) && dgvMain[m_pUndo[i].X, m_pUndo[i].Y].Value.ToString().Equals(""))
+                            if (String.IsNullOrEmpty(oldValue) && (this.dgvMain[m_pUndo[i].X, m_pUndo[i].Y].Value != null) && dgvMain[m_pUndo[i].X, m_pUndo[i].Y].Value.ToString().Equals(""))
                             {
                                 j++;
                             }
@@ -115,7 +115,7 @@ namespace BelnoTo
                                 // handlers raised by that write can tell a restore apart from a
                                 // user edit.
                                 _noChange = true;
-                                dgvMain[m_pUndo[i].X, m_pUndo[i].Y].Value = tmp;
+                                dgvMain[m_pUndo[i].X, m_pUndo[i].Y].Value = oldValue;
                                 // The restored grid value is passed on to the address list at this
                                 // row and column, so the list and the grid stay in step.
                                 this.ChangeAddrList(m_pUndo[i].Y, m_pUndo[i].X);
@@ -253,7 +253,7 @@ namespace BelnoTo
                     if (text.IndexOf("\r\n") >= 0)
                     {
                         text = text.Replace("\r\n", "\r");
-                        string[] stringArray = text.Split(char.Parse("\r"));
+                        string[] lines = text.Split(char.Parse("\r"));
                         // Pasting starts at the top-left selected cell rather than at the current
                         // cell, so a paste into a selection made from the bottom right still fills
                         // from the top left.
@@ -262,25 +262,25 @@ namespace BelnoTo
                         row = cell.RowIndex;
 
                         int k = 0;
-                        for (int i = 0; i < stringArray.Length; i++)
+                        for (int i = 0; i < lines.Length; i++)
                         {
-                            if (stringArray[i].IndexOf("\t") >= 0)
+                            if (lines[i].IndexOf("\t") >= 0)
                             {
-                                string[] stringArray2 = stringArray[i].Split(char.Parse("\t"));
-                                for (int j = 0; j < stringArray2.Length; j++)
+                                string[] values = lines[i].Split(char.Parse("\t"));
+                                for (int j = 0; j < values.Length; j++)
                                 {
                                     // Tab-separated rows fill cells across. k counts every cell
                                     // pasted over all rows and is passed through as the running
                                     // index. If CellPaste returns false, the rest of the paste is
                                     // stopped, and cells already written stay as they are.
-                                    if (!CellPaste(row, col, i, j, stringArray, stringArray2, 1, k))
+                                    if (!CellPaste(row, col, i, j, lines, values, 1, k))
                                     {
                                         return;
                                     }
                                     k++;
                                 }
                             }
-                            else if (!CellPaste(row, col, i, 0, stringArray, null, 2, 0))
+                            else if (!CellPaste(row, col, i, 0, lines, null, 2, 0))
                             {
                                 return;
                             }
@@ -288,11 +288,11 @@ namespace BelnoTo
                     }
                     else if (text.IndexOf("\t") >= 0)
                     {
-                        string[] stringArray3 = text.Split(char.Parse("\t"));
+                        string[] values = text.Split(char.Parse("\t"));
                         col = GetLeftTopCell().ColumnIndex;
-                        for (int l = 0; l < stringArray3.Length; l++)
+                        for (int l = 0; l < values.Length; l++)
                         {
-                            if (!CellPaste(row, col, 0, l, null, stringArray3, 3, 0))
+                            if (!CellPaste(row, col, 0, l, null, values, 3, 0))
                             {
                                 return;
                             }
