@@ -64,19 +64,19 @@ namespace BelnoTo
 							// member. In that case the user is told which groups will lose it
 							// before confirming the move.
 							if(GroupMemberChk(_addrList, addr, ref groupList)){
-								string member = "";
+								string groupNames = "";
 								// This builds the group list for the message, e.g. groups "A" and
 								// "B" give "[A],[B]".
 								for(int i = 0; i < groupList.Count; i++){
 									GroupAddress groupA = groupList[i];
-									if(string.IsNullOrEmpty(member)){
-										member = "["+groupA.Cn+"]";
+									if(string.IsNullOrEmpty(groupNames)){
+										groupNames = "["+groupA.Cn+"]";
 									}else{
-										member = member + ",[" + groupA.Cn + "]"; 
+										groupNames = groupNames + ",[" + groupA.Cn + "]"; 
 									}
 
 								}
-								Message.ShowMessageDlg("3016","["+ addr.Cn+ "]", member);
+								Message.ShowMessageDlg("3016","["+ addr.Cn+ "]", groupNames);
 								// Answering No restores the previous number and stops. Nothing is
 								// removed from the groups.
 								if(Message.ShowMessageDlg("1002").Equals(System.Windows.Forms.DialogResult.No)){
@@ -119,7 +119,7 @@ namespace BelnoTo
 									}
 									// A group that moves to another book loses all its members, so
 									// its displayed count becomes 0.
-									if(ad.GetType().Name.ToString().Equals("GroupAddress")){
+									if(ad.GetType().Name.Equals("GroupAddress")){
 										((GroupAddress)ad).ClearMember();
 										dgvMain[5+offset,e.RowIndex].Value = 0;
 									}
