@@ -778,10 +778,8 @@ namespace BelnoTo
 
                 string extension = System.IO.Path.GetExtension(filePath);
                 // The comparison ignores case, so "DATA.CSV" gives 2.
-                int cpResult = string.Compare(extension, ".csv", true);
-
                 // ファイルの拡張子判定
-                if (cpResult.Equals(0))
+                if (string.Compare(extension, ".csv", true).Equals(0))
                 {
                     return 2;
                 }
