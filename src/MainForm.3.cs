@@ -525,23 +525,23 @@ namespace BelnoTo
                 MachineGroupInfo machineGroup = _sInfo.GetMachineGroup(_addrList.MachineId);
 
                 //表示する宛先詳細情報を格納するフォルダ名のインデックスを判別
-                int col = 0;
-                // col indexes the per-protocol UrlFile, PathFile, UsernameFile and PwdFile arrays.
+                int protocolIndex = 0;
+                // protocolIndex indexes the per-protocol UrlFile, PathFile, UsernameFile and PwdFile arrays.
                 // An unknown protocol code falls back to index 0. As everywhere else, "80" is SMB
                 // (index 1) and "81" is FTP (index 0).
                 switch (_sInfo.FileProtocol)
                 {
                     case "80":
-                        col = 1; //SMB
+                        protocolIndex = 1; //SMB
                         break;
                     case "81":
-                        col = 0; //FTP
+                        protocolIndex = 0; //FTP
                         break;
                     case "82":
-                        col = 2; //IPX
+                        protocolIndex = 2; //IPX
                         break;
                     case "83":
-                        col = 3; //WebDAV
+                        protocolIndex = 3; //WebDAV
                         break;
                     default:
                         break;
@@ -623,12 +623,12 @@ namespace BelnoTo
                     }
 
                     //宛先
-                    int o = 0;
+                    int plainCount = 0;
                     // The plain entries fill whatever part of the one-touch maximum the three slot
                     // kinds leave free, numbered from 000. For example, 500 - 40 - 10 - 100 gives
                     // 宛先000 to 宛先349. A negative result adds no items.
-                    o = int.Parse(machineGroup.MaxAddressCountOneTouch) - int.Parse(machineGroup.AddressCountOneTouch) - int.Parse(machineGroup.AddressCountFavorite) - int.Parse(machineGroup.AddressCountShort);
-                    for (int i = 0; i < o; i++)
+                    plainCount = int.Parse(machineGroup.MaxAddressCountOneTouch) - int.Parse(machineGroup.AddressCountOneTouch) - int.Parse(machineGroup.AddressCountFavorite) - int.Parse(machineGroup.AddressCountShort);
+                    for (int i = 0; i < plainCount; i++)
                     {
                         StringBuilder sb = new StringBuilder();
                         sb.AppendFormat("宛先{0:000}", i);
@@ -906,7 +906,7 @@ namespace BelnoTo
                     file_col_0.Name = "HOST_NAME";
                     file_col_0.HeaderText = "ホスト名";
                     file_col_0.Width = 200 * Magnification1 / Magnification2;
-                    if (machineGroup.UrlFile[col].Enable.Equals(0))
+                    if (machineGroup.UrlFile[protocolIndex].Enable.Equals(0))
                     {
                         file_col_0.ReadOnly = true;
                     }
@@ -918,7 +918,7 @@ namespace BelnoTo
                     file_col_1.Name = "PATH";
                     file_col_1.HeaderText = "パス";
                     file_col_1.Width = 150 * Magnification1 / Magnification2;
-                    if (machineGroup.PathFile[col].Enable.Equals(0))
+                    if (machineGroup.PathFile[protocolIndex].Enable.Equals(0))
                     {
                         file_col_1.ReadOnly = true;
                     }
@@ -990,7 +990,7 @@ namespace BelnoTo
                     file_col_3.Name = "USER_NAME";
                     file_col_3.HeaderText = "ユーザ名";
                     file_col_3.Width = 150 * Magnification1 / Magnification2;
-                    if (machineGroup.UsernameFile[col].Enable.Equals(0))
+                    if (machineGroup.UsernameFile[protocolIndex].Enable.Equals(0))
                     {
                         file_col_3.ReadOnly = true;
                     }
@@ -1002,7 +1002,7 @@ namespace BelnoTo
                     file_col_4.Name = "USER_PASS";
                     file_col_4.HeaderText = "パスワード";
                     file_col_4.Width = 150 * Magnification1 / Magnification2;
-                    if (machineGroup.PwdFile[col].Enable.Equals(0))
+                    if (machineGroup.PwdFile[protocolIndex].Enable.Equals(0))
                     {
                         file_col_4.ReadOnly = true;
                     }
