@@ -491,9 +491,9 @@ namespace BelnoTo
                 // so its state survives.
                 if (dgvMain.Rows[orgRow].IsNewRow)
                 {
-                    bool tmp = mnuItemBack.Enabled;
+                    bool backEnabled = mnuItemBack.Enabled;
                     tscKind_SelectedIndexChanged(sender, e);
-                    mnuItemBack.Enabled = tmp;
+                    mnuItemBack.Enabled = backEnabled;
                 }
 
                 //カレントをもとの位置へ移動
