@@ -177,7 +177,7 @@ namespace BelnoTo
         /// メモリupを表示用のメモリup名称で相互に変換
         /// (相互) Magicode→DN→Magicode
         /// </summary>
-        private string setDnNumber(int dn)
+        private string getDnName(int dn)
         {
 
             MachineGroupInfo mInfo = this._sInfo.GetMachineGroup(this._addrList.MachineId);

@@ -582,7 +582,7 @@ namespace BelnoTo
                     && dgvMain.Rows[dgvMain.RowCount - 1].IsNewRow
                     && !getDnNumber(dgvMain[2, (dgvMain.RowCount - 1)].Value.ToString()).Equals(_newRowDn))
                 {
-                    dgvMain[2, (dgvMain.RowCount - 1)].Value = setDnNumber(int.Parse(_newRowDn));
+                    dgvMain[2, (dgvMain.RowCount - 1)].Value = getDnName(int.Parse(_newRowDn));
                 }
                 else
                 {

@@ -444,7 +444,7 @@ namespace BelnoTo
                     if (this._openAsOneTouch && this._ht[email.Dn] != null)
                     {
                         // 同じ登録No.のものがあったら、重複分と上書きされた分で表示番号変更する
-                        strBuildDnCell.Append(this.setDnNumber(int.Parse(this._ht[email.Dn].ToString())));
+                        strBuildDnCell.Append(this.getDnName(int.Parse(this._ht[email.Dn].ToString())));
                         email.Dn = this._ht[email.Dn].ToString();
                     }
                     else
@@ -452,7 +452,7 @@ namespace BelnoTo
                         // int.Parse throws if Dn is not numeric. The catch below then logs it,
                         // shows message "9999" and returns, and a new row is not added to the
                         // grid.
-                        strBuildDnCell.Append(this.setDnNumber(int.Parse(email.Dn)));
+                        strBuildDnCell.Append(this.getDnName(int.Parse(email.Dn)));
                     }
 
                     addrRow.Cells[2].Value = strBuildDnCell.ToString();
@@ -601,12 +601,12 @@ namespace BelnoTo
                     if (this._openAsOneTouch && this._ht[ifax.Dn] != null)
                     {
                         // 同じ登録No.のものがあったら、重複分と上書きされた分で表示番号変更する
-                        strBuildDnCell.Append(this.setDnNumber(int.Parse(this._ht[ifax.Dn].ToString())));
+                        strBuildDnCell.Append(this.getDnName(int.Parse(this._ht[ifax.Dn].ToString())));
                         ifax.Dn = this._ht[ifax.Dn].ToString();
                     }
                     else
                     {
-                        strBuildDnCell.Append(this.setDnNumber(int.Parse(ifax.Dn)));
+                        strBuildDnCell.Append(this.getDnName(int.Parse(ifax.Dn)));
                     }
 
                     addrRow.Cells[2].Value = strBuildDnCell.ToString();
@@ -754,12 +754,12 @@ namespace BelnoTo
                     if (this._openAsOneTouch && this._ht[fax.Dn] != null)
                     {
                         // 同じ登録No.のものがあったら、重複分と上書きされた分で表示番号変更する
-                        strBuildDnCell.Append(this.setDnNumber(int.Parse(this._ht[fax.Dn].ToString())));
+                        strBuildDnCell.Append(this.getDnName(int.Parse(this._ht[fax.Dn].ToString())));
                         fax.Dn = this._ht[fax.Dn].ToString();
                     }
                     else
                     {
-                        strBuildDnCell.Append(this.setDnNumber(int.Parse(fax.Dn)));
+                        strBuildDnCell.Append(this.getDnName(int.Parse(fax.Dn)));
                     }
 
                     addrRow.Cells[2].Value = strBuildDnCell.ToString();
@@ -933,12 +933,12 @@ namespace BelnoTo
                     if (this._openAsOneTouch && this._ht[ipfax.Dn] != null)
                     {
                         // 同じ登録No.のものがあったら、重複分と上書きされた分で表示番号変更する
-                        strBuildDnCell.Append(this.setDnNumber(int.Parse(this._ht[ipfax.Dn].ToString())));
+                        strBuildDnCell.Append(this.getDnName(int.Parse(this._ht[ipfax.Dn].ToString())));
                         ipfax.Dn = this._ht[ipfax.Dn].ToString();
                     }
                     else
                     {
-                        strBuildDnCell.Append(this.setDnNumber(int.Parse(ipfax.Dn)));
+                        strBuildDnCell.Append(this.getDnName(int.Parse(ipfax.Dn)));
                     }
 
                     addrRow.Cells[2].Value = strBuildDnCell.ToString();
@@ -1185,12 +1185,12 @@ namespace BelnoTo
                     if (this._openAsOneTouch && this._ht[file.Dn] != null)
                     {
                         // 同じ登録No.のものがあったら、重複分と上書きされた分で表示番号変更する
-                        strBuildDnCell.Append(this.setDnNumber(int.Parse(this._ht[file.Dn].ToString())));
+                        strBuildDnCell.Append(this.getDnName(int.Parse(this._ht[file.Dn].ToString())));
                         file.Dn = this._ht[file.Dn].ToString();
                     }
                     else
                     {
-                        strBuildDnCell.Append(this.setDnNumber(int.Parse(file.Dn)));
+                        strBuildDnCell.Append(this.getDnName(int.Parse(file.Dn)));
                     }
 
                     addrRow.Cells[2].Value = strBuildDnCell.ToString();

@@ -97,7 +97,7 @@ namespace BelnoTo
                     if (_openAsOneTouch && _ht[group.Dn] != null)
                     {
                         // 表示文字列を入れ替える
-                        dispText.Append(this.setDnNumber(Int32.Parse(_ht[group.Dn].ToString())));
+                        dispText.Append(this.getDnName(Int32.Parse(_ht[group.Dn].ToString())));
                         // ダイアル文字列も入れ替える
                         group.Dn = _ht[group.Dn].ToString();
                     }
@@ -105,7 +105,7 @@ namespace BelnoTo
                     {
                         // Int32.Parse throws on a Dn that is not numeric. The catch below shows
                         // message 9999 and the row is left half filled.
-                        dispText.Append(this.setDnNumber(Int32.Parse(group.Dn)));
+                        dispText.Append(this.getDnName(Int32.Parse(group.Dn)));
                     }
 
                     row.Cells[2].Value = dispText.ToString();

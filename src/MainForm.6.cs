@@ -102,7 +102,7 @@ namespace BelnoTo
                                         // being filled does not count as a clash with itself.
                                         if (!y.Equals(dgvMain.CurrentCell.RowIndex)
                                             && dgvMain[2, y].Value != null
-                                            && setDnNumber(int.Parse(addCandidateDn)).Equals(dgvMain[2, y].Value.ToString()))
+                                            && getDnName(int.Parse(addCandidateDn)).Equals(dgvMain[2, y].Value.ToString()))
                                         {
                                             unusable = true;
                                             break;
@@ -115,7 +115,7 @@ namespace BelnoTo
                                     // handler treats the write as a default rather than a user
                                     // edit.
                                     _noChange = true;
-                                    dgvMain[2, dgvMain.RowCount - 1].Value = setDnNumber(int.Parse(addCandidateDn));
+                                    dgvMain[2, dgvMain.RowCount - 1].Value = getDnName(int.Parse(addCandidateDn));
                                     break;
                                 }
                                 // 候補番号が使用できないので、1から最大数までで使用できる番号を探す
@@ -133,7 +133,7 @@ namespace BelnoTo
                                     {
                                         // 割り当てられていなかったので新しい番号で追加する
                                         _noChange = true;
-                                        dgvMain[2, dgvMain.RowCount - 1].Value = setDnNumber(x);
+                                        dgvMain[2, dgvMain.RowCount - 1].Value = getDnName(x);
                                         break;
                                     }
                                 }
@@ -158,7 +158,7 @@ namespace BelnoTo
                                 if (_addrList.GetAddressFromDn(addCandidateDn) == null)
                                 {
                                     _noChange = true;
-                                    dgvMain[2, dgvMain.RowCount - 1].Value = setDnNumber(tempCount);
+                                    dgvMain[2, dgvMain.RowCount - 1].Value = getDnName(tempCount);
                                     break;
                                 }
                             }
