@@ -171,7 +171,7 @@ namespace BelnoTo
                         // The undo array is sized to the selected cells but left at its default
                         // points. Every entry is (0,0), which has X of 2 or less, so a later undo
                         // restores nothing and does not move the current cell.
-                        m_pUndo = new Point[GetSelectedCell()];
+                        m_pUndo = new Point[GetSelectedCellCount()];
 
                         foreach (DataGridViewCell cell in dgvMain.SelectedCells)
                         {

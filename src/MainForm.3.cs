@@ -139,7 +139,7 @@ namespace BelnoTo
                     if (2 < dgvMain.CurrentCell.ColumnIndex)
                     {
                         //Undoデータ用配列作成
-                        m_pUndo = new Point[GetSelectedCell()];
+                        m_pUndo = new Point[GetSelectedCellCount()];
                        
                         for (int i = 0; i < dgvMain.SelectedCells.Count; i++)
                         {

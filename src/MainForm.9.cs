@@ -1229,7 +1229,7 @@ namespace BelnoTo
         /// 選択したcell数を(貼付可能cell数のみ)を返却
         /// </summary>
         /// <returns>cell数</returns>
-        private int GetSelectedCell()
+        private int GetSelectedCellCount()
         {
             try
             {

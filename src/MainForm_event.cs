@@ -184,7 +184,7 @@ namespace BelnoTo
 			                			// whose point is still (0,0) counts as free. Because only
 			                			// columns above 2 are recorded, a real entry never has X
 			                			// equal to 0.
-			                			m_pUndo = new Point[GetSelectedCell()];
+			                			m_pUndo = new Point[GetSelectedCellCount()];
 			                			mnuItemBack.Enabled = true;
                 						tsUndo.Enabled = true;
 			                		}
