@@ -14,7 +14,7 @@ namespace BelnoTo
         /// <summary>
         /// フォーム表記情報取得
         /// </summary>
-        private void FormTileDisplay()
+        private void FormTitleDisplay()
         {
             // Builds the window title, for example TOOL_NAME + " - [" + group name + " : " +
             // NORMAL_NAME + "]". Any failure is logged and shown with message 9999 instead of

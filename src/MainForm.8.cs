@@ -580,7 +580,7 @@ namespace BelnoTo
                     // Clearing the changed flag and refreshing the title happen only when every
                     // book saved or was skipped as empty.
                     _chgFlg = false;
-                    FormTileDisplay();
+                    FormTitleDisplay();
                 }
             }
             catch
@@ -796,7 +796,7 @@ namespace BelnoTo
                         // For the one-touch list there is a single file, so its save alone clears
                         // the changed flag here.
                         _chgFlg = false;
-                        FormTileDisplay();
+                        FormTitleDisplay();
                     }
                     else
                     {

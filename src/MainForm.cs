@@ -291,7 +291,7 @@ namespace BelnoTo {
                     SetDataGridColums();
                     SetFormItem((int)FormEnum.TOOL_STATUS.OPEN);
                     SetKindList();
-                    FormTileDisplay();
+                    FormTitleDisplay();
 
                     // A new, empty book starts out unchanged, so closing it straight away does not
                     // prompt to save.
@@ -617,7 +617,7 @@ namespace BelnoTo {
 
                 SetFormItem((int)FormEnum.TOOL_STATUS.OPEN);
                 SetKindList();
-                FormTileDisplay();
+                FormTitleDisplay();
                 // Loading counts as unchanged, so the flag is cleared last, after the grid fill
                 // that may have raised change events.
                 _chgFlg = false;
