@@ -437,15 +437,15 @@ namespace BelnoTo
                 {
                     // 登録No.
                     StringBuilder strBuildDnCell = new StringBuilder();
-                    // When the file was opened as one-touch, _ht maps a registration number to its
+                    // When the file was opened as one-touch, _htOldDn maps a registration number to its
                     // replacement number. The entry's Dn is rewritten to that mapped value, so
                     // column 0 and the display column both show the replacement rather than the
                     // number read from the file.
-                    if (this._openAsOneTouch && this._ht[email.Dn] != null)
+                    if (this._openAsOneTouch && this._htOldDn[email.Dn] != null)
                     {
                         // 同じ登録No.のものがあったら、重複分と上書きされた分で表示番号変更する
-                        strBuildDnCell.Append(this.getDnName(int.Parse(this._ht[email.Dn].ToString())));
-                        email.Dn = this._ht[email.Dn].ToString();
+                        strBuildDnCell.Append(this.getDnName(int.Parse(this._htOldDn[email.Dn].ToString())));
+                        email.Dn = this._htOldDn[email.Dn].ToString();
                     }
                     else
                     {
@@ -598,11 +598,11 @@ namespace BelnoTo
                 {
                     // 登録No.
                     StringBuilder strBuildDnCell = new StringBuilder();
-                    if (this._openAsOneTouch && this._ht[ifax.Dn] != null)
+                    if (this._openAsOneTouch && this._htOldDn[ifax.Dn] != null)
                     {
                         // 同じ登録No.のものがあったら、重複分と上書きされた分で表示番号変更する
-                        strBuildDnCell.Append(this.getDnName(int.Parse(this._ht[ifax.Dn].ToString())));
-                        ifax.Dn = this._ht[ifax.Dn].ToString();
+                        strBuildDnCell.Append(this.getDnName(int.Parse(this._htOldDn[ifax.Dn].ToString())));
+                        ifax.Dn = this._htOldDn[ifax.Dn].ToString();
                     }
                     else
                     {
@@ -751,11 +751,11 @@ namespace BelnoTo
                 {
                     // 登録No.
                     StringBuilder strBuildDnCell = new StringBuilder();
-                    if (this._openAsOneTouch && this._ht[fax.Dn] != null)
+                    if (this._openAsOneTouch && this._htOldDn[fax.Dn] != null)
                     {
                         // 同じ登録No.のものがあったら、重複分と上書きされた分で表示番号変更する
-                        strBuildDnCell.Append(this.getDnName(int.Parse(this._ht[fax.Dn].ToString())));
-                        fax.Dn = this._ht[fax.Dn].ToString();
+                        strBuildDnCell.Append(this.getDnName(int.Parse(this._htOldDn[fax.Dn].ToString())));
+                        fax.Dn = this._htOldDn[fax.Dn].ToString();
                     }
                     else
                     {
@@ -930,11 +930,11 @@ namespace BelnoTo
                 {
                     // 登録No.
                     StringBuilder strBuildDnCell = new StringBuilder();
-                    if (this._openAsOneTouch && this._ht[ipfax.Dn] != null)
+                    if (this._openAsOneTouch && this._htOldDn[ipfax.Dn] != null)
                     {
                         // 同じ登録No.のものがあったら、重複分と上書きされた分で表示番号変更する
-                        strBuildDnCell.Append(this.getDnName(int.Parse(this._ht[ipfax.Dn].ToString())));
-                        ipfax.Dn = this._ht[ipfax.Dn].ToString();
+                        strBuildDnCell.Append(this.getDnName(int.Parse(this._htOldDn[ipfax.Dn].ToString())));
+                        ipfax.Dn = this._htOldDn[ipfax.Dn].ToString();
                     }
                     else
                     {
@@ -1182,11 +1182,11 @@ namespace BelnoTo
                 {
                     // 登録No.
                     StringBuilder strBuildDnCell = new StringBuilder();
-                    if (this._openAsOneTouch && this._ht[file.Dn] != null)
+                    if (this._openAsOneTouch && this._htOldDn[file.Dn] != null)
                     {
                         // 同じ登録No.のものがあったら、重複分と上書きされた分で表示番号変更する
-                        strBuildDnCell.Append(this.getDnName(int.Parse(this._ht[file.Dn].ToString())));
-                        file.Dn = this._ht[file.Dn].ToString();
+                        strBuildDnCell.Append(this.getDnName(int.Parse(this._htOldDn[file.Dn].ToString())));
+                        file.Dn = this._htOldDn[file.Dn].ToString();
                     }
                     else
                     {

@@ -94,12 +94,12 @@ namespace BelnoTo
                     System.Text.StringBuilder dispText = new System.Text.StringBuilder();
 
                     // 個別ダイヤルでかつ
-                    if (_openAsOneTouch && _ht[group.Dn] != null)
+                    if (_openAsOneTouch && _htOldDn[group.Dn] != null)
                     {
                         // 表示文字列を入れ替える
-                        dispText.Append(this.getDnName(Int32.Parse(_ht[group.Dn].ToString())));
+                        dispText.Append(this.getDnName(Int32.Parse(_htOldDn[group.Dn].ToString())));
                         // ダイアル文字列も入れ替える
-                        group.Dn = _ht[group.Dn].ToString();
+                        group.Dn = _htOldDn[group.Dn].ToString();
                     }
                     else
                     {

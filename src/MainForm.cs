@@ -89,7 +89,7 @@ namespace BelnoTo {
         private string _newRowDn = "";                                 //新規行のDn(未入力判定用値格納バッファ)
         public bool _useSearchReplace = true;                          // 検索と置換機能を使うかどうか
         // 暗証番号
-        private System.Collections.Hashtable _ht = new System.Collections.Hashtable();
+        private System.Collections.Hashtable _htOldDn = new System.Collections.Hashtable();
         // 暗証番号情報の解析の為に、必要です
         public bool _openAsOneTouch;                                   // ABKファイルを開くとき、ワンタッチワザ情報として開く
 
@@ -511,9 +511,9 @@ namespace BelnoTo {
                 } else if (importFileType.Equals(".abk")) {
                     SelectModelDlg modelDlg = new SelectModelDlg(_addrList, _sInfo, (int)FormEnum.FILE_STATUS.ABK, selectFilePath, "1");
                     if (modelDlg.ShowDialog().Equals(DialogResult.OK)) {
-                        // ReadABKFile may set _openAsOneTouch and fill _ht through the refs; both
+                        // ReadABKFile may set _openAsOneTouch and fill _htOldDn through the refs; both
                         // are reset in finally, so neither state survives past this call.
-                        int readResult = af.ReadABKFile(selectFilePath, _addrList, _sInfo ,ref _openAsOneTouch , ref _ht);
+                        int readResult = af.ReadABKFile(selectFilePath, _addrList, _sInfo ,ref _openAsOneTouch , ref _htOldDn);
 
                         // Only these three result codes are reported and stop the open; any other
                         // value carries on to sorting and display.
@@ -637,10 +637,10 @@ namespace BelnoTo {
                 // Reset on every exit so the one-touch flag set by ReadABKFile does not affect the
                 // next open or import.
                 _openAsOneTouch = false;
-                if (_ht != null) _ht.Clear();
-                // _ht is set to null, not just cleared, so whatever reads it next must create it
+                if (_htOldDn != null) _htOldDn.Clear();
+                // _htOldDn is set to null, not just cleared, so whatever reads it next must create it
                 // again or accept null.
-                _ht = null;
+                _htOldDn = null;
                 DebugLog.WriteTraceLog(DebugLog.TraceLogMode.Out, this.GetType().FullName, System.Reflection.MethodBase.GetCurrentMethod().Name);
             }
         }
@@ -793,7 +793,7 @@ namespace BelnoTo {
                 // the grid below.
                 if (importFileType.Equals(".abk")) {
                     if (_addrList.IsOneTouch) {
-                        int readResult = af.ReadABKFile(selectedFile, _addrList, _sInfo, ref _openAsOneTouch, ref _ht);
+                        int readResult = af.ReadABKFile(selectedFile, _addrList, _sInfo, ref _openAsOneTouch, ref _htOldDn);
                         // Unlike Open, result 9009 is not treated as a failure here, so the import
                         // carries on to sorting and the log.
                         if ((readResult == 9007) ||
@@ -814,7 +814,7 @@ namespace BelnoTo {
                     } else {
                         SelectAddressList addressListDlg = new SelectAddressList(_addrList, _sInfo, (int)FormEnum.FILE_STATUS.ABK, selectedFile, "1");
                         if (addressListDlg.ShowDialog().Equals(DialogResult.OK)) {
-                            int readResult = af.ReadABKFile(selectedFile, _addrList, _sInfo, ref _openAsOneTouch, ref _ht);
+                            int readResult = af.ReadABKFile(selectedFile, _addrList, _sInfo, ref _openAsOneTouch, ref _htOldDn);
                             if ((readResult == 9007) ||
                                 (readResult == 9008)
                                 ) {
@@ -862,8 +862,8 @@ namespace BelnoTo {
             }finally{
                 _finPageLoad = true;
                 _openAsOneTouch = false;
-                if (_ht != null) _ht.Clear();
-                _ht = null;
+                if (_htOldDn != null) _htOldDn.Clear();
+                _htOldDn = null;
             }
         }
 
