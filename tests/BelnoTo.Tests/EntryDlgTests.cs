@@ -40,7 +40,7 @@ namespace BelnoTo.Tests
         [Fact]
         public void FaxDlg_Add_RefusesBadNumberUntilCorrected_ThenFillsNewEntry()
         {
-            // MainForm.9.cs tsAddress_Click
+            // MainForm.SelectorsAndHelpers.cs tsAddress_Click
             AddressList book = AddressModelTests.NewBook(_si, false);
             var addr = new FaxAddress();
             var dlg = new FaxDlg(addr, _si, book.MachineId, book.FaxEnable, book.IsOneTouchForDn(addr.Dn), true);
@@ -102,7 +102,7 @@ namespace BelnoTo.Tests
         [Fact]
         public void FaxDlg_Edit_ShowsEntryAndWritesChange()
         {
-            // MainForm.5.cs GetShowDlg, existing row
+            // MainForm.RecentFilesAndDetails.cs GetShowDlg, existing row
             AddressList book = AddressModelTests.NewBook(_si, false);
             FaxAddress addr = InBook(book, new FaxAddress
             {
@@ -131,7 +131,7 @@ namespace BelnoTo.Tests
         [Fact]
         public void SelectAddressDlg_OpensChosenKindAndAddsItsEntry()
         {
-            // MainForm.2.cs mnuItemAddress_Click; on an empty grid GetOneTouchDn gives "1"
+            // MainForm.MenuHandlers.cs mnuItemAddress_Click; on an empty grid GetOneTouchDn gives "1"
             AddressList book = AddressModelTests.NewBook(_si, false);
             var dlg = new SelectAddressDlg(book, _si, book.IsOneTouchForDn("1"));
             DialogResult result = DialogResult.None;
@@ -174,7 +174,7 @@ namespace BelnoTo.Tests
         [Fact]
         public void GroupDlg_Add_RefusesNoMembers_ThenMakesGroupOfPickedEntries()
         {
-            // MainForm.2.cs mnuItemGroup_Click
+            // MainForm.MenuHandlers.cs mnuItemGroup_Click
             AddressList book = AddressModelTests.NewBook(_si, false);
             EMailAddress mail = InBook(book, new EMailAddress { Cn = "山田", MailAddress = "yamada@example.jp" }, "1");
             InBook(book, new EMailAddress { Cn = "佐藤", MailAddress = "sato@example.jp" }, "2");
@@ -212,7 +212,7 @@ namespace BelnoTo.Tests
         [Fact]
         public void GroupDlg_Edit_RefusedMixedKindThenCancel_LeavesGroupAsItWas()
         {
-            // MainForm.5.cs: Details of a group, on a model whose groups hold one kind only
+            // MainForm.RecentFilesAndDetails.cs: Details of a group, on a model whose groups hold one kind only
             AddressList book = AddressModelTests.NewBook(_si, false);
             EMailAddress mail = InBook(book, new EMailAddress { Cn = "山田", MailAddress = "yamada@example.jp" }, "1");
             InBook(book, new FaxAddress { Cn = "本社", Dialdata = "0312345678" }, "2");

@@ -33,7 +33,7 @@ namespace BelnoTo.Tests
         [Fact]
         public void IPFaxDlg_Add_FillsNewEntryFromTypedFields()
         {
-            // MainForm.5.cs:532 (2回線の機種)
+            // MainForm.RecentFilesAndDetails.cs:532 (2回線の機種)
             var addr = new IPFaxAddress();
             var dlg = new IPFaxDlg(addr, Settings(), "1", 2, false, true);
             DialogResult result = DialogResult.None;
@@ -103,7 +103,7 @@ namespace BelnoTo.Tests
         [Fact]
         public void FileDlg_Add_FillsNewEntryFromTypedFields()
         {
-            // MainForm.5.cs:567
+            // MainForm.RecentFilesAndDetails.cs:567
             var addr = new FileAddress();
             var dlg = new FileDlg(addr, Settings(), "1", false, true);
             DialogResult result = DialogResult.None;
