@@ -1,10 +1,6 @@
 using System.IO;
 using System.Windows.Forms;
 using System;
-using System.Data.Common;
-using System.Net.Sockets;
-using System.Security.Cryptography;
-using System.Security.Cryptography.X509Certificates;
 
 namespace BelnoTo
 {

@@ -1,10 +1,8 @@
 using System;
 using System.Text;
 using System.Drawing;
-using System.Drawing.Printing;
 using System.IO;
 using System.Reflection;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace BelnoTo

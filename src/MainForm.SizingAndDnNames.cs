@@ -2,17 +2,10 @@
 
 using System;
 using System.Drawing;
-using System.Drawing.Drawing2D;
-using System.Drawing.Imaging;
-using System.Media;
-using System.Net.NetworkInformation;
-using System.Net.Sockets;
 using System.Text;
 using System.Reflection;
 using System.Windows.Forms;
-using Microsoft.Win32;
 
-using Microsoft.VisualBasic;
 
 #endregion
 

@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Resources;
 using System.IO;
-using Microsoft.VisualBasic;
 
 namespace BelnoTo
 {
