@@ -203,9 +203,9 @@ namespace BelnoTo
             set { _isOneTouch = value; }
         }
 
-        #region ConfigFilePath
+        #region FilePath
         /// <summary>
-        /// ConfigFilePath
+        /// FilePath
         /// </summary>
         public string FilePath
         {
