@@ -56,7 +56,7 @@ namespace BelnoTo
                         mnuItemReplace.Enabled = true;
                     }
                     //宛先表番号より後ろのセルの場合
-                    if (2 < dgvMain.CurrentCell.ColumnIndex)
+                    if ((int)GridColumIndexNameAll.AddressListNo < dgvMain.CurrentCell.ColumnIndex)
                     {
                         //メニューの切り取りを有効
                         mnuItemCut.Enabled = true;
@@ -136,7 +136,7 @@ namespace BelnoTo
                 if (e.KeyData.Equals(Keys.Delete))
                 {
                     //宛先表番号より後ろのセルの場合
-                    if (2 < dgvMain.CurrentCell.ColumnIndex)
+                    if ((int)GridColumIndexNameAll.AddressListNo < dgvMain.CurrentCell.ColumnIndex)
                     {
                         //Undoデータ用配列作成
                         m_pUndo = new Point[GetSelectedCellCount()];
@@ -160,7 +160,7 @@ namespace BelnoTo
                 if (e.KeyCode.Equals(Keys.Return))
                 {
                     // 宛先名称列の場合
-                    if (dgvMain.CurrentCell.ColumnIndex.Equals(1))
+                    if (dgvMain.CurrentCell.ColumnIndex.Equals((int)GridColumIndexNameAll.Type))
                     {
                         // セル編集をプログラムで行うの指定
                         dgvMain.EditMode = DataGridViewEditMode.EditProgrammatically;
@@ -365,9 +365,9 @@ namespace BelnoTo
                 Address addr = null;
                 // A row with no value in column 0 leaves addr null, and that null is then passed
                 // to the group check and RemoveAdress.
-                if (null != dgvMain[0, dgvMain.CurrentCell.RowIndex].Value)
+                if (null != dgvMain[(int)GridColumIndexNameAll.SeqNo, dgvMain.CurrentCell.RowIndex].Value)
                 {
-                    addr = _addrList.GetAddressFromDn(dgvMain[0, dgvMain.CurrentCell.RowIndex].Value.ToString());
+                    addr = _addrList.GetAddressFromDn(dgvMain[(int)GridColumIndexNameAll.SeqNo, dgvMain.CurrentCell.RowIndex].Value.ToString());
                 }
 
                 List<GroupAddress> groups = new List<GroupAddress>();
@@ -409,8 +409,8 @@ namespace BelnoTo
                         //表示行を検索して、メンバー数を再表示する
                         for (int i = 0; i < dgvMain.Rows.Count; i++)
                         {
-                            if (null != dgvMain[0, i].Value &&
-                                dgvMain[0, i].Value.ToString().Equals(group.Dn))
+                            if (null != dgvMain[(int)GridColumIndexNameAll.SeqNo, i].Value &&
+                                dgvMain[(int)GridColumIndexNameAll.SeqNo, i].Value.ToString().Equals(group.Dn))
                             {
                                 int memberCount = group.GetMember().Count;
                                 // A group with a non-empty Localbox counts it as one more member

@@ -431,7 +431,7 @@ namespace BelnoTo
                 }
 
                 // 種別
-                addrRow.Cells[1].Value = KIND_EMAIL;
+                addrRow.Cells[(int)GridColumIndexNameAll.Type].Value = KIND_EMAIL;
 
                 if (this._addrList.IsOneTouch)
                 {
@@ -455,20 +455,20 @@ namespace BelnoTo
                         strBuildDnCell.Append(this.getDnName(int.Parse(email.Dn)));
                     }
 
-                    addrRow.Cells[2].Value = strBuildDnCell.ToString();
+                    addrRow.Cells[(int)GridColumIndexNameAll.AddressListNo].Value = strBuildDnCell.ToString();
                 }
                 else
                 {
                     // 宛先表No.
-                    addrRow.Cells[2].Value = "宛先表" + addrNo.ToString();
+                    addrRow.Cells[(int)GridColumIndexNameAll.AddressListNo].Value = "宛先表" + addrNo.ToString();
                 }
 
                 // 登録No.
-                addrRow.Cells[0].Value = email.Dn;
+                addrRow.Cells[(int)GridColumIndexNameAll.SeqNo].Value = email.Dn;
                 // 短縮名
-                addrRow.Cells[3].Value = email.Cn;
+                addrRow.Cells[(int)GridColumIndexNameAll.AddressName].Value = email.Cn;
                 // 短縮名よみ
-                addrRow.Cells[4].Value = email.Cnread;
+                addrRow.Cells[(int)GridColumIndexNameAll.AddressKana].Value = email.Cnread;
 
                 // With the all-kinds filter, each cell is limited by the machine group's maximum
                 // length. A field the machine group reports with Enable 0 is made read-only. With
@@ -510,7 +510,7 @@ namespace BelnoTo
                         this.dgvMain.EditingControl.Text = email.Accesscode;
                         this._noChange = true;
 
-                        this.dgvMain.CurrentCell = addrRow.Cells[1];
+                        this.dgvMain.CurrentCell = addrRow.Cells[(int)GridColumIndexNameAll.Type];
                     }
                     else
                     {
@@ -592,7 +592,7 @@ namespace BelnoTo
                 }
 
                 // 種別
-                addrRow.Cells[1].Value = KIND_IFAX;
+                addrRow.Cells[(int)GridColumIndexNameAll.Type].Value = KIND_IFAX;
 
                 if (this._addrList.IsOneTouch)
                 {
@@ -609,20 +609,20 @@ namespace BelnoTo
                         strBuildDnCell.Append(this.getDnName(int.Parse(ifax.Dn)));
                     }
 
-                    addrRow.Cells[2].Value = strBuildDnCell.ToString();
+                    addrRow.Cells[(int)GridColumIndexNameAll.AddressListNo].Value = strBuildDnCell.ToString();
                 }
                 else
                 {
                     // 宛先表No.
-                    addrRow.Cells[2].Value = "宛先表" + addrNo.ToString();
+                    addrRow.Cells[(int)GridColumIndexNameAll.AddressListNo].Value = "宛先表" + addrNo.ToString();
                 }
 
                 // 登録No.
-                addrRow.Cells[0].Value = ifax.Dn;
+                addrRow.Cells[(int)GridColumIndexNameAll.SeqNo].Value = ifax.Dn;
                 // 短縮名
-                addrRow.Cells[3].Value = ifax.Cn;
+                addrRow.Cells[(int)GridColumIndexNameAll.AddressName].Value = ifax.Cn;
                 // 短縮名よみ
-                addrRow.Cells[4].Value = ifax.Cnread;
+                addrRow.Cells[(int)GridColumIndexNameAll.AddressKana].Value = ifax.Cnread;
 
                 if (this.tscKind.SelectedItem.ToString().Equals(KIND_ALL))
                 {
@@ -655,7 +655,7 @@ namespace BelnoTo
                             this.dgvMain.EditingControl.Text = ifax.Accesscode;
                             this._noChange = true;
 
-                            this.dgvMain.CurrentCell = addrRow.Cells[1];
+                            this.dgvMain.CurrentCell = addrRow.Cells[(int)GridColumIndexNameAll.Type];
                         }
                     }
                 }
@@ -745,7 +745,7 @@ namespace BelnoTo
                 }
 
                 // 種別
-                addrRow.Cells[1].Value = KIND_FAX;
+                addrRow.Cells[(int)GridColumIndexNameAll.Type].Value = KIND_FAX;
 
                 if (this._addrList.IsOneTouch)
                 {
@@ -762,20 +762,20 @@ namespace BelnoTo
                         strBuildDnCell.Append(this.getDnName(int.Parse(fax.Dn)));
                     }
 
-                    addrRow.Cells[2].Value = strBuildDnCell.ToString();
+                    addrRow.Cells[(int)GridColumIndexNameAll.AddressListNo].Value = strBuildDnCell.ToString();
                 }
                 else
                 {
                     // 宛先表No.
-                    addrRow.Cells[2].Value = "宛先表" + addrNo.ToString();
+                    addrRow.Cells[(int)GridColumIndexNameAll.AddressListNo].Value = "宛先表" + addrNo.ToString();
                 }
 
                 // 登録No.
-                addrRow.Cells[0].Value = fax.Dn;
+                addrRow.Cells[(int)GridColumIndexNameAll.SeqNo].Value = fax.Dn;
                 // 短縮名
-                addrRow.Cells[3].Value = fax.Cn;
+                addrRow.Cells[(int)GridColumIndexNameAll.AddressName].Value = fax.Cn;
                 // 短縮名よみ
-                addrRow.Cells[4].Value = fax.Cnread;
+                addrRow.Cells[(int)GridColumIndexNameAll.AddressKana].Value = fax.Cnread;
 
                 if (this.tscKind.SelectedItem.ToString().Equals(KIND_ALL))
                 {
@@ -810,7 +810,7 @@ namespace BelnoTo
                             this.dgvMain.EditingControl.Text = fax.Accesscode;
                             this._noChange = true;
 
-                            this.dgvMain.CurrentCell = addrRow.Cells[1];
+                            this.dgvMain.CurrentCell = addrRow.Cells[(int)GridColumIndexNameAll.Type];
                         }
                     }
                 }
@@ -924,7 +924,7 @@ namespace BelnoTo
                 }
 
                 // 種別
-                addrRow.Cells[1].Value = KIND_IPFAX;
+                addrRow.Cells[(int)GridColumIndexNameAll.Type].Value = KIND_IPFAX;
 
                 if (this._addrList.IsOneTouch)
                 {
@@ -941,20 +941,20 @@ namespace BelnoTo
                         strBuildDnCell.Append(this.getDnName(int.Parse(ipfax.Dn)));
                     }
 
-                    addrRow.Cells[2].Value = strBuildDnCell.ToString();
+                    addrRow.Cells[(int)GridColumIndexNameAll.AddressListNo].Value = strBuildDnCell.ToString();
                 }
                 else
                 {
                     // 宛先表No.
-                    addrRow.Cells[2].Value = "宛先表" + addrNo.ToString();
+                    addrRow.Cells[(int)GridColumIndexNameAll.AddressListNo].Value = "宛先表" + addrNo.ToString();
                 }
 
                 // 登録No.
-                addrRow.Cells[0].Value = ipfax.Dn;
+                addrRow.Cells[(int)GridColumIndexNameAll.SeqNo].Value = ipfax.Dn;
                 // 短縮名
-                addrRow.Cells[3].Value = ipfax.Cn;
+                addrRow.Cells[(int)GridColumIndexNameAll.AddressName].Value = ipfax.Cn;
                 // 短縮名よみ
-                addrRow.Cells[4].Value = ipfax.Cnread;
+                addrRow.Cells[(int)GridColumIndexNameAll.AddressKana].Value = ipfax.Cnread;
 
                 // Only the exact lowercase string "true" selects the URI; "True" or any other
                 // value shows the dial data. Uriflag must not be null.
@@ -991,7 +991,7 @@ namespace BelnoTo
                             this.dgvMain.EditingControl.Text = ipfax.Accesscode;
                             this._noChange = true;
 
-                            this.dgvMain.CurrentCell = addrRow.Cells[1];
+                            this.dgvMain.CurrentCell = addrRow.Cells[(int)GridColumIndexNameAll.Type];
                         }
                     }
                 }
@@ -1176,7 +1176,7 @@ namespace BelnoTo
                 }
 
                 // 種別
-                addrRow.Cells[1].Value = KIND_FILE;
+                addrRow.Cells[(int)GridColumIndexNameAll.Type].Value = KIND_FILE;
 
                 if (this._addrList.IsOneTouch)
                 {
@@ -1193,20 +1193,20 @@ namespace BelnoTo
                         strBuildDnCell.Append(this.getDnName(int.Parse(file.Dn)));
                     }
 
-                    addrRow.Cells[2].Value = strBuildDnCell.ToString();
+                    addrRow.Cells[(int)GridColumIndexNameAll.AddressListNo].Value = strBuildDnCell.ToString();
                 }
                 else
                 {
                     // 宛先表No.
-                    addrRow.Cells[2].Value = "宛先表" + addrNo.ToString();
+                    addrRow.Cells[(int)GridColumIndexNameAll.AddressListNo].Value = "宛先表" + addrNo.ToString();
                 }
 
                 // 登録No.
-                addrRow.Cells[0].Value = file.Dn;
+                addrRow.Cells[(int)GridColumIndexNameAll.SeqNo].Value = file.Dn;
                 // 短縮名
-                addrRow.Cells[3].Value = file.Cn;
+                addrRow.Cells[(int)GridColumIndexNameAll.AddressName].Value = file.Cn;
                 // 短縮名よみ
-                addrRow.Cells[4].Value = file.Cnread;
+                addrRow.Cells[(int)GridColumIndexNameAll.AddressKana].Value = file.Cnread;
 
                 if (this.tscKind.SelectedItem.ToString().Equals(KIND_ALL))
                 {
@@ -1241,7 +1241,7 @@ namespace BelnoTo
                             this.dgvMain.EditingControl.Text = file.Accesscode;
                             this._noChange = true;
 
-                            this.dgvMain.CurrentCell = addrRow.Cells[1];
+                            this.dgvMain.CurrentCell = addrRow.Cells[(int)GridColumIndexNameAll.Type];
                         }
                     }
                 }

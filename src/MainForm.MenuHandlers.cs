@@ -60,7 +60,7 @@ namespace BelnoTo
                 // rows.
                 if (0 < this.dgvMain.RowCount)
                 {
-                    this.dgvMain.CurrentCell = this.dgvMain[1, 0];
+                    this.dgvMain.CurrentCell = this.dgvMain[(int)GridColumIndexNameAll.Type, 0];
                 }
                 int j = 0;
 
@@ -72,7 +72,7 @@ namespace BelnoTo
                 {
                     // Only columns past index 2 take part in undo. The first three columns are
                     // left as they are, which matches the column rule in dgvMain_CellEnter.
-                    if ((m_pUndo != null) && (m_pUndo[i].X > 2))
+                    if ((m_pUndo != null) && (m_pUndo[i].X > (int)GridColumIndexNameAll.AddressListNo))
                     {
                         if (dgvMain[m_pUndo[i].X, m_pUndo[i].Y].Value == null)
                         {
@@ -524,7 +524,7 @@ namespace BelnoTo
                     {
                         if (dgvMain.Rows[dgvMain.RowCount - 1].IsNewRow)
                         {
-                            _newRowDn = getDnNumber(dgvMain[2, (dgvMain.RowCount - 1)].Value.ToString());
+                            _newRowDn = getDnNumber(dgvMain[(int)GridColumIndexNameAll.AddressListNo, (dgvMain.RowCount - 1)].Value.ToString());
                         }
                     }
                 }
@@ -580,9 +580,9 @@ namespace BelnoTo
                     && !String.IsNullOrEmpty(_newRowDn)
                     && (dgvMain.RowCount > 0)
                     && dgvMain.Rows[dgvMain.RowCount - 1].IsNewRow
-                    && !getDnNumber(dgvMain[2, (dgvMain.RowCount - 1)].Value.ToString()).Equals(_newRowDn))
+                    && !getDnNumber(dgvMain[(int)GridColumIndexNameAll.AddressListNo, (dgvMain.RowCount - 1)].Value.ToString()).Equals(_newRowDn))
                 {
-                    dgvMain[2, (dgvMain.RowCount - 1)].Value = getDnName(int.Parse(_newRowDn));
+                    dgvMain[(int)GridColumIndexNameAll.AddressListNo, (dgvMain.RowCount - 1)].Value = getDnName(int.Parse(_newRowDn));
                 }
                 else
                 {
@@ -880,7 +880,7 @@ namespace BelnoTo
 
                 // Values are recorded only when entering an editable text cell past column 2,
                 // which matches the columns that undo restores.
-                if ((e.ColumnIndex > 2)
+                if ((e.ColumnIndex > (int)GridColumIndexNameAll.AddressListNo)
                     && !(dgvMain[e.ColumnIndex, e.RowIndex].GetType().Name.Equals(DGV_COMBBOX_CELL))
                     && !(dgvMain[e.ColumnIndex, e.RowIndex].ReadOnly))
                 {
@@ -926,9 +926,9 @@ namespace BelnoTo
 
                 // Column 2 holds the address number. The row's number is kept before editing so a
                 // change, also one written back by a detail dialog, can be compared with it later.
-                if (dgvMain[2, e.RowIndex].Value != null)
+                if (dgvMain[(int)GridColumIndexNameAll.AddressListNo, e.RowIndex].Value != null)
                 {
-                    m_oldAddrNo = dgvMain[2, e.RowIndex].Value.ToString();
+                    m_oldAddrNo = dgvMain[(int)GridColumIndexNameAll.AddressListNo, e.RowIndex].Value.ToString();
                 }
 
                 // 削除&詳細活性化

@@ -44,7 +44,7 @@ namespace BelnoTo
 
                     // The kind is set first because the number search below compares column 1 of
                     // earlier rows against the selected kind.
-                    dgvMain[1, dgvMain.RowCount - 1].Value
+                    dgvMain[(int)GridColumIndexNameAll.Type, dgvMain.RowCount - 1].Value
                         = tscKind.SelectedItem;
 
                     // OneTouch、宛先表単位で、処理が異なる
@@ -68,7 +68,7 @@ namespace BelnoTo
                                 // カレントセルがない場合は番号を決めない
                                 break;
                             }
-                            if (dgvMain[1, i].Value.ToString().Equals(tscKind.SelectedItem.ToString()))
+                            if (dgvMain[(int)GridColumIndexNameAll.Type, i].Value.ToString().Equals(tscKind.SelectedItem.ToString()))
                             {
                                 // unusable is set when the candidate number is above maxCount,
                                 // already registered in the address list, or already shown in
@@ -78,7 +78,7 @@ namespace BelnoTo
 
                                 // 一番下の行の番号に１を足した物を候補番号にする。
                                 addCandidateDn = (
-                                        int.Parse(getDnNumber(dgvMain[2, i].Value.ToString())) + 1).ToString();
+                                        int.Parse(getDnNumber(dgvMain[(int)GridColumIndexNameAll.AddressListNo, i].Value.ToString())) + 1).ToString();
                                 if (maxCount < int.Parse(addCandidateDn))
                                 {
                                     // OverFlow対策
@@ -87,7 +87,7 @@ namespace BelnoTo
                                 // baseNumber keeps the base row's number as a plain integer string
                                 // so the search below can compare it with x.ToString() without
                                 // padding.
-                                baseNumber = int.Parse(getDnNumber(dgvMain[2, i].Value.ToString())).ToString(); // 基にした行の番号
+                                baseNumber = int.Parse(getDnNumber(dgvMain[(int)GridColumIndexNameAll.AddressListNo, i].Value.ToString())).ToString(); // 基にした行の番号
                                 // 候補番号が登録済みかチェック
                                 if (_addrList.GetAddressFromDn(addCandidateDn) != null)
                                 {
@@ -101,8 +101,8 @@ namespace BelnoTo
                                         // The row under the current cell is skipped so the row
                                         // being filled does not count as a clash with itself.
                                         if (!y.Equals(dgvMain.CurrentCell.RowIndex)
-                                            && dgvMain[2, y].Value != null
-                                            && getDnName(int.Parse(addCandidateDn)).Equals(dgvMain[2, y].Value.ToString()))
+                                            && dgvMain[(int)GridColumIndexNameAll.AddressListNo, y].Value != null
+                                            && getDnName(int.Parse(addCandidateDn)).Equals(dgvMain[(int)GridColumIndexNameAll.AddressListNo, y].Value.ToString()))
                                         {
                                             unusable = true;
                                             break;
@@ -115,7 +115,7 @@ namespace BelnoTo
                                     // handler treats the write as a default rather than a user
                                     // edit.
                                     _noChange = true;
-                                    dgvMain[2, dgvMain.RowCount - 1].Value = getDnName(int.Parse(addCandidateDn));
+                                    dgvMain[(int)GridColumIndexNameAll.AddressListNo, dgvMain.RowCount - 1].Value = getDnName(int.Parse(addCandidateDn));
                                     break;
                                 }
                                 // 候補番号が使用できないので、1から最大数までで使用できる番号を探す
@@ -133,7 +133,7 @@ namespace BelnoTo
                                     {
                                         // 割り当てられていなかったので新しい番号で追加する
                                         _noChange = true;
-                                        dgvMain[2, dgvMain.RowCount - 1].Value = getDnName(x);
+                                        dgvMain[(int)GridColumIndexNameAll.AddressListNo, dgvMain.RowCount - 1].Value = getDnName(x);
                                         break;
                                     }
                                 }
@@ -146,7 +146,7 @@ namespace BelnoTo
                         // Reached when no row of the same kind exists, there was no current cell,
                         // or every number up to maxCount was taken; the smallest number not in the
                         // address list is assigned.
-                        if (dgvMain[2, dgvMain.RowCount - 1].Value == null)
+                        if (dgvMain[(int)GridColumIndexNameAll.AddressListNo, dgvMain.RowCount - 1].Value == null)
                         {
                             // 番号が決まらなかったので
                             // 空いている一番小さい番号を割り当てる
@@ -158,7 +158,7 @@ namespace BelnoTo
                                 if (_addrList.GetAddressFromDn(addCandidateDn) == null)
                                 {
                                     _noChange = true;
-                                    dgvMain[2, dgvMain.RowCount - 1].Value = getDnName(tempCount);
+                                    dgvMain[(int)GridColumIndexNameAll.AddressListNo, dgvMain.RowCount - 1].Value = getDnName(tempCount);
                                     break;
                                 }
                             }
@@ -168,7 +168,7 @@ namespace BelnoTo
                     {
                         // 宛先表単位
                         // ０番以外なので選択中の宛先表番号を設定する。
-                        dgvMain[2, dgvMain.RowCount - 1].Value
+                        dgvMain[(int)GridColumIndexNameAll.AddressListNo, dgvMain.RowCount - 1].Value
                             = tscAddressNo.SelectedItem;
                     }
                     else
@@ -181,25 +181,25 @@ namespace BelnoTo
                         {
                             // Rows of the same kind share the same address-book number, so the
                             // nearest such row supplies the value.
-                            if (dgvMain[1, i].Value.ToString().Equals
+                            if (dgvMain[(int)GridColumIndexNameAll.Type, i].Value.ToString().Equals
                                     (tscKind.SelectedItem.ToString()))
                             {
                                 // The flag is reset right after the write here, while the OneTouch
                                 // path above leaves it set.
                                 _noChange = true;
-                                dgvMain[2, dgvMain.RowCount - 1].Value
-                                    = dgvMain[2, i].Value.ToString();
+                                dgvMain[(int)GridColumIndexNameAll.AddressListNo, dgvMain.RowCount - 1].Value
+                                    = dgvMain[(int)GridColumIndexNameAll.AddressListNo, i].Value.ToString();
                                 _noChange = false;
                                 break;
                             }
                         }
                         // No row of this kind exists yet, so the row gets the number of the
                         // address book currently open.
-                        if (dgvMain[2, dgvMain.RowCount - 1].Value == null)
+                        if (dgvMain[(int)GridColumIndexNameAll.AddressListNo, dgvMain.RowCount - 1].Value == null)
                         {
                             // 行追加中なので表示ノードは更新しない
                             _noChange = true;
-                            dgvMain[2, dgvMain.RowCount - 1].Value
+                            dgvMain[(int)GridColumIndexNameAll.AddressListNo, dgvMain.RowCount - 1].Value
                                     = "宛先表" + (_addrList.AddressNo);
                             _noChange = false;
                         }
@@ -209,8 +209,8 @@ namespace BelnoTo
                     {
                         // Columns 3 and 4 are cleared for every kind; the extra OneTouch write
                         // hits column 4 again while accessCodeNum is 0.
-                        dgvMain[3, dgvMain.RowCount - 1].Value = "";
-                        dgvMain[4, dgvMain.RowCount - 1].Value = "";
+                        dgvMain[(int)GridColumIndexNameAll.AddressName, dgvMain.RowCount - 1].Value = "";
+                        dgvMain[(int)GridColumIndexNameAll.AddressKana, dgvMain.RowCount - 1].Value = "";
                         if (_addrList.IsOneTouch)
                             dgvMain[4 + accessCodeNum, dgvMain.RowCount - 1].Value = "";
                         dgvMain[5 + accessCodeNum, dgvMain.RowCount - 1].Value = _sInfo.MailAddress;
@@ -224,8 +224,8 @@ namespace BelnoTo
                     }
                     else if (tscKind.SelectedItem.ToString().Equals(KIND_IFAX))
                     {
-                        dgvMain[3, dgvMain.RowCount - 1].Value = "";
-                        dgvMain[4, dgvMain.RowCount - 1].Value = "";
+                        dgvMain[(int)GridColumIndexNameAll.AddressName, dgvMain.RowCount - 1].Value = "";
+                        dgvMain[(int)GridColumIndexNameAll.AddressKana, dgvMain.RowCount - 1].Value = "";
                         if (_addrList.IsOneTouch)
                             dgvMain[4 + accessCodeNum, dgvMain.RowCount - 1].Value = "";
                         dgvMain[5 + accessCodeNum, dgvMain.RowCount - 1].Value = _sInfo.IFaxAddress;
@@ -238,8 +238,8 @@ namespace BelnoTo
                     else if (tscKind.SelectedItem.ToString().Equals(KIND_FAX)
                          && 7 + accessCodeNum < dgvMain.ColumnCount)
                     {
-                        dgvMain[3, dgvMain.RowCount - 1].Value = "";
-                        dgvMain[4, dgvMain.RowCount - 1].Value = "";
+                        dgvMain[(int)GridColumIndexNameAll.AddressName, dgvMain.RowCount - 1].Value = "";
+                        dgvMain[(int)GridColumIndexNameAll.AddressKana, dgvMain.RowCount - 1].Value = "";
                         if (_addrList.IsOneTouch)
                             dgvMain[4 + accessCodeNum, dgvMain.RowCount - 1].Value = "";
                         dgvMain[5 + accessCodeNum, dgvMain.RowCount - 1].Value
@@ -275,8 +275,8 @@ namespace BelnoTo
                     else if (tscKind.SelectedItem.ToString().Equals(KIND_IPFAX)
                          && 11 + accessCodeNum < dgvMain.ColumnCount)
                     {
-                        dgvMain[3, dgvMain.RowCount - 1].Value = "";
-                        dgvMain[4, dgvMain.RowCount - 1].Value = "";
+                        dgvMain[(int)GridColumIndexNameAll.AddressName, dgvMain.RowCount - 1].Value = "";
+                        dgvMain[(int)GridColumIndexNameAll.AddressKana, dgvMain.RowCount - 1].Value = "";
                         if (_addrList.IsOneTouch)
                             dgvMain[4 + accessCodeNum, dgvMain.RowCount - 1].Value = "";
                         dgvMain[5 + accessCodeNum, dgvMain.RowCount - 1].Value
@@ -348,8 +348,8 @@ namespace BelnoTo
                     else if (tscKind.SelectedItem.ToString().Equals(KIND_FILE)
                          && 9 + accessCodeNum < dgvMain.ColumnCount)
                     {
-                        dgvMain[3, dgvMain.RowCount - 1].Value = "";
-                        dgvMain[4, dgvMain.RowCount - 1].Value = "";
+                        dgvMain[(int)GridColumIndexNameAll.AddressName, dgvMain.RowCount - 1].Value = "";
+                        dgvMain[(int)GridColumIndexNameAll.AddressKana, dgvMain.RowCount - 1].Value = "";
                         if (_addrList.IsOneTouch)
                             dgvMain[4 + accessCodeNum, dgvMain.RowCount - 1].Value = "";
                         dgvMain[5 + accessCodeNum, dgvMain.RowCount - 1].Value = _sInfo.FileHost;

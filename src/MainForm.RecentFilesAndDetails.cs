@@ -85,7 +85,7 @@ namespace BelnoTo
                 }
 
                 // リストの内容を追加
-                row.Cells[1].Value = this.KIND_GROUP;
+                row.Cells[(int)GridColumIndexNameAll.Type].Value = this.KIND_GROUP;
 
                 // ワンタッチ番号と 宛先表番号を判定して設定
                 if (this._addrList.IsOneTouch)
@@ -108,19 +108,19 @@ namespace BelnoTo
                         dispText.Append(this.getDnName(Int32.Parse(group.Dn)));
                     }
 
-                    row.Cells[2].Value = dispText.ToString();
+                    row.Cells[(int)GridColumIndexNameAll.AddressListNo].Value = dispText.ToString();
                 }
                 else
                 {
                     // ワンタッチ非対応機
-                    row.Cells[2].Value = "宛先表" + addrNo.ToString();
+                    row.Cells[(int)GridColumIndexNameAll.AddressListNo].Value = "宛先表" + addrNo.ToString();
                 }
 
                 // Cell 0 holds the Dn that GetShowDlg later uses as the lookup key, so it must be
                 // written after any renumbering above.
-                row.Cells[0].Value = group.Dn;
-                row.Cells[3].Value = group.Cn;
-                row.Cells[4].Value = group.Cnread;
+                row.Cells[(int)GridColumIndexNameAll.SeqNo].Value = group.Dn;
+                row.Cells[(int)GridColumIndexNameAll.AddressName].Value = group.Cn;
+                row.Cells[(int)GridColumIndexNameAll.AddressKana].Value = group.Cnread;
 
                 // アドレス数を表示　メンバー数+ローカルボックスの場合
                 int cntAddress = group.GetMember().Count;
@@ -403,9 +403,9 @@ namespace BelnoTo
                     int yRow = this.dgvMain.CurrentCellAddress.Y;
 
                     // 新規の場合
-                    if (this.dgvMain.Rows[yRow].Cells[0].Value == null)
+                    if (this.dgvMain.Rows[yRow].Cells[(int)GridColumIndexNameAll.SeqNo].Value == null)
                     {
-                        string kind = this.dgvMain.Rows[yRow].Cells[1].Value.ToString();
+                        string kind = this.dgvMain.Rows[yRow].Cells[(int)GridColumIndexNameAll.Type].Value.ToString();
 
                         // Eメール
                         if (kind.Equals(KIND_EMAIL))
@@ -429,7 +429,7 @@ namespace BelnoTo
                                 // Without one-touch, column 2 holds the address-book label, and
                                 // the prefix is stripped to get the number. For example, "宛先表3"
                                 // becomes "3".
-                                addr.Subdbid = this.dgvMain.Rows[yRow].Cells[2].Value.ToString().Replace("宛先表", "");
+                                addr.Subdbid = this.dgvMain.Rows[yRow].Cells[(int)GridColumIndexNameAll.AddressListNo].Value.ToString().Replace("宛先表", "");
 
                                 // アクセスコードの整形対応 2016/11/10
                                 int ps = 0;
@@ -445,7 +445,7 @@ namespace BelnoTo
                             {
                                 // With one-touch, the number parsed from column 2 also becomes the
                                 // Dn without leading zeros. For example, "005" becomes Dn "5".
-                                addr.Subdbid = this.getDnNumber(this.dgvMain.Rows[yRow].Cells[2].Value.ToString());
+                                addr.Subdbid = this.getDnNumber(this.dgvMain.Rows[yRow].Cells[(int)GridColumIndexNameAll.AddressListNo].Value.ToString());
                                 addr.Dn = Int32.Parse(addr.Subdbid).ToString();
                             }
 
@@ -471,7 +471,7 @@ namespace BelnoTo
 
                             if (!this._addrList.IsOneTouch)
                             {
-                                addr.Subdbid = this.dgvMain.Rows[yRow].Cells[2].Value.ToString().Replace("宛先表", "");
+                                addr.Subdbid = this.dgvMain.Rows[yRow].Cells[(int)GridColumIndexNameAll.AddressListNo].Value.ToString().Replace("宛先表", "");
 
                                 // アクセスコードの整形対応 2016/11/10
                                 int ps = 0;
@@ -482,7 +482,7 @@ namespace BelnoTo
                             }
                             else
                             {
-                                addr.Subdbid = this.getDnNumber(this.dgvMain.Rows[yRow].Cells[2].Value.ToString());
+                                addr.Subdbid = this.getDnNumber(this.dgvMain.Rows[yRow].Cells[(int)GridColumIndexNameAll.AddressListNo].Value.ToString());
                                 addr.Dn = Int32.Parse(addr.Subdbid).ToString();
                             }
 
@@ -506,7 +506,7 @@ namespace BelnoTo
 
                             if (!this._addrList.IsOneTouch)
                             {
-                                addr.Subdbid = this.dgvMain.Rows[yRow].Cells[2].Value.ToString().Replace("宛先表", "");
+                                addr.Subdbid = this.dgvMain.Rows[yRow].Cells[(int)GridColumIndexNameAll.AddressListNo].Value.ToString().Replace("宛先表", "");
 
                                 // アクセスコードの整形対応 2016/11/10
                                 int ps = 0;
@@ -517,7 +517,7 @@ namespace BelnoTo
                             }
                             else
                             {
-                                addr.Subdbid = this.getDnNumber(this.dgvMain.Rows[yRow].Cells[2].Value.ToString());
+                                addr.Subdbid = this.getDnNumber(this.dgvMain.Rows[yRow].Cells[(int)GridColumIndexNameAll.AddressListNo].Value.ToString());
                                 addr.Dn = Int32.Parse(addr.Subdbid).ToString();
                             }
 
@@ -541,7 +541,7 @@ namespace BelnoTo
 
                             if (!this._addrList.IsOneTouch)
                             {
-                                addr.Subdbid = this.dgvMain.Rows[yRow].Cells[2].Value.ToString().Replace("宛先表", "");
+                                addr.Subdbid = this.dgvMain.Rows[yRow].Cells[(int)GridColumIndexNameAll.AddressListNo].Value.ToString().Replace("宛先表", "");
 
                                 // アクセスコードの整形対応 2016/11/10
                                 int ps = 0;
@@ -552,7 +552,7 @@ namespace BelnoTo
                             }
                             else
                             {
-                                addr.Subdbid = this.getDnNumber(this.dgvMain.Rows[yRow].Cells[2].Value.ToString());
+                                addr.Subdbid = this.getDnNumber(this.dgvMain.Rows[yRow].Cells[(int)GridColumIndexNameAll.AddressListNo].Value.ToString());
                                 addr.Dn = Int32.Parse(addr.Subdbid).ToString();
                             }
 
@@ -576,7 +576,7 @@ namespace BelnoTo
 
                             if (!this._addrList.IsOneTouch)
                             {
-                                addr.Subdbid = this.dgvMain.Rows[yRow].Cells[2].Value.ToString().Replace("宛先表", "");
+                                addr.Subdbid = this.dgvMain.Rows[yRow].Cells[(int)GridColumIndexNameAll.AddressListNo].Value.ToString().Replace("宛先表", "");
 
                                 // アクセスコードの整形対応 2016/11/10
                                 int ps = 0;
@@ -587,7 +587,7 @@ namespace BelnoTo
                             }
                             else
                             {
-                                addr.Subdbid = this.getDnNumber(this.dgvMain.Rows[yRow].Cells[2].Value.ToString());
+                                addr.Subdbid = this.getDnNumber(this.dgvMain.Rows[yRow].Cells[(int)GridColumIndexNameAll.AddressListNo].Value.ToString());
                                 addr.Dn = Int32.Parse(addr.Subdbid).ToString();
                             }
 
@@ -598,7 +598,7 @@ namespace BelnoTo
                     else
                     {
                         // 更新の場合
-                        seqNo = this.dgvMain.Rows[yRow].Cells[0].Value.ToString();
+                        seqNo = this.dgvMain.Rows[yRow].Cells[(int)GridColumIndexNameAll.SeqNo].Value.ToString();
 
                         // 表示切替対応対応 2016/10/11 新アドレス帳DBの場合はDNをKeyに行を取得する。
                         addr = this._addrList.GetAddressFromDn(seqNo);

@@ -856,9 +856,9 @@ namespace BelnoTo
                         bool is_uri = false;
                         string uricommode = "";
                         // IPFAXの場合のみuriflagを取得
-                        if (dgvMain[1,row].Value.ToString().Equals(KIND_IPFAX))
+                        if (dgvMain[(int)GridColumIndexNameAll.Type,row].Value.ToString().Equals(KIND_IPFAX))
                         {
-                            IPFaxAddress ipfaxAdr = (IPFaxAddress)_addrList.GetAddressFromDn(dgvMain[0,row].Value.ToString());
+                            IPFaxAddress ipfaxAdr = (IPFaxAddress)_addrList.GetAddressFromDn(dgvMain[(int)GridColumIndexNameAll.SeqNo,row].Value.ToString());
                             if (ipfaxAdr != null)
                             {
                                 uricommode = ipfaxAdr.Uricommode;
@@ -907,9 +907,9 @@ namespace BelnoTo
                             // The file protocol picks which limit entry in UrlFile, PathFile,
                             // UsernameFile and PwdFile applies: 0 ftp, 1 smb, 2 ipx, 3 WebDAV. An
                             // unknown protocol uses 0.
-                            if (dgvMain[1, row].Value.ToString().Equals(KIND_FILE))
+                            if (dgvMain[(int)GridColumIndexNameAll.Type, row].Value.ToString().Equals(KIND_FILE))
                             {
-                                FileAddress file = (FileAddress)_addrList.GetAddressFromDn(dgvMain[0,row].Value.ToString());
+                                FileAddress file = (FileAddress)_addrList.GetAddressFromDn(dgvMain[(int)GridColumIndexNameAll.SeqNo,row].Value.ToString());
                                 if (file != null)
                                 {
                                     if (file.Protocol.Equals("ftp"))
@@ -966,7 +966,7 @@ namespace BelnoTo
                                 case "FAX_NO_URI":
                                 case "HOST_NAME":
                                 case "MEMBER":
-                                    if (dgvMain[1, row].Value.ToString().Equals(KIND_EMAIL))
+                                    if (dgvMain[(int)GridColumIndexNameAll.Type, row].Value.ToString().Equals(KIND_EMAIL))
                                     {
                                         if (mgInfo.Mailaddress.Enable.Equals(0))
                                         {
@@ -975,7 +975,7 @@ namespace BelnoTo
                                         tchk = new TextChecker(localBox, mgInfo.Mailaddress, false);
                                         errMsg = "Eメールアドレス";
                                     }
-                                    else if (dgvMain[1, row].Value.ToString().Equals(KIND_IFAX))
+                                    else if (dgvMain[(int)GridColumIndexNameAll.Type, row].Value.ToString().Equals(KIND_IFAX))
                                     {
                                         if (mgInfo.MailaddressIfax.Enable.Equals(0))
                                         {
@@ -984,7 +984,7 @@ namespace BelnoTo
                                         tchk = new TextChecker(localBox, mgInfo.MailaddressIfax, false);
                                         errMsg = "Iファクスアドレス";
                                     }
-                                    else if (dgvMain[1, row].Value.ToString().Equals(KIND_FAX))
+                                    else if (dgvMain[(int)GridColumIndexNameAll.Type, row].Value.ToString().Equals(KIND_FAX))
                                     {
                                         if (mgInfo.Dialdata.Enable.Equals(0))
                                         {
@@ -996,7 +996,7 @@ namespace BelnoTo
                                         tchk = new TextChecker(localBox, mgInfo.Dialdata.MaxLength, TextChecker.CheckType.DialData, false);
                                         errMsg = "ファクス番号";
                                     }
-                                    else if (dgvMain[1, row].Value.ToString().Equals(KIND_IPFAX))
+                                    else if (dgvMain[(int)GridColumIndexNameAll.Type, row].Value.ToString().Equals(KIND_IPFAX))
                                     {
                                         // An IP fax address cell is checked as ASCII for a URI or
                                         // as dial data for a number, with separate limits of 120
@@ -1020,7 +1020,7 @@ namespace BelnoTo
                                             errMsg = "ファクス番号";
                                         }
                                     }
-                                    else if (dgvMain[1, row].Value.ToString().Equals(KIND_FILE))
+                                    else if (dgvMain[(int)GridColumIndexNameAll.Type, row].Value.ToString().Equals(KIND_FILE))
                                     {
                                         if (mgInfo.UrlFile[fileProtocol].Enable.Equals(0))
                                         {
@@ -1039,7 +1039,7 @@ namespace BelnoTo
                                         }
                                         errMsg = "ホスト名";
                                     }
-                                    else if (dgvMain[1, row].Value.ToString().Equals(KIND_GROUP))
+                                    else if (dgvMain[(int)GridColumIndexNameAll.Type, row].Value.ToString().Equals(KIND_GROUP))
                                     {
                                         // A group whose member value is "0" is rejected, and the
                                         // cursor moves to the kind column of that row.
@@ -1050,7 +1050,7 @@ namespace BelnoTo
                                             {
                                                 dgvMain.CurrentCell = dgvMain.FirstDisplayedCell;
                                             }
-                                            dgvMain.CurrentCell = dgvMain[1, row];
+                                            dgvMain.CurrentCell = dgvMain[(int)GridColumIndexNameAll.Type, row];
                                             return false;
                                         }
                                     }
@@ -1208,15 +1208,15 @@ namespace BelnoTo
                     }
 
                     // ファイル＋ipxプロトコルはパス必須
-                    if (dgvMain[1,row].Value.ToString().Equals(KIND_FILE))
+                    if (dgvMain[(int)GridColumIndexNameAll.Type,row].Value.ToString().Equals(KIND_FILE))
                     {
-                        FileAddress file = (FileAddress)_addrList.GetAddressFromDn(dgvMain[0, row].Value.ToString());
+                        FileAddress file = (FileAddress)_addrList.GetAddressFromDn(dgvMain[(int)GridColumIndexNameAll.SeqNo, row].Value.ToString());
                         if (file !=null)
                         {
                             if (file.Protocol.Equals("ipx") && string.IsNullOrEmpty(file.Path))
                             {
                                 Message.ShowMessageDlg("3008", "[パス]");
-                                dgvMain.CurrentCell = dgvMain[1, row];
+                                dgvMain.CurrentCell = dgvMain[(int)GridColumIndexNameAll.Type, row];
                                 return false;
                             }
                             else if (file.Protocol.Equals("smb") )
@@ -1224,7 +1224,7 @@ namespace BelnoTo
                                 if (CommonUtil.ChkNumeric(file.Url.Substring(0, 1)) && !CommonUtil.ChkIpAddress(file.Url))    //数字入力された場合は不正
                                 {
                                     Message.ShowMessageDlg("3010", "[ホスト名]");
-                                    dgvMain.CurrentCell = dgvMain[1, row];
+                                    dgvMain.CurrentCell = dgvMain[(int)GridColumIndexNameAll.Type, row];
                                     return false;
                                 }
                             }
@@ -1234,7 +1234,7 @@ namespace BelnoTo
                                 if (string.IsNullOrEmpty(file.Username))
                                 {
                                     Message.ShowMessageDlg("3008", "[ユーザ名]");
-                                    dgvMain.CurrentCell = dgvMain[1, row];
+                                    dgvMain.CurrentCell = dgvMain[(int)GridColumIndexNameAll.Type, row];
                                     return false;
                                 }
                             }

@@ -116,7 +116,7 @@ namespace BelnoTo
                     {
                         if (!_addrList.IsOneTouch)
                         {
-                            dgvMain[2, dgvMain.Rows.Count - 1].ReadOnly = true;
+                            dgvMain[(int)GridColumIndexNameAll.AddressListNo, dgvMain.Rows.Count - 1].ReadOnly = true;
                         }
                     }
                 }
@@ -225,7 +225,7 @@ namespace BelnoTo
                     {
                         if (!_addrList.IsOneTouch)
                         {
-                            dgvMain[2, dgvMain.Rows.Count - 1].ReadOnly = true;
+                            dgvMain[(int)GridColumIndexNameAll.AddressListNo, dgvMain.Rows.Count - 1].ReadOnly = true;
                         }
                     }
                 }
@@ -306,7 +306,7 @@ namespace BelnoTo
             {
                 this.AllowAddRows();
                 // Mono raises no RowsAdded for the new row, but this event when the new row is entered.
-                if (dgvMain.AllowUserToAddRows && dgvMain[1, dgvMain.NewRowIndex].Value == null)
+                if (dgvMain.AllowUserToAddRows && dgvMain[(int)GridColumIndexNameAll.Type, dgvMain.NewRowIndex].Value == null)
                 {
                     dgvMain_RowsAdded(sender, new DataGridViewRowsAddedEventArgs(dgvMain.NewRowIndex, 1));
                 }
@@ -604,7 +604,7 @@ namespace BelnoTo
                                 // "007" becomes "7". Column 0 is then updated, because
                                 // ChangeAddrList finds entries by the value in that column.
                                 addr.Dn = int.Parse(getDnNumber(dgvMain[col, row].Value.ToString())).ToString();
-                                dgvMain[0, row].Value = addr.Dn;
+                                dgvMain[(int)GridColumIndexNameAll.SeqNo, row].Value = addr.Dn;
                             }
                         }
                         break;
@@ -691,11 +691,11 @@ namespace BelnoTo
                 Address addr = null;
 
                 //データグリッドビューのNoよりアドレスデータを取得
-                if (dgvMain[0, row].Value != null)
+                if (dgvMain[(int)GridColumIndexNameAll.SeqNo, row].Value != null)
                 {
                     // Column 0 holds the Dn. Rows with no Dn, or with a Dn not found in the list,
                     // are left as they are.
-                    addr = _addrList.GetAddressFromDn(dgvMain[0, row].Value.ToString());
+                    addr = _addrList.GetAddressFromDn(dgvMain[(int)GridColumIndexNameAll.SeqNo, row].Value.ToString());
                 }
 
                 if (addr == null) return;
@@ -705,37 +705,37 @@ namespace BelnoTo
                 if (addr.GetType().Equals(typeof(EMailAddress)))
                 {
                     // EMail
-                    EMailAddress eMailAddr = (EMailAddress)_addrList.GetAddressFromDn(dgvMain[0, row].Value.ToString());
+                    EMailAddress eMailAddr = (EMailAddress)_addrList.GetAddressFromDn(dgvMain[(int)GridColumIndexNameAll.SeqNo, row].Value.ToString());
                     SetEmail(row, col, eMailAddr, 1);
                 }
                 else if (addr.GetType().Equals(typeof(IFaxAddress)))
                 {
                     // IFax
-                    IFaxAddress IFaxAddr = (IFaxAddress)_addrList.GetAddressFromDn(dgvMain[0, row].Value.ToString());
+                    IFaxAddress IFaxAddr = (IFaxAddress)_addrList.GetAddressFromDn(dgvMain[(int)GridColumIndexNameAll.SeqNo, row].Value.ToString());
                     SetIFax(row, col, IFaxAddr, 1);
                 }
                 else if (addr.GetType().Equals(typeof(FaxAddress)))
                 {
                     // FAX
-                    FaxAddress faxAddr = (FaxAddress)_addrList.GetAddressFromDn(dgvMain[0, row].Value.ToString());
+                    FaxAddress faxAddr = (FaxAddress)_addrList.GetAddressFromDn(dgvMain[(int)GridColumIndexNameAll.SeqNo, row].Value.ToString());
                     SetFax(row, col, faxAddr, 1);
                 }
                 else if (addr.GetType().Equals(typeof(IPFaxAddress)))
                 {
                     // IPFAX
-                    IPFaxAddress IPFaxAddr = (IPFaxAddress)_addrList.GetAddressFromDn(dgvMain[0, row].Value.ToString());
+                    IPFaxAddress IPFaxAddr = (IPFaxAddress)_addrList.GetAddressFromDn(dgvMain[(int)GridColumIndexNameAll.SeqNo, row].Value.ToString());
                     SetIPFax(row, col, IPFaxAddr, 1);
                 }
                 else if (addr.GetType().Equals(typeof(FileAddress)))
                 {
                     // 共有フォルダ
-                    FileAddress fileAddr = (FileAddress)_addrList.GetAddressFromDn(dgvMain[0, row].Value.ToString());
+                    FileAddress fileAddr = (FileAddress)_addrList.GetAddressFromDn(dgvMain[(int)GridColumIndexNameAll.SeqNo, row].Value.ToString());
                     SetFile(row, col, fileAddr, 1);
                 }
                 else if (addr.GetType().Equals(typeof(GroupAddress)))
                 {
                     // グループ
-                    GroupAddress groupAddr = (GroupAddress)_addrList.GetAddressFromDn(dgvMain[0, row].Value.ToString());
+                    GroupAddress groupAddr = (GroupAddress)_addrList.GetAddressFromDn(dgvMain[(int)GridColumIndexNameAll.SeqNo, row].Value.ToString());
                     SetGroup(row, col, groupAddr);
                 }
             }
@@ -773,7 +773,7 @@ namespace BelnoTo
                     if (dgvMain.Rows[dgvMain.RowCount - 1].IsNewRow)
                     {
                         // NewRow行の宛先番号を取得
-                        initAddrNo = int.Parse(getDnNumber(dgvMain[2, dgvMain.RowCount - 1].Value.ToString())).ToString();
+                        initAddrNo = int.Parse(getDnNumber(dgvMain[(int)GridColumIndexNameAll.AddressListNo, dgvMain.RowCount - 1].Value.ToString())).ToString();
                     }
                 }
 
@@ -783,10 +783,10 @@ namespace BelnoTo
                 for (int i = dgvMain.Rows.Count - 1; 0 <= i; i--)
                 {
                     // 表示中Gridの情報と対象データを照会
-                    if (dgvMain[1, i].Value.ToString().Equals(tscKind.SelectedItem.ToString()) || tscKind.SelectedItem.Equals(KIND_ALL))
+                    if (dgvMain[(int)GridColumIndexNameAll.Type, i].Value.ToString().Equals(tscKind.SelectedItem.ToString()) || tscKind.SelectedItem.Equals(KIND_ALL))
                     {
                         // 前データがGrid内存在の場合
-                        nextAddrNo = (int.Parse(getDnNumber(dgvMain[2, i].Value.ToString())) + 1).ToString();
+                        nextAddrNo = (int.Parse(getDnNumber(dgvMain[(int)GridColumIndexNameAll.AddressListNo, i].Value.ToString())) + 1).ToString();
                         // minとマックスカウント間の値チェック
                         if (maxCount < int.Parse(nextAddrNo) || _addrList.GetAddressFromDn(nextAddrNo) != null || initAddrNo.Equals(nextAddrNo))
                         {
@@ -853,18 +853,18 @@ namespace BelnoTo
                         //「すべて」が選択されている場合
                         for (int i = dgvMain.Rows.Count - 2; 0 <= i; i--)
                         {
-                            if (dgvMain[1, i].Value.ToString().Equals(tscKind.SelectedItem.ToString()))
+                            if (dgvMain[(int)GridColumIndexNameAll.Type, i].Value.ToString().Equals(tscKind.SelectedItem.ToString()))
                             {
-                                dn = dgvMain[2, i].Value.ToString().Replace("宛先表", "");
+                                dn = dgvMain[(int)GridColumIndexNameAll.AddressListNo, i].Value.ToString().Replace("宛先表", "");
                                 break;
                             }
                         }
 
                         // Fills the empty list cell of the last row with the default list, shown
                         // as "宛先表" plus the number.
-                        if (dgvMain[2, dgvMain.RowCount - 1].Value == null)
+                        if (dgvMain[(int)GridColumIndexNameAll.AddressListNo, dgvMain.RowCount - 1].Value == null)
                         {
-                            dgvMain[2, dgvMain.RowCount - 1].Value = "宛先表" + _addrList.AddressNo;
+                            dgvMain[(int)GridColumIndexNameAll.AddressListNo, dgvMain.RowCount - 1].Value = "宛先表" + _addrList.AddressNo;
                         }
                     }
                 }

@@ -269,7 +269,7 @@ namespace BelnoTo {
                 if (0 < dgvMain.RowCount) {
                     // Moving the current cell to row 0, column 1 takes focus off any row that is
                     // still being edited before the list is cleared.
-                    dgvMain.CurrentCell = dgvMain[1, 0];
+                    dgvMain.CurrentCell = dgvMain[(int)GridColumIndexNameAll.Type, 0];
                 }
 
                 // 新規画面へ

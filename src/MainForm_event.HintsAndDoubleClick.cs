@@ -707,7 +707,7 @@ namespace BelnoTo
                         else
                         {
                             // 種別がグループの場合
-                            if (dgvMain[1, dgvMain.CurrentCellAddress.Y].Value.ToString().Equals(this.KIND_GROUP))
+                            if (dgvMain[(int)GridColumIndexNameAll.Type, dgvMain.CurrentCellAddress.Y].Value.ToString().Equals(this.KIND_GROUP))
                             {
                                 // 参照の場合は、宛先情報詳細登録を表示
                                 if (dgvMain.CurrentCell.ReadOnly)

@@ -52,12 +52,12 @@ namespace BelnoTo
 					// Column 2 holds the address-book number. This branch only runs for a saved
 					// row (one that already has a Dn in column 0) whose number differs from the
 					// value captured before the edit.
-					if(e.ColumnIndex.Equals(2)&&dgvMain.CurrentCell!=null&&!((DataGridViewEx)sender).Rows[e.RowIndex].IsNewRow){
-						if(dgvMain[0,e.RowIndex].Value!=null&&!dgvMain[2,e.RowIndex].Value.ToString().Equals(m_oldAddrNo)){
+					if(e.ColumnIndex.Equals((int)GridColumIndexNameAll.AddressListNo)&&dgvMain.CurrentCell!=null&&!((DataGridViewEx)sender).Rows[e.RowIndex].IsNewRow){
+						if(dgvMain[(int)GridColumIndexNameAll.SeqNo,e.RowIndex].Value!=null&&!dgvMain[(int)GridColumIndexNameAll.AddressListNo,e.RowIndex].Value.ToString().Equals(m_oldAddrNo)){
 							List<GroupAddress> groupList = new List<GroupAddress>();
 							Address addr = null;
-							if(dgvMain[0,e.RowIndex].Value!=null){
-								addr = _addrList.GetAddressFromDn(dgvMain[0,e.RowIndex].Value.ToString());
+							if(dgvMain[(int)GridColumIndexNameAll.SeqNo,e.RowIndex].Value!=null){
+								addr = _addrList.GetAddressFromDn(dgvMain[(int)GridColumIndexNameAll.SeqNo,e.RowIndex].Value.ToString());
 							}
 							// groupList is filled with every group that has this address as a
 							// member. In that case the user is told which groups will lose it
@@ -80,7 +80,7 @@ namespace BelnoTo
 								// removed from the groups.
 								if(Message.ShowMessageDlg("1002").Equals(System.Windows.Forms.DialogResult.No)){
 									_noChangedAddressNoList = true;
-									dgvMain[2,e.RowIndex].Value = m_oldAddrNo;
+									dgvMain[(int)GridColumIndexNameAll.AddressListNo,e.RowIndex].Value = m_oldAddrNo;
 									return;
 								}else{
 									// The address leaves every group it was in. Each group's own
@@ -89,7 +89,7 @@ namespace BelnoTo
 										GroupAddress group = groupList[i];
 										group.RemoveMember(addr);
 										for(int j = 0; j < dgvMain.Rows.Count; j++){
-											if(dgvMain[0,j].Value!=null&&dgvMain[0,j].Value.ToString().Equals(group.Dn)){
+											if(dgvMain[(int)GridColumIndexNameAll.SeqNo,j].Value!=null&&dgvMain[(int)GridColumIndexNameAll.SeqNo,j].Value.ToString().Equals(group.Dn)){
 												int count = group.GetMember().Count;
 												// A group's local box counts as one extra member.
 												// For example, 3 members plus a local box shows 4.
@@ -109,12 +109,12 @@ namespace BelnoTo
 								// number does not re-enter this logic.
 								if(Message.ShowMessageDlg("1002").Equals(System.Windows.Forms.DialogResult.No)){
 									_noChangedAddressNoList = true;
-									dgvMain[2,e.RowIndex].Value = m_oldAddrNo;
+									dgvMain[(int)GridColumIndexNameAll.AddressListNo,e.RowIndex].Value = m_oldAddrNo;
 									return;
 								}else{
 									Address ad = null;									
-									if(dgvMain[0,e.RowIndex].Value!=null){
-										ad = _addrList.GetAddressFromDn(dgvMain[0,e.RowIndex].Value.ToString());
+									if(dgvMain[(int)GridColumIndexNameAll.SeqNo,e.RowIndex].Value!=null){
+										ad = _addrList.GetAddressFromDn(dgvMain[(int)GridColumIndexNameAll.SeqNo,e.RowIndex].Value.ToString());
 									}
 									// A group that moves to another book loses all its members, so
 									// its displayed count becomes 0.
@@ -141,25 +141,25 @@ namespace BelnoTo
 				   ||(dgvMain.CurrentCell!=null&&(dgvMain[e.ColumnIndex,e.RowIndex].Value==null&&dgvMain.Columns[e.ColumnIndex].Visible==true))){
 					// Rows without a Dn are new entries. In one-touch mode, a number that is
 					// already taken by an address or by another row is put back to the old value.
-					if(e.ColumnIndex<=2&&dgvMain[0,e.RowIndex].Value==null){
+					if(e.ColumnIndex<=2&&dgvMain[(int)GridColumIndexNameAll.SeqNo,e.RowIndex].Value==null){
 						if(_addrList.IsOneTouch){
-							if(dgvMain.CurrentCell.ColumnIndex.Equals(2)&&dgvMain[2,dgvMain.CurrentCell.RowIndex].Value!=null){
+							if(dgvMain.CurrentCell.ColumnIndex.Equals((int)GridColumIndexNameAll.AddressListNo)&&dgvMain[(int)GridColumIndexNameAll.AddressListNo,dgvMain.CurrentCell.RowIndex].Value!=null){
 								bool memberFlag = false;
 								// The number is taken if an address already exists with the Dn
 								// derived from the column 2 text.
-								if(dgvMain[2,dgvMain.CurrentCell.RowIndex]!=null&&_addrList.GetAddressFromDn(getDnNumber(dgvMain[2,dgvMain.CurrentCell.RowIndex].Value.ToString()))!=null){
+								if(dgvMain[(int)GridColumIndexNameAll.AddressListNo,dgvMain.CurrentCell.RowIndex]!=null&&_addrList.GetAddressFromDn(getDnNumber(dgvMain[(int)GridColumIndexNameAll.AddressListNo,dgvMain.CurrentCell.RowIndex].Value.ToString()))!=null){
 									memberFlag = true;
 								}
 								if(!memberFlag){
 									for(int i = 0;i<dgvMain.RowCount;i++){
-		                            	if(!i.Equals(dgvMain.CurrentCell.RowIndex)&&dgvMain[2,i].Value!=null&&dgvMain[2,dgvMain.CurrentCell.RowIndex]!=null&&dgvMain[2,i].Value!=null&&dgvMain[2,dgvMain.CurrentCell.RowIndex].Value.ToString().Equals( dgvMain[2,i].Value.ToString() )){
+		                            	if(!i.Equals(dgvMain.CurrentCell.RowIndex)&&dgvMain[(int)GridColumIndexNameAll.AddressListNo,i].Value!=null&&dgvMain[(int)GridColumIndexNameAll.AddressListNo,dgvMain.CurrentCell.RowIndex]!=null&&dgvMain[(int)GridColumIndexNameAll.AddressListNo,i].Value!=null&&dgvMain[(int)GridColumIndexNameAll.AddressListNo,dgvMain.CurrentCell.RowIndex].Value.ToString().Equals( dgvMain[(int)GridColumIndexNameAll.AddressListNo,i].Value.ToString() )){
 		                            		memberFlag = true;
 		                            		break;
 		                            	}
                             		}
 								}
 								if(memberFlag){
-									dgvMain[2,dgvMain.CurrentCell.RowIndex].Value = m_oldAddrNo;
+									dgvMain[(int)GridColumIndexNameAll.AddressListNo,dgvMain.CurrentCell.RowIndex].Value = m_oldAddrNo;
 								}
 							}
 						}
@@ -170,7 +170,7 @@ namespace BelnoTo
 					// Undo positions are only recorded for data columns beyond 2. The group
 					// member-count column and combo-box cells are skipped.
 					if(2<e.ColumnIndex){
-						if(!e.ColumnIndex.Equals(5+offset)||!dgvMain[1,dgvMain.CurrentCell.RowIndex].Value.ToString().Equals(KIND_GROUP)){
+						if(!e.ColumnIndex.Equals(5+offset)||!dgvMain[(int)GridColumIndexNameAll.Type,dgvMain.CurrentCell.RowIndex].Value.ToString().Equals(KIND_GROUP)){
 							if(!(dgvMain[e.ColumnIndex,e.RowIndex].GetType().Name.Equals(DGV_COMBBOX_CELL))){
 								Point p;
 	                			p = new Point();
@@ -231,7 +231,7 @@ namespace BelnoTo
 					return;
 				// A row with no Dn becomes a new address. The first free Dn from 1 to the
 				// machine's maximum is taken. If none is free, Dn stays "1".
-				if(dgvMain[0,e.RowIndex].Value==null){
+				if(dgvMain[(int)GridColumIndexNameAll.SeqNo,e.RowIndex].Value==null){
 					int count = 0;
 					// One-touch and normal books use separate maximum counts from the machine
 					// group settings.
@@ -251,18 +251,18 @@ namespace BelnoTo
 										break;
 									}
 								}
-								dgvMain[0,e.RowIndex].Value=eMailAddress.Dn;
+								dgvMain[(int)GridColumIndexNameAll.SeqNo,e.RowIndex].Value=eMailAddress.Dn;
 								if(!_addrList.IsOneTouch){
 									// The book label "宛先表" is stripped from the column 2 text, so
 									// only the number remains as Subdbid.
-									eMailAddress.Subdbid = dgvMain[2,e.RowIndex].Value.ToString().Replace("宛先表","");
+									eMailAddress.Subdbid = dgvMain[(int)GridColumIndexNameAll.AddressListNo,e.RowIndex].Value.ToString().Replace("宛先表","");
 								}else{
 									// In one-touch mode, the Dn is not the free number found
 									// above. It is the number derived from column 2 and is written
 									// back into column 0.
-									eMailAddress.Subdbid = getDnNumber(dgvMain[2,e.RowIndex].Value.ToString());
+									eMailAddress.Subdbid = getDnNumber(dgvMain[(int)GridColumIndexNameAll.AddressListNo,e.RowIndex].Value.ToString());
 									eMailAddress.Dn = eMailAddress.Subdbid;
-									dgvMain[0,e.RowIndex].Value = eMailAddress.Dn;
+									dgvMain[(int)GridColumIndexNameAll.SeqNo,e.RowIndex].Value = eMailAddress.Dn;
 								}
 								if(dgvMain[5+offset,e.RowIndex].Value!=null){
 									eMailAddress.MailAddress = dgvMain[5+offset,e.RowIndex].Value.ToString();
@@ -284,13 +284,13 @@ namespace BelnoTo
 										break;
 									}
 								}
-								dgvMain[0,e.RowIndex].Value=iFaxAddress.Dn;
+								dgvMain[(int)GridColumIndexNameAll.SeqNo,e.RowIndex].Value=iFaxAddress.Dn;
 								if(!_addrList.IsOneTouch){
-									iFaxAddress.Subdbid = dgvMain[2,e.RowIndex].Value.ToString().Replace("宛先表","");
+									iFaxAddress.Subdbid = dgvMain[(int)GridColumIndexNameAll.AddressListNo,e.RowIndex].Value.ToString().Replace("宛先表","");
 								}else{
-									iFaxAddress.Subdbid = getDnNumber(dgvMain[2,e.RowIndex].Value.ToString());
+									iFaxAddress.Subdbid = getDnNumber(dgvMain[(int)GridColumIndexNameAll.AddressListNo,e.RowIndex].Value.ToString());
 									iFaxAddress.Dn = iFaxAddress.Subdbid;
-									dgvMain[0,e.RowIndex].Value = iFaxAddress.Dn;
+									dgvMain[(int)GridColumIndexNameAll.SeqNo,e.RowIndex].Value = iFaxAddress.Dn;
 								}
 								if(dgvMain[5+offset,e.RowIndex].Value!=null){
 									iFaxAddress.MailAddress = dgvMain[5+offset,e.RowIndex].Value.ToString();
@@ -312,13 +312,13 @@ namespace BelnoTo
 										break;
 									}
 								}
-								dgvMain[0,e.RowIndex].Value=faxAddress.Dn;
+								dgvMain[(int)GridColumIndexNameAll.SeqNo,e.RowIndex].Value=faxAddress.Dn;
 								if(!_addrList.IsOneTouch){
-									faxAddress.Subdbid = dgvMain[2,e.RowIndex].Value.ToString().Replace("宛先表","");
+									faxAddress.Subdbid = dgvMain[(int)GridColumIndexNameAll.AddressListNo,e.RowIndex].Value.ToString().Replace("宛先表","");
 								}else{
-									faxAddress.Subdbid = getDnNumber(dgvMain[2,e.RowIndex].Value.ToString());
+									faxAddress.Subdbid = getDnNumber(dgvMain[(int)GridColumIndexNameAll.AddressListNo,e.RowIndex].Value.ToString());
 									faxAddress.Dn = faxAddress.Subdbid;
-									dgvMain[0,e.RowIndex].Value = faxAddress.Dn;
+									dgvMain[(int)GridColumIndexNameAll.SeqNo,e.RowIndex].Value = faxAddress.Dn;
 								}
 								if(dgvMain[5+offset,e.RowIndex].Value!=null){
 									faxAddress.Dialdata = dgvMain[5+offset,e.RowIndex].Value.ToString();
@@ -360,13 +360,13 @@ namespace BelnoTo
 										break;
 									}
 								}
-								dgvMain[0,e.RowIndex].Value=ipFaxAddress.Dn;
+								dgvMain[(int)GridColumIndexNameAll.SeqNo,e.RowIndex].Value=ipFaxAddress.Dn;
 								if(!_addrList.IsOneTouch){
-									ipFaxAddress.Subdbid = dgvMain[2,e.RowIndex].Value.ToString().Replace("宛先表","");
+									ipFaxAddress.Subdbid = dgvMain[(int)GridColumIndexNameAll.AddressListNo,e.RowIndex].Value.ToString().Replace("宛先表","");
 								}else{
-									ipFaxAddress.Subdbid = getDnNumber(dgvMain[2,e.RowIndex].Value.ToString());
+									ipFaxAddress.Subdbid = getDnNumber(dgvMain[(int)GridColumIndexNameAll.AddressListNo,e.RowIndex].Value.ToString());
 									ipFaxAddress.Dn = ipFaxAddress.Subdbid;
-									dgvMain[0,e.RowIndex].Value = ipFaxAddress.Dn;
+									dgvMain[(int)GridColumIndexNameAll.SeqNo,e.RowIndex].Value = ipFaxAddress.Dn;
 								}
 								// This setting decides whether column 5 is saved as a URI or as
 								// dial data. The flag itself is stored as "true" or "false".
@@ -440,13 +440,13 @@ namespace BelnoTo
 										break;
 									}
 								}
-								dgvMain[0,e.RowIndex].Value=fileAddress.Dn;
+								dgvMain[(int)GridColumIndexNameAll.SeqNo,e.RowIndex].Value=fileAddress.Dn;
 								if(!_addrList.IsOneTouch){
-									fileAddress.Subdbid = dgvMain[2,e.RowIndex].Value.ToString().Replace("宛先表","");
+									fileAddress.Subdbid = dgvMain[(int)GridColumIndexNameAll.AddressListNo,e.RowIndex].Value.ToString().Replace("宛先表","");
 								}else{
-									fileAddress.Subdbid = getDnNumber(dgvMain[2,e.RowIndex].Value.ToString());
+									fileAddress.Subdbid = getDnNumber(dgvMain[(int)GridColumIndexNameAll.AddressListNo,e.RowIndex].Value.ToString());
 									fileAddress.Dn = fileAddress.Subdbid;
-									dgvMain[0,e.RowIndex].Value = fileAddress.Dn;
+									dgvMain[(int)GridColumIndexNameAll.SeqNo,e.RowIndex].Value = fileAddress.Dn;
 								}
 								string protocol = "";
 								// The protocol labels map to stored protocol names. WebDAV is
@@ -500,13 +500,13 @@ namespace BelnoTo
 										break;
 									}
 								}
-								dgvMain[0,e.RowIndex].Value=groupAddress.Dn;
+								dgvMain[(int)GridColumIndexNameAll.SeqNo,e.RowIndex].Value=groupAddress.Dn;
 								if(!_addrList.IsOneTouch){
-									groupAddress.Subdbid = dgvMain[2,e.RowIndex].Value.ToString().Replace("宛先表","");
+									groupAddress.Subdbid = dgvMain[(int)GridColumIndexNameAll.AddressListNo,e.RowIndex].Value.ToString().Replace("宛先表","");
 								}else{
-									groupAddress.Subdbid = getDnNumber(dgvMain[2,e.RowIndex].Value.ToString());
+									groupAddress.Subdbid = getDnNumber(dgvMain[(int)GridColumIndexNameAll.AddressListNo,e.RowIndex].Value.ToString());
 									groupAddress.Dn = groupAddress.Subdbid;
-									dgvMain[0,e.RowIndex].Value = groupAddress.Dn;
+									dgvMain[(int)GridColumIndexNameAll.SeqNo,e.RowIndex].Value = groupAddress.Dn;
 								}
 								SetGroup(e.RowIndex,e.ColumnIndex,groupAddress);
 								_addrList.AddAdress(groupAddress);
@@ -517,33 +517,33 @@ namespace BelnoTo
 					// The row already has a Dn, so the edit is applied to the existing address of
 					// the matching type. If no address is found, nothing is updated and the field
 					// limits below are not reapplied.
-					Address addr = _addrList.GetAddressFromDn(dgvMain[0,e.RowIndex].Value.ToString());
+					Address addr = _addrList.GetAddressFromDn(dgvMain[(int)GridColumIndexNameAll.SeqNo,e.RowIndex].Value.ToString());
 					if(null==addr){					
 						return;
 					}else if(addr.GetType().Equals(typeof(EMailAddress))){
-						EMailAddress eMailAddress = (EMailAddress)_addrList.GetAddressFromDn(dgvMain[0,e.RowIndex].Value.ToString());
+						EMailAddress eMailAddress = (EMailAddress)_addrList.GetAddressFromDn(dgvMain[(int)GridColumIndexNameAll.SeqNo,e.RowIndex].Value.ToString());
 						SetEmail(e.RowIndex,e.ColumnIndex,eMailAddress,1);
 					}else if(addr.GetType().Equals(typeof(IFaxAddress))){
-						IFaxAddress iFaxAddress = (IFaxAddress)_addrList.GetAddressFromDn(dgvMain[0,e.RowIndex].Value.ToString());
+						IFaxAddress iFaxAddress = (IFaxAddress)_addrList.GetAddressFromDn(dgvMain[(int)GridColumIndexNameAll.SeqNo,e.RowIndex].Value.ToString());
 						SetIFax(e.RowIndex,e.ColumnIndex,iFaxAddress,1);
 					}else if(addr.GetType().Equals(typeof(FaxAddress))){
-						FaxAddress faxAddress = (FaxAddress)_addrList.GetAddressFromDn(dgvMain[0,e.RowIndex].Value.ToString());
+						FaxAddress faxAddress = (FaxAddress)_addrList.GetAddressFromDn(dgvMain[(int)GridColumIndexNameAll.SeqNo,e.RowIndex].Value.ToString());
 						SetFax(e.RowIndex,e.ColumnIndex,faxAddress,1);
 					}else if(addr.GetType().Equals(typeof(IPFaxAddress))){
-						IPFaxAddress iPFaxAddress = (IPFaxAddress)_addrList.GetAddressFromDn(dgvMain[0,e.RowIndex].Value.ToString());
+						IPFaxAddress iPFaxAddress = (IPFaxAddress)_addrList.GetAddressFromDn(dgvMain[(int)GridColumIndexNameAll.SeqNo,e.RowIndex].Value.ToString());
 						SetIPFax(e.RowIndex,e.ColumnIndex,iPFaxAddress,1);
 					}else if(addr.GetType().Equals(typeof(FileAddress))){
-						FileAddress fileAddress = (FileAddress)_addrList.GetAddressFromDn(dgvMain[0,e.RowIndex].Value.ToString());
+						FileAddress fileAddress = (FileAddress)_addrList.GetAddressFromDn(dgvMain[(int)GridColumIndexNameAll.SeqNo,e.RowIndex].Value.ToString());
 						SetFile(e.RowIndex,e.ColumnIndex,fileAddress,1);
 					}else if(addr.GetType().Equals(typeof(GroupAddress))){
-						GroupAddress groupAddress = (GroupAddress)_addrList.GetAddressFromDn(dgvMain[0,e.RowIndex].Value.ToString());
+						GroupAddress groupAddress = (GroupAddress)_addrList.GetAddressFromDn(dgvMain[(int)GridColumIndexNameAll.SeqNo,e.RowIndex].Value.ToString());
 						SetGroup(e.RowIndex,e.ColumnIndex,groupAddress);
 					}
 				}
 
 				// When a file destination's protocol column changes, the length limits and
 				// read-only state of the URL, path, user and password cells are switched to match.
-				if(dgvMain[1,e.RowIndex].Value.ToString().Equals(KIND_FILE)){
+				if(dgvMain[(int)GridColumIndexNameAll.Type,e.RowIndex].Value.ToString().Equals(KIND_FILE)){
 					if(e.ColumnIndex.Equals(7+offset)){
 						MachineGroupInfo machineGroupInfo = _sInfo.GetMachineGroup(_addrList.MachineId);
 						Int32 protocolIndex = 0;
@@ -598,7 +598,7 @@ namespace BelnoTo
 				}
 				// For IP fax, choosing "URI" in column 7 applies the URI limits to column 5. Any
 				// other choice applies the dial-data limits.
-				if(dgvMain[1,e.RowIndex].Value.ToString().Equals(KIND_IPFAX)){
+				if(dgvMain[(int)GridColumIndexNameAll.Type,e.RowIndex].Value.ToString().Equals(KIND_IPFAX)){
 					if(e.ColumnIndex.Equals(7+offset)){
 						MachineGroupInfo machineGroupInfo = _sInfo.GetMachineGroup(_addrList.MachineId);
 						bool uriFlag_ip = ((DataGridViewEx)sender)[7+offset,e.RowIndex].Value.ToString().Equals("URI");
