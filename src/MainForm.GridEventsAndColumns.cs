@@ -563,9 +563,9 @@ namespace BelnoTo
                 dic_col_1.Name = "TYPE";
                 dic_col_1.HeaderText = "種類";
                 dic_col_1.ReadOnly = true;
-                // Widths are scaled by the display ratio Magnification1/Magnification2. Integer
+                // Widths are scaled by the display ratio MagnificationNumerator/MagnificationDenominator. Integer
                 // maths truncates, so with a ratio of 3/2 a width of 90 becomes 135.
-                dic_col_1.Width = 90 * Magnification1 / Magnification2;
+                dic_col_1.Width = 90 * MagnificationNumerator / MagnificationDenominator;
                 dgvMain.Columns.Add(dic_col_1);
 
                 // アドレスリストを作成
@@ -648,7 +648,7 @@ namespace BelnoTo
                 DataGridViewTextBoxColumn tb_col_1 = new DataGridViewTextBoxColumn();
                 tb_col_1.Name = "ADDRESS_NAME";
                 tb_col_1.HeaderText = "宛先名";
-                tb_col_1.Width = 150 * Magnification1 / Magnification2;
+                tb_col_1.Width = 150 * MagnificationNumerator / MagnificationDenominator;
                 tb_col_1.MaxInputLength = machineGroup.Cn.MaxLength;
                 // An Enable value of 0 in the machine group makes the column read-only.
                 // MaxInputLength caps the length of typed text.
@@ -662,7 +662,7 @@ namespace BelnoTo
                 DataGridViewTextBoxColumn tb_col_2 = new DataGridViewTextBoxColumn();
                 tb_col_2.Name = "ADDRESS_KANA";
                 tb_col_2.HeaderText = "ﾌﾘｶﾞﾅ";
-                tb_col_2.Width = 150 * Magnification1 / Magnification2;
+                tb_col_2.Width = 150 * MagnificationNumerator / MagnificationDenominator;
                 tb_col_2.MaxInputLength = machineGroup.Cnread.MaxLength;
                 if (machineGroup.Cnread.Enable.Equals(0))
                 {
@@ -680,7 +680,7 @@ namespace BelnoTo
                     tb_col_3.HeaderText = "アドレス";
                     // The address column in "全て" mode is 40 pixels narrower than the e-mail
                     // column, after scaling.
-                    tb_col_3.Width = 360 * Magnification1 / Magnification2 - 40;
+                    tb_col_3.Width = 360 * MagnificationNumerator / MagnificationDenominator - 40;
                     dgvMain.Columns.Add(tb_col_3);
                 }
 
@@ -691,7 +691,7 @@ namespace BelnoTo
                     DataGridViewTextBoxColumn email_col_0 = new DataGridViewTextBoxColumn();
                     email_col_0.Name = "EMAIL_ADDRESS";
                     email_col_0.HeaderText = "Eメールアドレス";
-                    email_col_0.Width = 360 * Magnification1 / Magnification2;
+                    email_col_0.Width = 360 * MagnificationNumerator / MagnificationDenominator;
                     email_col_0.MaxInputLength = machineGroup.Mailaddress.MaxLength;
                     if (machineGroup.Mailaddress.Enable.Equals(0))
                     {
@@ -706,7 +706,7 @@ namespace BelnoTo
                     DataGridViewTextBoxColumn ifax_col_0 = new DataGridViewTextBoxColumn();
                     ifax_col_0.Name = "IFAX_ADDRESS";
                     ifax_col_0.HeaderText = "Iファクスアドレス";
-                    ifax_col_0.Width = 200 * Magnification1 / Magnification2;
+                    ifax_col_0.Width = 200 * MagnificationNumerator / MagnificationDenominator;
                     ifax_col_0.MaxInputLength = machineGroup.MailaddressIfax.MaxLength;
                     if (machineGroup.MailaddressIfax.Enable.Equals(0))
                     {
@@ -723,7 +723,7 @@ namespace BelnoTo
                     DataGridViewTextBoxColumn fax_col_0 = new DataGridViewTextBoxColumn();
                     fax_col_0.Name = "FAX_NO";
                     fax_col_0.HeaderText = "ファクス番号";
-                    fax_col_0.Width = 200 * Magnification1 / Magnification2;
+                    fax_col_0.Width = 200 * MagnificationNumerator / MagnificationDenominator;
                     fax_col_0.MaxInputLength = machineGroup.Dialdata.MaxLength;
                     if (machineGroup.Dialdata.Enable.Equals(0))
                     {
@@ -740,7 +740,7 @@ namespace BelnoTo
                     fax_col_1.Items.Add("33600bps");
                     fax_col_1.Name = "SPEED";
                     fax_col_1.HeaderText = "スピード";
-                    fax_col_1.Width = 100 * Magnification1 / Magnification2;
+                    fax_col_1.Width = 100 * MagnificationNumerator / MagnificationDenominator;
                     fax_col_1.SortMode = DataGridViewColumnSortMode.Automatic;
                     if (machineGroup.Txstartspeed.Enable.Equals(0))
                     {
@@ -757,7 +757,7 @@ namespace BelnoTo
                     fax_col_2.Items.Add("国際送信3");
                     fax_col_2.Name = "COM_MODE";
                     fax_col_2.HeaderText = "国際送信";
-                    fax_col_2.Width = 100 * Magnification1 / Magnification2;
+                    fax_col_2.Width = 100 * MagnificationNumerator / MagnificationDenominator;
                     fax_col_2.SortMode = DataGridViewColumnSortMode.Automatic;
 
                     if (machineGroup.Commode.Enable.Equals(0))
@@ -777,7 +777,7 @@ namespace BelnoTo
                     DataGridViewTextBoxColumn ip_col_0 = new DataGridViewTextBoxColumn();
                     ip_col_0.Name = "FAX_NO_URI";
                     ip_col_0.HeaderText = "ファクス番号・URI";
-                    ip_col_0.Width = 200 * Magnification1 / Magnification2;
+                    ip_col_0.Width = 200 * MagnificationNumerator / MagnificationDenominator;
 
                     // When the URI flag is set, the single column takes its length and read-only
                     // rule from the URI settings; otherwise it takes them from the IP dial-number
@@ -808,7 +808,7 @@ namespace BelnoTo
                     ip_col_1.Items.Add("VoIPゲートウェイ");
                     ip_col_1.Name = "URI_COM_MODE";
                     ip_col_1.HeaderText = "URI通信モード";
-                    ip_col_1.Width = 140 * Magnification1 / Magnification2;
+                    ip_col_1.Width = 140 * MagnificationNumerator / MagnificationDenominator;
                     ip_col_1.SortMode = DataGridViewColumnSortMode.Automatic;
 
                     if (machineGroup.UriComMode_ip.Enable.Equals(0))
@@ -824,7 +824,7 @@ namespace BelnoTo
                     ip_col_2.Items.Add("URI");
                     ip_col_2.Name = "URI_FLAG";
                     ip_col_2.HeaderText = "ファクス番号/URI";
-                    ip_col_2.Width = 140 * Magnification1 / Magnification2;
+                    ip_col_2.Width = 140 * MagnificationNumerator / MagnificationDenominator;
                     ip_col_2.SortMode = DataGridViewColumnSortMode.Automatic;
 
                     if (machineGroup.UriFlag_ip.Enable.Equals(0))
@@ -838,7 +838,7 @@ namespace BelnoTo
                     DataGridViewTextBoxColumn ip_col_3 = new DataGridViewTextBoxColumn();
                     ip_col_3.Name = "F_CODE";
                     ip_col_3.HeaderText = "Fコード";
-                    ip_col_3.Width = 120 * Magnification1 / Magnification2;
+                    ip_col_3.Width = 120 * MagnificationNumerator / MagnificationDenominator;
                     ip_col_3.MaxInputLength = machineGroup.Sub_ip.MaxLength;
                     if (machineGroup.Sub_ip.Enable.Equals(0))
                     {
@@ -851,7 +851,7 @@ namespace BelnoTo
                     DataGridViewTextBoxColumn ip_col_4 = new DataGridViewTextBoxColumn();
                     ip_col_4.Name = "PASS_WORD";
                     ip_col_4.HeaderText = "パスワード";
-                    ip_col_4.Width = 120 * Magnification1 / Magnification2;
+                    ip_col_4.Width = 120 * MagnificationNumerator / MagnificationDenominator;
                     ip_col_4.MaxInputLength = machineGroup.Pwd_ip.MaxLength;
                     if (machineGroup.Pwd_ip.Enable.Equals(0))
                     {
@@ -868,7 +868,7 @@ namespace BelnoTo
                     ip_col_5.Items.Add("33600bps");
                     ip_col_5.Name = "SPEED";
                     ip_col_5.HeaderText = "スピード";
-                    ip_col_5.Width = 100 * Magnification1 / Magnification2;
+                    ip_col_5.Width = 100 * MagnificationNumerator / MagnificationDenominator;
                     ip_col_5.SortMode = DataGridViewColumnSortMode.Automatic;
 
                     if (machineGroup.Txstartspeed_ip.Enable.Equals(0))
@@ -886,7 +886,7 @@ namespace BelnoTo
                     ip_col_6.Items.Add("国際送信3");
                     ip_col_6.Name = "COM_MODE";
                     ip_col_6.HeaderText = "国際送信";
-                    ip_col_6.Width = 100 * Magnification1 / Magnification2;
+                    ip_col_6.Width = 100 * MagnificationNumerator / MagnificationDenominator;
                     ip_col_6.SortMode = DataGridViewColumnSortMode.Automatic;
 
                     if (machineGroup.Commode_ip.Enable.Equals(0))
@@ -905,7 +905,7 @@ namespace BelnoTo
                     DataGridViewTextBoxColumn file_col_0 = new DataGridViewTextBoxColumn();
                     file_col_0.Name = "HOST_NAME";
                     file_col_0.HeaderText = "ホスト名";
-                    file_col_0.Width = 200 * Magnification1 / Magnification2;
+                    file_col_0.Width = 200 * MagnificationNumerator / MagnificationDenominator;
                     if (machineGroup.UrlFile[protocolIndex].Enable.Equals(0))
                     {
                         file_col_0.ReadOnly = true;
@@ -917,7 +917,7 @@ namespace BelnoTo
                     DataGridViewTextBoxColumn file_col_1 = new DataGridViewTextBoxColumn();
                     file_col_1.Name = "PATH";
                     file_col_1.HeaderText = "パス";
-                    file_col_1.Width = 150 * Magnification1 / Magnification2;
+                    file_col_1.Width = 150 * MagnificationNumerator / MagnificationDenominator;
                     if (machineGroup.PathFile[protocolIndex].Enable.Equals(0))
                     {
                         file_col_1.ReadOnly = true;
@@ -980,7 +980,7 @@ namespace BelnoTo
 
                     file_col_2.Name = "PROTOCOL";
                     file_col_2.HeaderText = "プロトコル";
-                    file_col_2.Width = 120 * Magnification1 / Magnification2;
+                    file_col_2.Width = 120 * MagnificationNumerator / MagnificationDenominator;
                     file_col_2.SortMode = DataGridViewColumnSortMode.Automatic;
 
                     dgvMain.Columns.Add(file_col_2);
@@ -989,7 +989,7 @@ namespace BelnoTo
                     DataGridViewTextBoxColumn file_col_3 = new DataGridViewTextBoxColumn();
                     file_col_3.Name = "USER_NAME";
                     file_col_3.HeaderText = "ユーザ名";
-                    file_col_3.Width = 150 * Magnification1 / Magnification2;
+                    file_col_3.Width = 150 * MagnificationNumerator / MagnificationDenominator;
                     if (machineGroup.UsernameFile[protocolIndex].Enable.Equals(0))
                     {
                         file_col_3.ReadOnly = true;
@@ -1001,7 +1001,7 @@ namespace BelnoTo
                     DataGridViewTextBoxColumn file_col_4 = new DataGridViewTextBoxColumn();
                     file_col_4.Name = "USER_PASS";
                     file_col_4.HeaderText = "パスワード";
-                    file_col_4.Width = 150 * Magnification1 / Magnification2;
+                    file_col_4.Width = 150 * MagnificationNumerator / MagnificationDenominator;
                     if (machineGroup.PwdFile[protocolIndex].Enable.Equals(0))
                     {
                         file_col_4.ReadOnly = true;
@@ -1019,7 +1019,7 @@ namespace BelnoTo
                     group_col_0.Name = "MEMBER";
                     group_col_0.HeaderText = "メンバー数";
                     group_col_0.ReadOnly = true;
-                    group_col_0.Width = 360 * Magnification1 / Magnification2;
+                    group_col_0.Width = 360 * MagnificationNumerator / MagnificationDenominator;
                     // The member count column is read-only; its input length of 10 matters only
                     // for text typed through code.
                     group_col_0.MaxInputLength = 10;

@@ -18,7 +18,7 @@ namespace BelnoTo
         /// <summary>
         /// Resets the last column to its base width for its name before filling the gap, so the
         /// widening below starts fresh on each resize and the column can shrink again. Base
-        /// widths are scaled by Magnification1/Magnification2 with integer division; at 4/5, 360
+        /// widths are scaled by MagnificationNumerator/MagnificationDenominator with integer division; at 4/5, 360
         /// becomes 288.
         /// </summary>
         private void dgvMain_SizeChanged(object sender, EventArgs e)
@@ -35,31 +35,31 @@ namespace BelnoTo
 
 				if (dgvMain.Columns[dgvMain.ColumnCount -1].Name.Equals("ADDRESS"))
 				{
-					dgvMain.Columns[dgvMain.ColumnCount -1].Width = 360 * Magnification1 / Magnification2;
+					dgvMain.Columns[dgvMain.ColumnCount -1].Width = 360 * MagnificationNumerator / MagnificationDenominator;
 				}
 				else if (dgvMain.Columns[dgvMain.ColumnCount -1].Name.Equals("ACCESS_NO"))
 				{
-					dgvMain.Columns[dgvMain.ColumnCount -1].Width = 102 * Magnification1 / Magnification2;
+					dgvMain.Columns[dgvMain.ColumnCount -1].Width = 102 * MagnificationNumerator / MagnificationDenominator;
 				}
 				else if (dgvMain.Columns[dgvMain.ColumnCount -1].Name.Equals("EMAIL_ADDRESS"))
 				{
-					dgvMain.Columns[dgvMain.ColumnCount -1].Width = 360 * Magnification1 / Magnification2;
+					dgvMain.Columns[dgvMain.ColumnCount -1].Width = 360 * MagnificationNumerator / MagnificationDenominator;
                 }
                 else if (dgvMain.Columns[dgvMain.ColumnCount -1].Name.Equals("TRANS_STR2"))
                 {
-                    dgvMain.Columns[dgvMain.ColumnCount -1].Width = 180 * Magnification1 / Magnification2;
+                    dgvMain.Columns[dgvMain.ColumnCount -1].Width = 180 * MagnificationNumerator / MagnificationDenominator;
                 }
                 else if (dgvMain.Columns[dgvMain.ColumnCount - 1].Name.Equals("COM_MODE"))
                 {
-                    dgvMain.Columns[dgvMain.ColumnCount - 1].Width = 100 * Magnification1 / Magnification2;
+                    dgvMain.Columns[dgvMain.ColumnCount - 1].Width = 100 * MagnificationNumerator / MagnificationDenominator;
                 }
                 else if (dgvMain.Columns[dgvMain.ColumnCount - 1].Name.Equals("USER_PASS"))
                 {
-                    dgvMain.Columns[dgvMain.ColumnCount - 1].Width = 150 * Magnification1 / Magnification2;
+                    dgvMain.Columns[dgvMain.ColumnCount - 1].Width = 150 * MagnificationNumerator / MagnificationDenominator;
                 }
 				else if (dgvMain.Columns[dgvMain.ColumnCount -1].Name.Equals("MEMBER"))
 				{
-					dgvMain.Columns[dgvMain.ColumnCount -1].Width = 360 * Magnification1 / Magnification2;
+					dgvMain.Columns[dgvMain.ColumnCount -1].Width = 360 * MagnificationNumerator / MagnificationDenominator;
 				}
 
 				int columnWidth = 0;
@@ -68,16 +68,16 @@ namespace BelnoTo
 				{
 					if (dgvMain.Columns[i].Visible)
 					{
-						columnWidth = columnWidth + (dgvMain.Columns[i].Width * Magnification1 / Magnification2);
+						columnWidth = columnWidth + (dgvMain.Columns[i].Width * MagnificationNumerator / MagnificationDenominator);
 					}
 				}
 
 				// Only widens the last column, never narrows it. With 4/5, a grid 1000 wide
 				// (scaled 800) and visible columns totalling 900 (scaled 720) add 800 - 720 - 5 =
 				// 75, leaving a 5-unit margin.
-				if (columnWidth < (dgvMain.Width * Magnification1 / Magnification2))
+				if (columnWidth < (dgvMain.Width * MagnificationNumerator / MagnificationDenominator))
 				{
-					dgvMain.Columns[dgvMain.ColumnCount -1].Width = dgvMain.Columns[dgvMain.ColumnCount -1].Width + (dgvMain.Width * Magnification1 / Magnification2) - columnWidth - 5;
+					dgvMain.Columns[dgvMain.ColumnCount -1].Width = dgvMain.Columns[dgvMain.ColumnCount -1].Width + (dgvMain.Width * MagnificationNumerator / MagnificationDenominator) - columnWidth - 5;
 				}
 			}
 			catch (Exception ex)
@@ -108,13 +108,13 @@ namespace BelnoTo
 				{
 					if (dgvMain.Columns[i].Visible)
 					{
-						columnWidth = columnWidth + (dgvMain.Columns[i].Width * Magnification1 / Magnification2);
+						columnWidth = columnWidth + (dgvMain.Columns[i].Width * MagnificationNumerator / MagnificationDenominator);
 					}
 				}	
 
-				if (columnWidth < (dgvMain.Width* Magnification1 / Magnification2))
+				if (columnWidth < (dgvMain.Width* MagnificationNumerator / MagnificationDenominator))
 				{
-					dgvMain.Columns[dgvMain.ColumnCount - 1].Width = dgvMain.Columns[dgvMain.ColumnCount - 1].Width + (dgvMain.Width * Magnification1 / Magnification2) - columnWidth - 5;
+					dgvMain.Columns[dgvMain.ColumnCount - 1].Width = dgvMain.Columns[dgvMain.ColumnCount - 1].Width + (dgvMain.Width * MagnificationNumerator / MagnificationDenominator) - columnWidth - 5;
 				}
 			}
 			catch (Exception ex)
@@ -150,8 +150,8 @@ namespace BelnoTo
 					//幅:HD 1280, 高さ:74/75*解像度/1024
 					windoSize = new Size((this.Size.Width * Screen.AllScreens[0].Bounds.Width) / 1280, ((this.Size.Height * 74) / 75) * height / 1024);
 					this.Size = windoSize;
-					Magnification1 = 4;
-					Magnification2 = 5;
+					MagnificationNumerator = 4;
+					MagnificationDenominator = 5;
 				}
 				else
 				{

@@ -96,8 +96,8 @@ namespace BelnoTo {
         #endregion
 
         #region 表示倍率
-        int Magnification1 = 1;
-        int Magnification2 = 1;
+        int MagnificationNumerator = 1;
+        int MagnificationDenominator = 1;
         #endregion
         #region 初期化
 
